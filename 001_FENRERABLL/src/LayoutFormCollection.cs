@@ -1,0 +1,17 @@
+using FENRERA.Data;
+using System;
+using FENRERA.Data.BusinessObjects.Mapping;
+using FENRERA.Data.DataProviders;
+using System.Data.SqlClient;
+using FENRERA.Data.BusinessObjects;
+
+namespace FENRERA.BLL
+{
+  /// <summary>
+  /// Typed list of LayoutForm records.
+  /// </summary>
+  [System.Serializable]
+  public class LayoutFormCollection : BusinessList<LayoutForm>
+  {
+  }
+}

@@ -1,0 +1,16 @@
+namespace FENRERA.Data
+{
+	public class Refelection
+	{
+		public Refelection()
+		{
+		}
+	}
+
+	public class Reflection
+	{
+		public Reflection()
+		{
+		}
+	}
+}

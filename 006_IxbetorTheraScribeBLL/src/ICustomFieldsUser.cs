@@ -1,0 +1,7 @@
+namespace Ixbetor.TheraScribe.BLL
+{
+  public interface ICustomFieldsUser
+  {
+    FieldValueCollection FieldValues { get; }
+  }
+}
