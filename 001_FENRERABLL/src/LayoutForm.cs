@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Mapping;
-using FENRERA.Data.BusinessObjects.Rules;
 using FENRERA.Data.DataProviders;
 
 namespace FENRERA.BLL

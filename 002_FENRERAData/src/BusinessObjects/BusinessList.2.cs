@@ -1,6 +1,5 @@
 using System;
 using FENRERA.Data.BusinessObjects.Mapping;
-using FENRERA.Data.BusinessObjects.Events;
 
 namespace FENRERA.Data.BusinessObjects
 {

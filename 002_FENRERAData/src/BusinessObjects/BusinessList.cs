@@ -8,12 +8,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Object = System.Object;
 using Type = System.Type;
-using FENRERA.Data.Attributes;
 using FENRERA.Data.BusinessObjects.Mapping;
 using FENRERA.Data.BusinessObjects.Validation;
 using FENRERA.Data.DataProviders;
 using System.Data;
-using FENRERA.Data.Utilities ;
 using System.ComponentModel.Design ;
 using System.Xml.Serialization ;
 

@@ -24,7 +24,16 @@ namespace FENRERA.Data.BusinessObjects
     /// <summary>
     /// The select will store the text for get operations, this is used for lookup tables 
     /// </summary>
-    StoreText
+    StoreText,
+
+    /// <summary>
+    /// The same as DropDown.
+    /// </summary>
+    Dropdown = DropDown,
+    /// <summary>
+    /// The same as ComboBox.
+    /// </summary>
+    Combo = ComboBox
 
   }
 
