@@ -74,7 +74,7 @@ namespace FENRERA.Data.DataProviders
 			
 			ClassMap currentMap = businessObject.ClassMap;
 			string primaryKeyColumn = currentMap.PrimaryKeyMap.BracketedColumn;
-			OleDbCommand command = new OleDbCommand();
+			DbCommand command = _dbFactory.CreateCommand();
 			#endregion
 
 			#region Find columns to insert, and add command parameters
@@ -147,12 +147,12 @@ namespace FENRERA.Data.DataProviders
 		#region Helpers
 		protected override DbParameter SQLParameterValue(string param, PropertyMap propertyMap, BaseBusinessObject businessObject)
 		{
-			OleDbParameter parameter = (OleDbParameter) base.SQLParameterValue(param, propertyMap, businessObject);
+			DbParameter parameter = base.SQLParameterValue(param, propertyMap, businessObject);
 			// DateTime parameters are switched to OleDbType.Date, Jet's date type, for both mapped
 			// and hand-built parameters.
-			if (parameter.DbType == DbType.DateTime)
+			if (parameter is OleDbParameter oleDbParameter && parameter.DbType == DbType.DateTime)
 			{
-				parameter.OleDbType = OleDbType.Date;
+				oleDbParameter.OleDbType = OleDbType.Date;
 			}
 			return parameter;
 		}
@@ -162,10 +162,10 @@ namespace FENRERA.Data.DataProviders
 		#region Direct SQL methods
 		public override DbParameter CreateParameter(string parameterName, object value)
 		{
-			OleDbParameter param = (OleDbParameter)base.CreateParameter(parameterName, value);
-			if (param.DbType == DbType.DateTime)
+			DbParameter param = base.CreateParameter(parameterName, value);
+			if (param is OleDbParameter oleDbParameter && param.DbType == DbType.DateTime)
 			{
-				param.OleDbType = OleDbType.Date;
+				oleDbParameter.OleDbType = OleDbType.Date;
 			}
 			return param;
 		}
@@ -196,14 +196,14 @@ namespace FENRERA.Data.DataProviders
 		
 		public override int ExecuteCommand(string commandText)
 		{
-			OleDbCommand command = new OleDbCommand();
+			DbCommand command = _dbFactory.CreateCommand();
 			command.CommandText = commandText;
 			return ExecuteCommand(command);
 		}
 
 		public override int ExecuteCommand(string commandText, DbParameter[] parameters)
 		{
-			OleDbCommand command = new OleDbCommand();
+			DbCommand command = _dbFactory.CreateCommand();
 			command.CommandText = commandText;
 			AttachParameters(command, parameters);
 			return ExecuteCommand(command);
@@ -379,8 +379,8 @@ namespace FENRERA.Data.DataProviders
 			}
 			
 			//invoke the stuff
-			Type type = Type.GetTypeFromProgID("JRO.JetEngine");
-			object jetEngine = Activator.CreateInstance(type);
+			object jetEngine = Microsoft.VisualBasic.Interaction.CreateObject("JRO.JetEngine");
+			Type type = jetEngine.GetType();
 			// JRO compacts into the backup path, then the original is deleted and the backup is
 			// moved over it. A failure between Delete and Move leaves only the .bak file.
 			type.InvokeMember("CompactDatabase", BindingFlags.InvokeMethod, null, jetEngine, new object[] { originalConn, newConn });

@@ -431,14 +431,14 @@ namespace FENRERA.Data.DataProviders
 		public abstract void InsertObject(BaseBusinessObject baseEditableObject, BaseBusinessObject parentObject, PropertyMap propertyMap);
 		
 		public abstract DbDataReader ExecuteReader(CommandType commandType, string commandText);
-		public abstract DbDataReader ExecuteReader(CommandType commandType, string commandText, DbParameter[] parameters);
+		public abstract DbDataReader ExecuteReader(CommandType commandType, string commandText, params DbParameter[] parameters);
 		public abstract int ExecuteCommand(DbCommand command);
 		public abstract int ExecuteCommand(string commandText);
-		public abstract int ExecuteCommand(string commandText, DbParameter[] parameters);
+		public abstract int ExecuteCommand(string commandText, params DbParameter[] parameters);
 		public abstract object ExecuteScalar(string commandText);
 		public abstract object ExecuteScalar(string commandText, object defaultValue);
 		public abstract DataSet ExecuteDataSet(string commandText);
-		public abstract DataSet ExecuteDataSet(string commandText, DbParameter[] parameters);
+		public abstract DataSet ExecuteDataSet(string commandText, params DbParameter[] parameters);
 		#endregion
 		
 		#region Lookup Methods

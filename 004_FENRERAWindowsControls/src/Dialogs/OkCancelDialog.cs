@@ -1,0 +1,60 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FENRERA.Windows.Dialogs
+{
+    /// <summary>
+    /// Base of the dialogs with OK and Cancel at the bottom right. The buttons carry DialogResult OK and
+    /// Cancel, so a click closes the dialog with that result unless a Click handler sets DialogResult
+    /// back to None; Enter and Escape press them. Derived dialogs place and relabel them.
+    /// </summary>
+    public class OkCancelDialog : Form
+    {
+        protected Button _okButton;
+        protected Button _cancelButton;
+
+        public OkCancelDialog()
+        {
+            _okButton = NewButton("_okButton", "OK", DialogResult.OK, 1000);
+            _cancelButton = NewButton("_cancelButton", "Cancel", DialogResult.Cancel, 1001);
+            SuspendLayout();
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(292, 173);
+            _okButton.Location = new Point(124, 138);
+            _cancelButton.Location = new Point(205, 138);
+            Controls.Add(_okButton);
+            Controls.Add(_cancelButton);
+            AcceptButton = _okButton;
+            CancelButton = _cancelButton;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ResumeLayout(false);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            // Anchored once the derived layout has placed the buttons, so that resizing a sizable
+            // dialog keeps them at the bottom right.
+            _okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            _cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            base.OnLoad(e);
+        }
+
+        private static Button NewButton(string name, string text, DialogResult result, int tabIndex)
+        {
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.DialogResult = result;
+            button.Size = new Size(75, 23);
+            button.TabIndex = tabIndex;
+            button.UseVisualStyleBackColor = true;
+            return button;
+        }
+    }
+}

@@ -1,0 +1,190 @@
+// Stand-in for the DevExpress suite (no package registry serves it): the look-and-feel component,
+// editors, repository items and grid members the project calls, on plain WinForms controls.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+
+    public class UserLookAndFeel
+    {
+        public LookAndFeelStyle Style { get; set; }
+        public bool UseWindowsXPTheme { get; set; }
+    }
+
+    /// <summary>Holds the application-wide look and feel; WinForms draws with its own theme.</summary>
+    public class DefaultLookAndFeel : Component
+    {
+        readonly UserLookAndFeel _lookAndFeel = new UserLookAndFeel();
+
+        public DefaultLookAndFeel(IContainer container)
+        {
+            if (container != null) container.Add(this);
+        }
+
+        public UserLookAndFeel LookAndFeel { get { return _lookAndFeel; } }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+    public class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
+        public string FieldName { get; set; }
+    }
+
+    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> { }
+
+    /// <summary>Combo items; when owned by an editor every change is mirrored into its ComboBox.</summary>
+    public class ComboBoxItemCollection : Collection<object>
+    {
+        readonly ComboBox _owner;
+
+        internal ComboBoxItemCollection(ComboBox owner) { _owner = owner; }
+
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            if (_owner != null) _owner.Items.Insert(index, item);
+        }
+
+        protected override void SetItem(int index, object item)
+        {
+            base.SetItem(index, item);
+            if (_owner != null) _owner.Items[index] = item;
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            if (_owner != null) _owner.Items.RemoveAt(index);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            if (_owner != null) _owner.Items.Clear();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component { }
+
+    public class RepositoryItemCollection : Collection<RepositoryItem> { }
+
+    /// <summary>Combo settings; for a ComboBoxEdit they are applied to its ComboBox at once.</summary>
+    public class RepositoryItemComboBox : RepositoryItem
+    {
+        readonly ComboBox _owner;
+        readonly ComboBoxItemCollection _items;
+        TextEditStyles _textEditStyle;
+        bool _readOnly;
+        int _popupFormWidth, _dropDownRows = 7;
+
+        public RepositoryItemComboBox() : this(null) { }
+
+        internal RepositoryItemComboBox(ComboBox owner)
+        {
+            _owner = owner;
+            _items = new ComboBoxItemCollection(owner);
+        }
+
+        public ComboBoxItemCollection Items { get { return _items; } }
+
+        public TextEditStyles TextEditStyle
+        {
+            get { return _textEditStyle; }
+            set
+            {
+                _textEditStyle = value;
+                if (_owner != null)
+                    _owner.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            }
+        }
+
+        public bool ReadOnly
+        {
+            get { return _readOnly; }
+            set { _readOnly = value; if (_owner != null) _owner.Enabled = !value; }
+        }
+
+        public int PopupFormWidth
+        {
+            get { return _popupFormWidth; }
+            set { _popupFormWidth = value; if (_owner != null && value > 0) _owner.DropDownWidth = value; }
+        }
+
+        public int DropDownRows
+        {
+            get { return _dropDownRows; }
+            set { _dropDownRows = value; if (_owner != null) _owner.MaxDropDownItems = Math.Max(1, Math.Min(100, value)); }
+        }
+    }
+
+    public class RepositoryItemLookUpEdit : RepositoryItem
+    {
+        readonly LookUpColumnInfoCollection _columns = new LookUpColumnInfoCollection();
+
+        public bool ShowHeader { get; set; } = true;
+        public bool ShowFooter { get; set; } = true;
+        public string NullText { get; set; } = "";
+        public string DisplayMember { get; set; } = "";
+        public string ValueMember { get; set; } = "";
+        public object DataSource { get; set; }
+        public LookUpColumnInfoCollection Columns { get { return _columns; } }
+        public int PopupWidth { get; set; }
+        public int DropDownRows { get; set; } = 7;
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A ComboBox whose Properties drive its items, style and state.</summary>
+    public class ComboBoxEdit : ComboBox
+    {
+        readonly RepositoryItemComboBox _properties;
+
+        public ComboBoxEdit()
+        {
+            _properties = new RepositoryItemComboBox(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemComboBox Properties { get { return _properties; } }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>A DataGridView that also keeps the repository items (cell editors) registered with it.</summary>
+    public class GridControl : DataGridView
+    {
+        readonly RepositoryItemCollection _repositoryItems = new RepositoryItemCollection();
+
+        public RepositoryItemCollection RepositoryItems { get { return _repositoryItems; } }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumn : Component
+    {
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+    }
+}

@@ -1,0 +1,106 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FENRERA.Configuration;
+using FENRERA.Windows.Forms;
+using FENRERA.Windows.Panes;
+using Xunit;
+
+namespace Tests
+{
+    public class WindowFrameworkTests : IDisposable
+    {
+        private readonly string _savedAppName = ConfigurationManager.AppName;
+
+        public WindowFrameworkTests()
+        {
+            ConfigurationManager.AppName = "WindowFrameworkTests " + Guid.NewGuid().ToString("N");
+        }
+
+        public void Dispose()
+        {
+            string folder = Path.GetDirectoryName(ConfigurationManager.LocalSettingsProfile.FileName);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            ConfigurationManager.AppName = _savedAppName;
+        }
+
+        private class CountingPane : BasePane
+        {
+            public int Loads;
+            public BaseHostForm LoadedBy;
+
+            public override void LoadPane()
+            {
+                Loads++;
+                LoadedBy = HostForm;
+            }
+        }
+
+        /// <summary>Shows one pane at a time, as the application's main form does in its pane area.</summary>
+        private class Host : BaseHostForm
+        {
+            private BasePane _current;
+
+            public override bool ShowPane(BasePane pane)
+            {
+                if (_current != null)
+                {
+                    _current.Close();
+                    Controls.Remove(_current);
+                    if (!_current.KeepOpen) _current.Dispose();
+                }
+                pane.Dock = DockStyle.Fill;
+                Controls.Add(pane);
+                _current = pane;
+                pane.Open();
+                return true;
+            }
+
+            public override void AddCommandItem(string commandName, string imageName, EventHandler eventHandler) => throw new NotSupportedException();
+            public override void AddCommandItem(string commandName, Image commandImage, EventHandler eventHandler) => throw new NotSupportedException();
+            public override void AddNavigationItem(string navigationTool, string menuName, string menuItem, Image menuImage, CancelEventHandler eventHandler, int groupLocation) => throw new NotSupportedException();
+            public override void AddNavigationItem(string navigationTool, string menuName, Image menuImage, CancelEventHandler eventHandler, UserControl control, bool expanded, int groupLocation) => throw new NotSupportedException();
+            public override void HideNavigationMenu(string navigationTool, string menuName) => throw new NotSupportedException();
+            public override void ShowNavigationMenu(string navigationTool, string menuName) => throw new NotSupportedException();
+            public override void ExpandNavigationItem(string navigationTool, string menuName) => throw new NotSupportedException();
+            public override void CollapseNavigationItem(string navigationTool, string menuName) => throw new NotSupportedException();
+            public override void HideNavigationItem(string navigationTool, string menuName, string menuItem) => throw new NotSupportedException();
+            public override void ShowNavigationItem(string navigationTool, string menuName, string menuItem) => throw new NotSupportedException();
+            public override void RemoveNavigationItem(string navigationTool, string menuName, string menuItem) => throw new NotSupportedException();
+        }
+
+        [Fact]
+        public void HostFormSwapsPanesAndRestoresItsSize()
+        {
+            using (Host host = new Host())
+            {
+                host.Size = new Size(640, 480);
+                host.Show();
+                Assert.Same(host, BaseHostForm.Instance);
+
+                CountingPane home = new CountingPane { KeepOpen = true };
+                host.ShowPane(home);
+                host.ShowPane(typeof(CountingPane));
+                CountingPane other = host.Controls.OfType<CountingPane>().Single();
+                Assert.NotSame(home, other);
+                Assert.Same(host, other.LoadedBy);
+                Assert.False(home.IsDisposed);
+
+                // Each showing loads the pane again; the replaced pane is disposed unless it is kept open.
+                host.ShowPane(home);
+                Assert.Equal(2, home.Loads);
+                Assert.True(other.IsDisposed);
+                host.Close();
+            }
+            using (Host again = new Host())
+            {
+                again.Show();
+                Assert.Equal(new Size(640, 480), again.Size);
+                again.Close();
+            }
+        }
+    }
+}
