@@ -462,6 +462,9 @@ namespace DevExpress.XtraRichEdit.API.Native
             File.WriteAllBytes(fileName, format == DocumentFormat.OpenXml ? DocxFile.Save(this) : OdtFile.Save(this));
         }
 
+        /// <summary>The document as a DOCX file.</summary>
+        public byte[] OpenXmlBytes { get { return DocxFile.Save(this); } }
+
         internal void LoadFile(string fileName)
         {
             byte[] bytes = File.ReadAllBytes(fileName);

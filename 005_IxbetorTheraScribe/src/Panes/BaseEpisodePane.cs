@@ -10,7 +10,7 @@ using FENRERA.Data.BusinessObjects;
 using FENRERA.Windows;
 using FENRERA.Windows.Forms;
 using FENRERA.Windows.Patterns;
-using Ixbetor.Common.Patterns.Subject;
+using Ixbetor.Common.Patterns;
 using Ixbetor.TheraScribe.BLL;
 
 namespace Ixbetor.TheraScribe.Panes

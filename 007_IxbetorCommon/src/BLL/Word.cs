@@ -12,11 +12,9 @@ namespace Ixbetor.Common.BLL
   {
     public Word(string fileName)
     {
-      // Check IsWordInstalled first; without the ProgID wordType is null and CreateInstance
-      // throws.
-      Type wordType = Type.GetTypeFromProgID("Word.Application");
-      object oWord = Activator.CreateInstance(wordType);
-      object oDocs = wordType.InvokeMember(
+      // Check IsWordInstalled first; without the ProgID CreateObject throws.
+      object oWord = Microsoft.VisualBasic.Interaction.CreateObject("Word.Application");
+      object oDocs = oWord.GetType().InvokeMember(
         "Documents", BindingFlags.GetProperty, null, oWord, null);
       object[] wordOpenParams = new object[] { fileName };
       _wordDoc = oDocs.GetType().InvokeMember("Open",

@@ -1,5 +1,6 @@
 namespace Ixbetor.Common.Controls
 {
-  public enum GridType { SelectionGrid, EditGrid, Custom }
-  public enum SidePanelButtonOptions { AddDeleteButtons, AddButton, NoButtons, HidePanel }
+  // Editable and Add are the names 005's designers use for EditGrid and AddButton.
+  public enum GridType { SelectionGrid, EditGrid, Custom, Editable = EditGrid }
+  public enum SidePanelButtonOptions { AddDeleteButtons, AddButton, NoButtons, HidePanel, Add = AddButton }
 }

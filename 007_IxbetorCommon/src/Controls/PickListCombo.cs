@@ -6,7 +6,6 @@ namespace Ixbetor.Common.Controls
     using FENRERA.Data.BusinessObjects;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraGrid.Repository;
     using System.ComponentModel;
 
     public class PickListCombo : ComboBoxEdit

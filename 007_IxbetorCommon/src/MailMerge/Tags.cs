@@ -198,9 +198,10 @@ namespace Ixbetor.Common.MailMerge
 
         protected static string EncodeString(string value)
         {
+            // "&" first, so the entities written below are not encoded again.
+            value = value.Replace("&", "&amp;");
             value = value.Replace("<", "&lt;");
             value = value.Replace(">", "&gt;");
-            value = value.Replace("&", "&amp;");
             value = value.Replace("\"", "'&quot;");
             return value;
         }
