@@ -10,6 +10,8 @@ using System.Resources;
 
 [assembly: AssemblyTitle("TheraScribe 5.0")]
 [assembly: AssemblyConfiguration("")]
+[assembly: AssemblyCompany("Example Vendor")]
+[assembly: AssemblyProduct("TheraScribe 5")]
 [assembly: AssemblyTrademark("")]
 [assembly: AssemblyCulture("")]
 
@@ -28,5 +30,6 @@ using System.Resources;
 //      Build Number
 //      Revision
 [assembly: AssemblyVersion("5.3.14247.33392")]
+[assembly: AssemblyFileVersion("5.3.14247.33392")]
 
-[assembly: NeutralResourcesLanguage("en-US", UltimateResourceFallbackLocation.Satellite)]
+[assembly: NeutralResourcesLanguage("en-US", UltimateResourceFallbackLocation.MainAssembly)]

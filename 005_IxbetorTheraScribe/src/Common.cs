@@ -8,7 +8,6 @@ using Ixbetor.TheraScribe.BLL;
 using Ixbetor.TheraScribe.Dialogs;
 using DataSet = System.Data.DataSet;
 using Ixbetor.Common.Dialogs;
-using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Drawing;
@@ -61,6 +60,10 @@ namespace Ixbetor.TheraScribe {
             // Flushing after every entry puts it in the file right away.
             Program.theraScribeApp.Log.DefaultFileLogWriter.Flush();
           }
+
+        // Program's start-up log calls and application hand-over, passed on to the business layer.
+        public static void LogMessage(Microsoft.VisualBasic.Logging.Log log, string message) { BLL.Common.LogMessage(log, message); }
+        public static Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase TS5Application { set { BLL.Common.TS5Application = value; } }
 
         public static void LogMessage(string message) {
             Program.theraScribeApp.Log.WriteEntry(message);

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Common = Ixbetor.TheraScribe.BLL.Common;
 using FENRERA.Windows.Forms;
 using FENRERA.Configuration;
 using Ixbetor.TheraScribe.BLL;
@@ -14,7 +13,6 @@ using Ixbetor.TheraScribe.Dialogs;
 using FENRERA.Licensing;
 using Ixbetor.TheraScribe.Properties;
 using System.Security.Principal;
-using Ixbetor.TheraScribe.BLL.DAL;
 using DatabaseConnect = Ixbetor.TheraScribe.BLL.DatabaseConnect;
 using DataLogging = Microsoft.VisualBasic.Logging;
 
@@ -182,6 +180,8 @@ namespace Ixbetor.TheraScribe
                     MessageBox.Show("TheraScribe does not support running in Guest mode.  Please login as a user with higher priveledges", Application.ProductName);
                     return;
                 }
+                // The Jet stand-in answers for System.Data.OleDb before the first connection.
+                Jet.JetProviderFactory.Register();
                 theraScribeApp = new TheraScribeApplication(args);
                 // The same application instance is handed to other components before they use its
                 // Log.

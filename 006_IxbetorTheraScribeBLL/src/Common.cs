@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using FENRERA.Configuration;
+using ConfigurationManager = FENRERA.Configuration.ConfigurationManager;
 using FENRERA.Data.DataProviders;
 using FENRERA.Licensing;
 using FENRERA.Security;

@@ -244,7 +244,7 @@ namespace Ixbetor.TheraScribe.BLL
 				if (_objectType == typeof (Session))
 					category = CategoryClass.Session;
 
-				CustomFieldCollection customFields = Field.GetByClass(category);
+				FieldCollection customFields = Field.GetByClass(category);
 
 				foreach (Field field in customFields)
 				{

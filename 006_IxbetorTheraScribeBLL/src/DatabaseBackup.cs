@@ -64,7 +64,7 @@ namespace Ixbetor.TheraScribe.BLL
 			get
 			{
 				// If the database type is not access, return false
-				if (Common.DatabaseType == DatabaseTypes.SqlServer)
+				if (Common.DatabaseType == DatabaseType.SqlServer)
 				{
 					return false;
 				}

@@ -1244,7 +1244,7 @@ WHERE     ((SELECT     COUNT(*) AS Expr1
       /// </summary>
       public static void UpdateSessionsUsed()
       {
-         EpisodeInfoCollection episodes = EpisodeInfo.GetAll(true, true);
+         EpisodeInfoCollection episodes = EpisodeInfo.GetAll(true, true, null);
          foreach (EpisodeInfo ei in episodes)
          {
             EpisodeInsuranceCollection insurances = EpisodeInsurance.GetByEpisodeID(ei.EpisodeID);

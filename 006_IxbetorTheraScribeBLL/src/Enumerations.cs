@@ -18,7 +18,8 @@ namespace Ixbetor.TheraScribe.BLL
   {
     ClinicalRecord = 1,
     Administrative = 2,
-    ClinicalRecordDOCX = 3
+    ClinicalRecordDOCX = 3,
+    SqlDataReport = Administrative
   }
 
   public enum EditionMode
@@ -26,13 +27,15 @@ namespace Ixbetor.TheraScribe.BLL
     Trial = 0, 
     Essential,
     SmallPractice,
-    Enterprise
+    Enterprise,
+    NewClinician, Free, TrialForBehavioralTherapy = Trial, SoloPractice = Essential, SQLServer = Enterprise
   }
 
   public enum DatabaseType
   {
     SqlServer = 0,
-    Access
+    Access,
+    SQLServer = SqlServer, MSAccess = Access
   }
 
   public enum FieldType
@@ -46,7 +49,8 @@ namespace Ixbetor.TheraScribe.BLL
     LongText,
     RichText,
     Currency,
-    PickList
+    PickList,
+    SelectList = PickList, Rtf = RichText, CheckBox = YesNo, Decimal = Number, Memo = LongText
   }
 
   public enum CategoryClass
@@ -73,14 +77,16 @@ namespace Ixbetor.TheraScribe.BLL
     Administrator = 1,
     Advanced,
     Basic,
-    Maintenance
+    Maintenance,
+    ReadOnly, Reception, ServiceProvider, StudentIntern
   }
 
   public enum SessionLockingOption
   {
     NoLocking = 0,
     LockWhenLeavingNote,
-    LockWhenLeavingEpisode
+    LockWhenLeavingEpisode,
+    None = NoLocking
   }
 
   internal enum GAFScoreType

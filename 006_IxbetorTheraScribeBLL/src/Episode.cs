@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
 using System.Linq;
-using FENRERA.Common;
 
 namespace Ixbetor.TheraScribe.BLL
 {
@@ -2417,7 +2416,7 @@ namespace Ixbetor.TheraScribe.BLL
         if (f != null)
         {
           // memo/text fields can't be grouped against so convert them to a string
-          if (f.FieldTypeBindingProperty == "ValueMemo" && Common.DatabaseType == Ixbetor.Common.DatabaseType.Access)
+          if (f.FieldTypeBindingProperty == "ValueMemo" && Common.DatabaseType == DatabaseType.Access)
           {
             commandText = "SELECT Convert(varchar(100), " + f.FieldTypeBindingProperty + ") FROM FieldValue WHERE FieldID = " + f.FieldID.ToString() +
               " GROUP BY Convert(varchar(100), " + f.FieldTypeBindingProperty + ")";

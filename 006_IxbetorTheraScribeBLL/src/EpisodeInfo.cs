@@ -278,7 +278,7 @@ namespace Ixbetor.TheraScribe.BLL
     public static EpisodeInfoCollection GetAll(bool latestOnly, bool activeOnly, Provider currentProvider)
     {
       string selectScript;
-      if (Common.EditionMode == TheraScribeEditionMode.PatientLimited)
+      if (Common.EditionMode == EditionMode.Trial)
       {
         // The patient-limited edition returns at most 5 rows.
         selectScript = "SELECT TOP " + 5.ToString();
@@ -434,7 +434,7 @@ namespace Ixbetor.TheraScribe.BLL
     public static EpisodeInfoCollection GetByPrimaryProvider(bool latestOnly, Provider currentProvider)
     {
       string selectScript;
-      if (Common.EditionMode == TheraScribeEditionMode.PatientLimited)
+      if (Common.EditionMode == EditionMode.Trial)
       {
         selectScript = "SELECT TOP " + 5.ToString();
       }
@@ -462,7 +462,7 @@ namespace Ixbetor.TheraScribe.BLL
     public static EpisodeInfoCollection GetClinicalPathways()
     {
       string selectScript;
-      if (Common.EditionMode == TheraScribeEditionMode.PatientLimited)
+      if (Common.EditionMode == EditionMode.Trial)
       {
         selectScript = "SELECT TOP " + 5.ToString();
       }

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Linq;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.Common;
 
 namespace Ixbetor.TheraScribe.BLL
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.Common;
 
 namespace Ixbetor.TheraScribe.BLL
 {

@@ -1,7 +1,6 @@
 using System;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.Common;
 
 namespace Ixbetor.TheraScribe.BLL
 {

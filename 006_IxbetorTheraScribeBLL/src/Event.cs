@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Security;
 using FENRERA.Data.BusinessObjects.Mapping;
-using SecurityLevel = FENRERA.Security.SecurityLevel;
 using Ixbetor.Common.BLL;
 
 namespace Ixbetor.TheraScribe.BLL
@@ -465,7 +464,7 @@ namespace Ixbetor.TheraScribe.BLL
                 DateTime endDate = DateTime.Today.AddYears(1);
                 DateTime startDate;
                 Common.IncludeEventsForExport exports = Common.OutlookEventsForExport;
-                if (exports == Common.IncludeEventsForExport.PastTwoWeeks)
+                if (exports == Common.IncludeEventsForExport.Past2Weeks)
                     startDate = DateTime.Today.AddDays(-14);
                 else if (exports == Common.IncludeEventsForExport.PastOneMonth)
                     startDate = DateTime.Today.AddMonths(-1);
@@ -752,7 +751,7 @@ namespace Ixbetor.TheraScribe.BLL
         {
             // Appointments never lock. Sessions are locked only when locking is enabled and a
             // LockDate row value comes back.
-            if (EventType == BLL.EventType.Appointment || Session.LockingOption == Session.SessionLockingOption.None) return false;
+            if (EventType == BLL.EventType.Appointment || Session.LockingOption == SessionLockingOption.NoLocking) return false;
             return Common.CurrentDataProvider.ExecuteScalar("SELECT LockDate FROM [Session] WHERE SessionID = @SessionID", new DbParameter[] { Common.CurrentDataProvider.CreateParameter("@SessionID", _eventID) }) != null;
         }
         private object ConvertParameter(string value)

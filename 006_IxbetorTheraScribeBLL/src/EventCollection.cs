@@ -25,9 +25,9 @@ namespace Ixbetor.TheraScribe.BLL
     public bool HasDirtySessions(int episodeID)
     {
       foreach(Event item in this)
-        if(item.EventType == EventType.IndividualSession && item.Episode != null && item.Episode.EpisodeID == episodeID && item.IsDirty) return true;
+        if(item.EventType == EventType.Session && item.Episode != null && item.Episode.EpisodeID == episodeID && item.IsDirty) return true;
       foreach(Event item in this.DeletedList)
-        if(item.EventType == EventType.IndividualSession && item.Episode != null && item.Episode.EpisodeID == episodeID) return true;
+        if(item.EventType == EventType.Session && item.Episode != null && item.Episode.EpisodeID == episodeID) return true;
       return false;
     }
 

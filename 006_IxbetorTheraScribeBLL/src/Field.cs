@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Ixbetor.Common;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.SQL;
 
 namespace Ixbetor.TheraScribe.BLL
 {

@@ -3,7 +3,6 @@ using System.Data.Common;
 using Ixbetor.Common;
 using FENRERA.Data.BusinessObjects.Validation;
 using FENRERA.Data.BusinessObjects;
-using FENRERA.Data.BusinessObjects.SQL;
 
 namespace Ixbetor.TheraScribe.BLL
 {

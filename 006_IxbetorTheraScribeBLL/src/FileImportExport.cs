@@ -199,7 +199,7 @@ namespace Ixbetor.TheraScribe.BLL
                             {
                                 // Only plain pick lists can be exported. Any other type aborts the
                                 // whole export, leaving the file partly written.
-                                if (map.PickList.Type != PickListType.PickList)
+                                if (map.PickList.Type != PickListType.StoreValueID)
                                 {
                                     throw new Exception("Cannot export Picklist values of " +  
                                     	"type Dropdown: Picklist " + map.PickList.Name);

@@ -2,8 +2,6 @@ using System;
 using FENRERA.Data;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Attributes;
-using FENRERA.Data.Validation;
 
 
 namespace Ixbetor.TheraScribe.BLL

@@ -5,8 +5,6 @@ using System.Data;
 using FENRERA.Data;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Attributes;
-using FENRERA.Data.Validation;
 
 #endregion // Using Directives
 

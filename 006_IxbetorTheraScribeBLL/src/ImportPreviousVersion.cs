@@ -5,7 +5,6 @@ using System.Data;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data;
 using FENRERA.Data.DataProviders;
-using FENRERA.Configuration.Client;
 using System.Data.Common;
 using TS4Encryption;
 

@@ -6,8 +6,6 @@ using System.Linq;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Mapping;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Validation.CommonRules;
-using FENRERA.Exceptions;
 using FENRERA.Security;
 
 namespace Ixbetor.TheraScribe.BLL

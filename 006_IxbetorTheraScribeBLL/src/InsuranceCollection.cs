@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Mapping;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Validation.CommonRules;
 using FENRERA.Security;
 
 namespace Ixbetor.TheraScribe.BLL

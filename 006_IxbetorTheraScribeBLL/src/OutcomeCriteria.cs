@@ -231,7 +231,7 @@ namespace Ixbetor.TheraScribe.BLL
         string dateDiffExp;
         // The date-difference syntax differs by provider: SQL Server takes the day keyword, the
         // other branch passes the quoted 'y' interval.
-        if(Common.DatabaseType == DatabaseTypes.MSSQL)
+        if(Common.DatabaseType == DatabaseType.SqlServer)
         {
           dateDiffExp = "DATEDIFF(day, TreatmentStartDate, TreatmentEndDate)";
         }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Validation.CommonRules;
+using static FENRERA.Data.BusinessObjects.Validation.CommonRules;
 
 namespace Ixbetor.TheraScribe.BLL {
 	[Serializable()]

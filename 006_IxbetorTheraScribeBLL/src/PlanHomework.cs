@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Validation.CommonRules;
+using static FENRERA.Data.BusinessObjects.Validation.CommonRules;
 
 namespace Ixbetor.TheraScribe.BLL {
 	[Serializable()]

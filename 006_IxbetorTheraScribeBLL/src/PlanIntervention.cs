@@ -1,7 +1,6 @@
 using System;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;
-using FENRERA.Data.BusinessObjects.Validation.CommonRules;
 
 namespace Ixbetor.TheraScribe.BLL {
 	[Serializable()]

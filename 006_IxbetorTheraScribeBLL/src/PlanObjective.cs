@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using Ixbetor.TheraScribe.BLL;
-using Ixbetor.TheraScribe.DLL;
 using FENRERA.Data;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Validation;

@@ -232,7 +232,7 @@ namespace Ixbetor.TheraScribe.BLL
 					// Outside the Enterprise edition, names ending in "date" (any case) are typed
 					// as OLE DB dates. The cast expects the provider to return OleDbParameter in
 					// that edition.
-					if (s.ToLower().EndsWith("date") && Common.EditionMode != EditionMode.Enterprise)
+					if (s.ToLower().EndsWith("date") && Common.EditionMode != EditionMode.Enterprise && param is OleDbParameter)
 						((OleDbParameter)param).OleDbType = OleDbType.Date;
 					_paramItems.Add(param);
 				}

@@ -1,7 +1,6 @@
 using System;
 
 using FENRERA.Data.BusinessObjects.Mapping;
-using FENRERA.Data.Access;
 using FENRERA.Security;
 
 namespace Ixbetor.TheraScribe.BLL.TheraSync

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Xml;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Mapping;
-using FENRERA.Data.Querying;
 using Ixbetor.TheraScribe;
 using Ixbetor.Common;
 

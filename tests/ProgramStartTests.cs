@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using FENRERA.Configuration;
+using Ixbetor.TheraScribe.BLL;
+using Ixbetor.TheraScribe.Dialogs;
+using Microsoft.VisualBasic.ApplicationServices;
+using Xunit;
+using MainForm = Ixbetor.TheraScribe.MainForm;
+
+namespace Tests
+{
+    /// <summary>
+    /// The program's start on a fresh copy of the trial data file, in Trial mode: the connection,
+    /// the login form and the main window, with settings of their own.
+    /// </summary>
+    public class ProgramStartTests : IDisposable
+    {
+        private readonly string _savedAppName = ConfigurationManager.AppName;
+        private readonly string _file = Path.GetTempFileName();
+
+        public ProgramStartTests()
+        {
+            ConfigurationManager.AppName = "ProgramStartTests " + Guid.NewGuid().ToString("N");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TS5EmptyTrial.dat"), _file, true);
+            Jet.JetProviderFactory.Register();
+            // One application for all: each one's log holds the same log file open.
+            if (DatabaseConnect.TS5Application == null) DatabaseConnect.TS5Application = new WindowsFormsApplicationBase();
+            Common.EditionMode = EditionMode.Trial;
+            Common.CurrentProvider = null;
+            // As Common.TryConnecting(file) connects: any open connection closed, the saved password.
+            DatabaseConnect.CloseConnection();
+            string results;
+            Assert.True(DatabaseConnect.ConnectToFile(_file, DatabaseConnect.MDBPassword, out results), results);
+            Assert.Null(results);
+        }
+
+        public void Dispose()
+        {
+            DatabaseConnect.CloseConnection();
+            File.Delete(_file);
+            string folder = Path.GetDirectoryName(ConfigurationManager.LocalSettingsProfile.FileName);
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            ConfigurationManager.AppName = _savedAppName;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void ConnectToFileOpensAFreshTrialFileAsTryConnectingDoes()
+        {
+            Assert.True(DatabaseConnect.ConnectedSuccessfully);
+            Assert.Equal(DatabaseUpdate.MinimumDBVersion, DatabaseConnect.DatabaseVersion);
+        }
+
+        [Fact]
+        public void LoginFormRefusesAWrongPasswordAndTakesTheSeededLogin()
+        {
+            using (LoginForm form = new LoginForm())
+            {
+                form.Show();
+                Find<TextBox>(form, "userNameText").Text = "trial";
+                Find<TextBox>(form, "passwordText").Text = "wrong";
+                Find<Button>(form, "okButton").PerformClick();
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Assert.NotEmpty(Find<Label>(form, "messageLabel").Text);
+
+                Find<TextBox>(form, "passwordText").Text = "trial";
+                Find<Button>(form, "okButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("trial", Common.CurrentProvider.UserID);
+            }
+        }
+
+        [Fact]
+        public void MainFormOpensOnAConnectedDatabaseAndClosesCleanly()
+        {
+            Episode episode = Episode.CreateNew();
+            episode.Patient = Patient.CreateNew();
+            episode.FirstName = "Ann";
+            episode.LastName = "Lee";
+            episode.TreatmentStartDate = DateTime.Today;
+            episode.Save();
+
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            Assert.True(form.Visible);
+            Assert.NotNull(form.NavigationItems.FindByName("Clients"));
+            form.SelectEpisode(episode.EpisodeID);
+            Assert.Equal("Lee", form.CurrentEpisode.LastName);
+            Assert.Equal(-1, Episode.GetByID(episode.EpisodeID).CurrentUser);
+
+            form.Close();
+            Assert.True(form.IsDisposed);
+            Assert.Null(Episode.GetByID(episode.EpisodeID).CurrentUser);
+        }
+    }
+}
