@@ -8,7 +8,7 @@ using FENRERA.Data.BusinessObjects.Mapping;
 namespace Ixbetor.TheraScribe.BLL.TheraSync
 {
 	/// <summary>
-	/// One record on either side of a sync: read from the database (TheraScribe side) or from an
+	/// One record on either side of a sync: read from the database (this program's side) or from an
 	/// element of the exchange file (outside side), paired with its partner through SyncLink.
 	/// ExternalID is the outside program's key and is stored in the record's ExternalID column.
 	/// </summary>
@@ -63,7 +63,7 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 
 		/// <summary>
 		/// Fills the mapped columns from the current row; provider columns (ProviderID and the
-		/// like) are resolved to the TheraScribe providers by their ProviderID.
+		/// like) are resolved to this program's providers by their ProviderID.
 		/// </summary>
 		protected SyncObjectBase(IDataReader reader, ProviderSyncCollection providerList)
 		{
@@ -84,7 +84,7 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 			set { _externalID = value; }
 		}
 
-		/// <summary>The TheraScribe key the outside program gave for this record, if any.</summary>
+		/// <summary>The key of this program's record, as the outside program gave it, if any.</summary>
 		public string TherascribeID
 		{
 			get { return _therascribeID; }
@@ -109,7 +109,7 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 		}
 
 		/// <summary>
-		/// Pairs this TheraScribe record with an outside one and lists their differences. isNew
+		/// Pairs this record of the program with an outside one and lists their differences. isNew
 		/// marks a pairing found by matching rather than by a stored key.
 		/// </summary>
 		public virtual void AddLink(SyncObjectBase<T> externalItem, bool isNew)
