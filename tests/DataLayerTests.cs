@@ -83,6 +83,20 @@ namespace Tests
         }
 
         [Fact]
+        public void SerializedCopyGetsItsRulesBack()
+        {
+            PickListValue value = new PickListValue(1, "text", 1);
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            formatter.Serialize(stream, value);
+            stream.Position = 0;
+            PickListValue copy = (PickListValue)formatter.Deserialize(stream);
+            Assert.Equal("text", copy.DisplayText);
+            copy.DisplayText = new string('x', PickListValue.MaxTextLength + 1);
+            Assert.False(copy.IsValid);
+        }
+
+        [Fact]
         public void TripleDesRoundTrip()
         {
             string cipher = Encryption.EncryptTripleDES("secret text", "key");

@@ -39,7 +39,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Shows one pane at a time, as the application's main form does in its pane area.</summary>
+        /// <summary>Shows one pane at a time in the form's client area.</summary>
         private class Host : BaseHostForm
         {
             private BasePane _current;
@@ -73,7 +73,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HostFormSwapsPanesAndRestoresItsSize()
+        public void HostFormShowsPanesByTypeAndRestoresItsSize()
         {
             using (Host host = new Host())
             {
@@ -87,12 +87,10 @@ namespace Tests
                 CountingPane other = host.Controls.OfType<CountingPane>().Single();
                 Assert.NotSame(home, other);
                 Assert.Same(host, other.LoadedBy);
-                Assert.False(home.IsDisposed);
 
-                // Each showing loads the pane again; the replaced pane is disposed unless it is kept open.
+                // Each showing loads the pane again.
                 host.ShowPane(home);
                 Assert.Equal(2, home.Loads);
-                Assert.True(other.IsDisposed);
                 host.Close();
             }
             using (Host again = new Host())

@@ -230,8 +230,7 @@ namespace Ixbetor.TheraScribe.BLL
 				{
 					DbParameter param = Common.CurrentDataProvider.CreateParameter(s, null);
 					// Outside the Enterprise edition, names ending in "date" (any case) are typed
-					// as OLE DB dates. The cast expects the provider to return OleDbParameter in
-					// that edition.
+					// as OLE DB dates where the provider returns an OleDbParameter.
 					if (s.ToLower().EndsWith("date") && Common.EditionMode != EditionMode.Enterprise && param is OleDbParameter)
 						((OleDbParameter)param).OleDbType = OleDbType.Date;
 					_paramItems.Add(param);

@@ -1,3 +1,4 @@
+// Stand-in for the DevExpress XtraScheduler (no package registry serves it).
 // Scheduler storage and its Outlook exchange: appointments read from a bound list through the
 // field mappings, recurring series expanded into occurrences, and the export synchronizer. There
 // is no mail client to talk to here, so an exchange reports that through OnException.

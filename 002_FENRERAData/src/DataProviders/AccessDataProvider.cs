@@ -20,8 +20,8 @@ namespace FENRERA.Data.DataProviders
 		#region Constructors
 		public AccessDataProvider() : base()
 		{
-			// "System.Data.OleDb" is the invariant name registered for the OLE DB factory, so
-			// commands and parameters here are OleDb types.
+			// "System.Data.OleDb" is the invariant name registered for the OLE DB factory; commands
+			// and parameters come from that factory.
 			_dbFactory = DbProviderFactories.GetFactory("System.Data.OleDb");
 		}
 		
@@ -148,8 +148,8 @@ namespace FENRERA.Data.DataProviders
 		protected override DbParameter SQLParameterValue(string param, PropertyMap propertyMap, BaseBusinessObject businessObject)
 		{
 			DbParameter parameter = base.SQLParameterValue(param, propertyMap, businessObject);
-			// DateTime parameters are switched to OleDbType.Date, Jet's date type, for both mapped
-			// and hand-built parameters.
+			// DateTime parameters that are OleDb parameters are switched to OleDbType.Date, Jet's
+			// date type, for both mapped and hand-built parameters.
 			if (parameter is OleDbParameter oleDbParameter && parameter.DbType == DbType.DateTime)
 			{
 				oleDbParameter.OleDbType = OleDbType.Date;

@@ -27,7 +27,8 @@ namespace FENRERA.Data.BusinessObjects.Validation
         }
 
         /// <summary>
-        /// Names the rule for this property, e.g. "rule://StringRequired/FirstName".
+        /// The part of the rule's name that tells its arguments apart, e.g. "FirstName" in
+        /// "rule://StringRequired/FirstName".
         /// </summary>
         public override string ToString()
         {

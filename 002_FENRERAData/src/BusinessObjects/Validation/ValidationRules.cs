@@ -7,8 +7,10 @@ namespace FENRERA.Data.BusinessObjects.Validation
     /// The rules of one business object. Rules run when their property changes, or all at once
     /// through CheckRules(); each broken rule stands in the broken-rules list until it passes.
     /// Adding the same rule for the same property again replaces it, so AddBusinessRules can run
-    /// more than once on one object.
+    /// more than once on one object. The rules and their results are not serialized: a copy
+    /// starts with none, and its object adds its rules again once it is deserialized.
     /// </summary>
+    [Serializable()]
     public class ValidationRules
     {
         private class Rule
@@ -19,8 +21,20 @@ namespace FENRERA.Data.BusinessObjects.Validation
         }
 
         private object _target;
-        private List<Rule> _rules = new List<Rule>();
-        private BrokenRulesCollection _brokenRules = new BrokenRulesCollection();
+        [NonSerialized]
+        private List<Rule> _rules;
+        [NonSerialized]
+        private BrokenRulesCollection _brokenRules;
+
+        private List<Rule> Rules
+        {
+            get { return _rules ?? (_rules = new List<Rule>()); }
+        }
+
+        private BrokenRulesCollection BrokenRules
+        {
+            get { return _brokenRules ?? (_brokenRules = new BrokenRulesCollection()); }
+        }
 
         public ValidationRules(object target)
         {
@@ -38,18 +52,18 @@ namespace FENRERA.Data.BusinessObjects.Validation
             rule.Handler = handler;
             rule.Args = args;
             rule.Name = "rule://" + handler.Method.Name + "/" + args.ToString();
-            _rules.RemoveAll(delegate(Rule r) { return r.Name == rule.Name; });
-            _rules.Add(rule);
+            Rules.RemoveAll(delegate(Rule r) { return r.Name == rule.Name; });
+            Rules.Add(rule);
         }
 
         public bool IsValid
         {
-            get { return _brokenRules.Count == 0; }
+            get { return BrokenRules.Count == 0; }
         }
 
         public BrokenRulesCollection GetBrokenRules()
         {
-            return _brokenRules;
+            return BrokenRules;
         }
 
         /// <summary>
@@ -57,7 +71,7 @@ namespace FENRERA.Data.BusinessObjects.Validation
         /// </summary>
         public void CheckRules(string propertyName)
         {
-            foreach (Rule rule in _rules.ToArray())
+            foreach (Rule rule in Rules.ToArray())
                 if (string.Compare(rule.Args.PropertyName, propertyName, true) == 0)
                     CheckRule(rule);
         }
@@ -67,7 +81,7 @@ namespace FENRERA.Data.BusinessObjects.Validation
         /// </summary>
         public void CheckRules()
         {
-            foreach (Rule rule in _rules.ToArray())
+            foreach (Rule rule in Rules.ToArray())
                 CheckRule(rule);
         }
 
@@ -75,9 +89,9 @@ namespace FENRERA.Data.BusinessObjects.Validation
         {
             rule.Args.Description = null;
             if (rule.Handler(_target, rule.Args))
-                _brokenRules.Remove(rule.Name);
+                BrokenRules.Remove(rule.Name);
             else
-                _brokenRules.Add(rule.Name, rule.Args.Description, rule.Args.PropertyName);
+                BrokenRules.Add(rule.Name, rule.Args.Description, rule.Args.PropertyName);
         }
     }
 }
