@@ -206,8 +206,9 @@ namespace Ixbetor.TheraScribe.BLL
     {
       get
       {
-        object guid = Common.CurrentDataProvider.ExecuteScalar("SELECT EpisodeGUID FROM Episode WHERE EpisodeID = " + EpisodeID.ToString(), null);
-        return guid is Guid ? (Guid)guid : Guid.Empty;
+        using (System.Data.Common.DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(System.Data.CommandType.Text,
+          "SELECT EpisodeGUID FROM Episode WHERE EpisodeID = @EpisodeID", Common.CurrentDataProvider.CreateParameter("@EpisodeID", EpisodeID)))
+          return reader.Read() && !reader.IsDBNull(0) ? reader.GetGuid(0) : Guid.Empty;
       }
     }
 

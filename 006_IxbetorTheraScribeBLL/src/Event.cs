@@ -752,7 +752,8 @@ namespace Ixbetor.TheraScribe.BLL
             // Appointments never lock. Sessions are locked only when locking is enabled and a
             // LockDate row value comes back.
             if (EventType == BLL.EventType.Appointment || Session.LockingOption == SessionLockingOption.NoLocking) return false;
-            return Common.CurrentDataProvider.ExecuteScalar("SELECT LockDate FROM [Session] WHERE SessionID = @SessionID", new DbParameter[] { Common.CurrentDataProvider.CreateParameter("@SessionID", _eventID) }) != null;
+            using (DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(CommandType.Text, "SELECT LockDate FROM [Session] WHERE SessionID = @SessionID", Common.CurrentDataProvider.CreateParameter("@SessionID", _eventID)))
+                return reader.Read() && !reader.IsDBNull(0);
         }
         private object ConvertParameter(string value)
         {
