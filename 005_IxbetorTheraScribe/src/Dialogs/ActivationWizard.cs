@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using FENRERA.Windows.Dialogs;
 using FENRERA.Licensing;
 
 namespace Ixbetor.TheraScribe.Dialogs
@@ -11,7 +12,7 @@ namespace Ixbetor.TheraScribe.Dialogs
     /// licence provider accepts is stored in the licence file and the dialog closes with OK; a
     /// refused key keeps it open.
     /// </summary>
-    public class ActivationWizard : Form
+    public class ActivationWizard : OkCancelDialog
     {
         private TextBox keyText = new TextBox();
         private Label messageLabel = new Label();
@@ -20,8 +21,6 @@ namespace Ixbetor.TheraScribe.Dialogs
         {
             Text = "Activation";
             ClientSize = new Size(420, 175);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
             Label info = new Label();
             info.Text = "Give this computer key to your vendor to receive an activation key, then enter the activation key below.";
@@ -35,17 +34,11 @@ namespace Ixbetor.TheraScribe.Dialogs
             keyText.SetBounds(120, 80, 288, 20);
             messageLabel.ForeColor = Color.DarkRed;
             messageLabel.SetBounds(12, 108, 396, 28);
-            Button activateButton = new Button();
-            activateButton.Text = "&Activate";
-            activateButton.SetBounds(252, 142, 75, 23);
-            activateButton.Click += activateButton_Click;
-            Button cancelButton = new Button();
-            cancelButton.Text = "Cancel";
-            cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.SetBounds(333, 142, 75, 23);
-            Controls.AddRange(new Control[] { info, Caption("Computer key:", 53), computerKeyText, Caption("Activation key:", 83), keyText, messageLabel, activateButton, cancelButton });
-            AcceptButton = activateButton;
-            CancelButton = cancelButton;
+            _okButton.Text = "&Activate";
+            _okButton.Location = new Point(252, 142);
+            _okButton.Click += activateButton_Click;
+            _cancelButton.Location = new Point(333, 142);
+            Controls.AddRange(new Control[] { info, Caption("Computer key:", 53), computerKeyText, Caption("Activation key:", 83), keyText, messageLabel });
         }
 
         private static Label Caption(string text, int top)
@@ -62,13 +55,13 @@ namespace Ixbetor.TheraScribe.Dialogs
             if (license == null)
             {
                 messageLabel.Text = "This activation key is not valid for this computer.";
+                DialogResult = DialogResult.None;
                 return;
             }
             // The path is built with backslashes; other systems need their own separator.
             string path = BLL.Common.LicensePath.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, license.LicenseKey);
-            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using FENRERA.Windows.Dialogs;
 using Ixbetor.TheraScribe.BLL;
 
 namespace Ixbetor.TheraScribe.Dialogs
@@ -9,7 +10,7 @@ namespace Ixbetor.TheraScribe.Dialogs
     /// Records a request to disclose a client's information: when, to whom, why, what, and whether
     /// a signed authorization is on file. OK writes the entries into the disclosure.
     /// </summary>
-    public class DisclosureAuthorizationEdit : Form
+    public class DisclosureAuthorizationEdit : OkCancelDialog
     {
         private EpisodeDisclosure _disclosure;
         private DateTimePicker datePicker = new DateTimePicker();
@@ -23,8 +24,6 @@ namespace Ixbetor.TheraScribe.Dialogs
         {
             Text = "Disclosure Request";
             ClientSize = new Size(400, 275);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             datePicker.Format = DateTimePickerFormat.Short;
             whatText.Multiline = true;
@@ -42,17 +41,10 @@ namespace Ixbetor.TheraScribe.Dialogs
             }
             authorizationCheck.Text = "A signed authorization is on file";
             authorizationCheck.SetBounds(125, 212, 263, 20);
-            Button okButton = new Button();
-            okButton.Text = "OK";
-            okButton.SetBounds(232, 242, 75, 23);
-            okButton.Click += okButton_Click;
-            Button cancelButton = new Button();
-            cancelButton.Text = "Cancel";
-            cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.SetBounds(313, 242, 75, 23);
-            Controls.AddRange(new Control[] { authorizationCheck, okButton, cancelButton });
-            AcceptButton = okButton;
-            CancelButton = cancelButton;
+            _okButton.Location = new Point(232, 242);
+            _okButton.Click += okButton_Click;
+            _cancelButton.Location = new Point(313, 242);
+            Controls.Add(authorizationCheck);
         }
 
         /// <summary>The disclosure to edit; its values fill the form.</summary>
@@ -79,7 +71,6 @@ namespace Ixbetor.TheraScribe.Dialogs
             _disclosure.WhatDisclosed = whatText.Text;
             _disclosure.IsAuthorizationOnFile = authorizationCheck.Checked;
             _disclosure.Provider = BLL.Common.CurrentProvider;
-            DialogResult = DialogResult.OK;
         }
     }
 }
