@@ -14,7 +14,7 @@ namespace Ixbetor.TheraScribe
     /// The main window: the home pane, the navigation, and the client episode being worked on,
     /// which is the subject the panes observe.
     /// </summary>
-    public class MainForm : CommonMainForm
+    public partial class MainForm : CommonMainForm
     {
         private ToolStripMenuItem _layoutEditMenuItem = new ToolStripMenuItem("Edit Screen &Layout");
         private ToolStripLabel _patientLabel = new ToolStripLabel();
@@ -51,9 +51,31 @@ namespace Ixbetor.TheraScribe
             {
                 MessageBox.Show(this, Application.ProductName + "\r\n" + Common.ProgramVersion() + "\r\n" + BLL.Common.EditionDescription, "About");
             };
+            // Each area of the program joins its panes and menu items in a file of its own (MainForm.*.cs).
+            AddEpisodePanes();
+            AddHistoryPane();
+            AddProgressNotes();
+            AddScheduler();
+            AddReportMenus();
+            AddImportExportMenus();
+            AddDatabaseCareMenus();
+            AddUpdateCheck();
+            AddSqlServerMenus();
+            AddSyncMenu();
             LoadShortcutBar();
             return true;
         }
+
+        partial void AddEpisodePanes();
+        partial void AddHistoryPane();
+        partial void AddProgressNotes();
+        partial void AddScheduler();
+        partial void AddReportMenus();
+        partial void AddImportExportMenus();
+        partial void AddDatabaseCareMenus();
+        partial void AddUpdateCheck();
+        partial void AddSqlServerMenus();
+        partial void AddSyncMenu();
 
         private EpisodeSubject EpisodeSubject
         {
