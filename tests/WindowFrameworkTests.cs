@@ -100,5 +100,44 @@ namespace Tests
                 again.Close();
             }
         }
+        private class KeepOpenDialog : FENRERA.Windows.Dialogs.OkCancelDialog
+        {
+            public bool Refuse = true;
+            public int Clicks;
+
+            public KeepOpenDialog()
+            {
+                _okButton.Click += delegate
+                {
+                    Clicks++;
+                    if (Refuse) DialogResult = DialogResult.None;
+                };
+            }
+        }
+
+        [Fact]
+        public void OkHandlerThatSetsNoneKeepsTheModalDialogOpenAndOtherwiseItClosesWithOk()
+        {
+            using (KeepOpenDialog dialog = new KeepOpenDialog())
+            {
+                int closingsAfterRefusal = -1;
+                int closings = 0;
+                dialog.FormClosing += delegate { closings++; };
+                dialog.Shown += delegate
+                {
+                    dialog.BeginInvoke((MethodInvoker)delegate
+                    {
+                        dialog.AcceptButton.PerformClick();
+                        closingsAfterRefusal = closings;
+                        dialog.Refuse = false;
+                        dialog.AcceptButton.PerformClick();
+                    });
+                };
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.Equal(0, closingsAfterRefusal);
+                Assert.Equal(1, closings);
+                Assert.Equal(2, dialog.Clicks);
+            }
+        }
     }
 }

@@ -13,6 +13,7 @@ namespace FENRERA.Windows.Dialogs
     {
         protected Button _okButton;
         protected Button _cancelButton;
+        private bool _resultSet;
 
         public OkCancelDialog()
         {
@@ -42,7 +43,46 @@ namespace FENRERA.Windows.Dialogs
             // dialog keeps them at the bottom right.
             _okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             _cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            TakeOverButtonResults(this);
             base.OnLoad(e);
+        }
+
+        /// <summary>The dialog's result; a Click handler that sets it decides the result of its button's click.</summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set
+            {
+                _resultSet = true;
+                base.DialogResult = value;
+            }
+        }
+
+        /// <summary>
+        /// Mono applies a button's DialogResult, closing a modal form, before the button's Click handlers
+        /// run. So the buttons carry none, and each applies its result after its handlers have run, unless
+        /// a handler set the dialog's result itself (None keeps the dialog open).
+        /// </summary>
+        private void TakeOverButtonResults(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                Button button = control as Button;
+                if (button != null && button.DialogResult != DialogResult.None)
+                {
+                    DialogResult result = button.DialogResult;
+                    button.DialogResult = DialogResult.None;
+                    button.Click += delegate
+                    {
+                        if (!_resultSet)
+                        {
+                            base.DialogResult = result;
+                        }
+                        _resultSet = false;
+                    };
+                }
+                TakeOverButtonResults(control);
+            }
         }
 
         private static Button NewButton(string name, string text, DialogResult result, int tabIndex)

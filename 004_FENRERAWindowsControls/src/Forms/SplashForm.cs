@@ -35,6 +35,8 @@ namespace FENRERA.Windows.Forms
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
+            // Closed at exit before the runtime aborts background threads, so no abort reaches the error handler.
+            AppDomain.CurrentDomain.ProcessExit += delegate { Stop(); thread.Join(2000); };
             shown.WaitOne(5000);
         }
 
