@@ -12,6 +12,7 @@ namespace FENRERA.BLL
   /// One event log entry; each setter marks the entry dirty only when the value actually changes.
   /// </summary>
   [System.Serializable]
+  [PrimaryKey("EventID")]
   public class EventLog : BusinessObject<EventLog>
   {
     #region Fields

@@ -24,6 +24,7 @@ namespace FENRERA.BLL
         private string _linkType = "";
         private string _linkCode = "";
         private int? _displayOrder = default(int?);
+        [Column(false)]
         private NavigationItem _navigationItem = null;
 
 		#endregion
