@@ -288,6 +288,8 @@ namespace Ixbetor.TheraScribe
                             }
                         }
                     }
+                    // An older database is updated before the login; one whose update fails is not opened.
+                    if (!MainForm.CheckDatabaseAtStart()) return;
                 }
 
                 Common.LogMessage(theraScribeApp.Log, "Startup Point 12");
