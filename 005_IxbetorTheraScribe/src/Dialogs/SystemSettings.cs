@@ -24,6 +24,9 @@ namespace Ixbetor.TheraScribe.Dialogs
         public SystemSettings()
         {
             Text = "System Settings";
+            backupEnabledCheck.Name = "backupEnabledCheck";
+            backupFrequencyNumber.Name = "backupFrequencyNumber";
+            backupFolderText.Name = "backupFolderText";
             ClientSize = new Size(420, 215);
             backupEnabledCheck.Text = "Back up the database automatically when closing";
             backupEnabledCheck.SetBounds(12, 12, 396, 20);
