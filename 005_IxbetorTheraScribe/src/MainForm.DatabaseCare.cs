@@ -20,7 +20,7 @@ namespace Ixbetor.TheraScribe
             // The manual backup copies the database file, so it is offered for a file database only.
             if (BLL.Common.DatabaseType == DatabaseType.Access)
             {
-                AddMenuItem("&File", "&Backup Database...", null, BackupDatabase, false);
+                AddMenuItem("&Tools", "&Backup Database...", null, BackupDatabase, false);
             }
             AddMenuItem("&Tools", "System &Settings...", null, delegate { new SystemSettings().ShowDialog(this); }, false);
             AddMenuItem("&Tools", "Change &Database Password...", null, ChangeDatabasePassword, false);
