@@ -132,6 +132,20 @@ namespace Tests
         }
 
         [Fact]
+        public void StartWarnsOfADatabaseNearTheSizeLimit()
+        {
+            string large = Path.Combine(_folder, "large.mdb");
+            using (FileStream stream = File.Create(large))
+            {
+                stream.SetLength(1600L * 1024 * 1024);
+            }
+            ConfigurationManager.LocalSettingsProfile.SetValue("Database", "MDBLocation", large);
+            List<string> texts = Answering(() => Assert.True(MainForm.CheckDatabaseAtStart()));
+
+            Assert.Contains("size limit", Assert.Single(texts));
+        }
+
+        [Fact]
         public void ChangedDatabasePasswordOpensTheFileAndTheOldOneNoLonger()
         {
             MainForm form = new MainForm();

@@ -22,7 +22,7 @@ namespace Ixbetor.TheraScribe
             {
                 AddMenuItem("&Tools", "&Backup Database...", null, BackupDatabase, false);
             }
-            AddMenuItem("&Tools", "System &Settings...", null, delegate { new SystemSettings().ShowDialog(this); }, false);
+            AddMenuItem("&Tools", "System &Settings...", null, delegate { using (SystemSettings settings = new SystemSettings()) { settings.ShowDialog(this); } }, false);
             AddMenuItem("&Tools", "Change &Database Password...", null, ChangeDatabasePassword, false);
             AddMenuItem("&Tools", "Change &Administrator Password...", null, ChangeAdministratorPassword, false);
             AddMenuItem("&Tools", "Access &Log...", null, ShowAccessLog, false);
@@ -34,33 +34,42 @@ namespace Ixbetor.TheraScribe
         }
 
         /// <summary>
-        /// Run by the start once connected. An older database is updated after a backup copy is made
-        /// next to it; when the update fails the error is shown, the connection is closed and false
-        /// is returned. Then a database near the file size limit is warned of.
+        /// Run by the start once connected. An older database is updated after a backup copy of its
+        /// file is made next to it; when the update fails the error is shown, the connection is
+        /// closed and false is returned. Then a database near the file size limit is warned of.
         /// </summary>
         public static bool CheckDatabaseAtStart()
         {
             if (DatabaseUpdate.UpdateRequired)
             {
-                string databaseFile = ConfigurationManager.LocalSettingsProfile.GetValue("Database", "MDBLocation", "");
-                string backupFile = Path.Combine(Path.GetDirectoryName(databaseFile), DatabaseBackup.BackupFileName);
-                MessageBox.Show("Your database must be updated to work with this version of " + Application.ProductName +
-                    ". A backup copy will first be saved as " + backupFile + ".", Application.ProductName);
+                // The backup copies the database file, so a server database is updated without one.
+                string backupFile = null;
+                if (BLL.Common.DatabaseType == DatabaseType.Access)
+                {
+                    string databaseFile = ConfigurationManager.LocalSettingsProfile.GetValue("Database", "MDBLocation", "");
+                    backupFile = Path.Combine(Path.GetDirectoryName(databaseFile), DatabaseBackup.BackupFileName);
+                }
+                MessageBox.Show("Your database must be updated to work with this version of " + Application.ProductName + "." +
+                    (backupFile == null ? "" : " A backup copy will first be saved as " + backupFile + "."), Application.ProductName);
                 try
                 {
-                    DatabaseBackup.DoBackup(backupFile);
+                    if (backupFile != null)
+                    {
+                        DatabaseBackup.DoBackup(backupFile);
+                    }
                     DatabaseUpdate.UpdateDatabase();
                 }
                 catch (Exception ex)
                 {
-                    Common.LogAndDisplayError(ex, "Your database could not be updated, so it was not opened. The backup copy is " + backupFile + ".");
+                    Common.LogAndDisplayError(ex, "Your database could not be updated, so it was not opened." +
+                        (backupFile == null ? "" : " The backup copy is " + backupFile + "."));
                     DatabaseConnect.CloseConnection();
                     return false;
                 }
             }
             if (BLL.Common.DatabaseApproachingSizeLimit)
             {
-                MessageBox.Show("Your database is approaching its size limit of 2 GB. Please back it up and compact it, or move to a new database.", Application.ProductName);
+                MessageBox.Show("Your database file is approaching its size limit of 2 GB.", Application.ProductName);
             }
             return true;
         }
