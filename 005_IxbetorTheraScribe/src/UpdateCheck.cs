@@ -42,7 +42,8 @@ namespace Ixbetor.TheraScribe
         {
             Registration.RegistrationService _serviceSTG = new Registration.RegistrationService();
 
-            _serviceSTG.Url = "https://registration.example/RegistrationService.asmx";
+            // The address is a local setting, so that a run can point it at another service.
+            _serviceSTG.Url = FENRERA.Configuration.ConfigurationManager.LocalSettingsProfile.GetValue("General", "RegistrationServiceUrl", "https://registration.example/RegistrationService.asmx");
 
             try
             {
