@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Threading;
 using System.Windows.Forms;
 using Ixbetor.TheraScribe.Dialogs;
 using Ixbetor.TheraScribe.Registration;
@@ -22,14 +22,18 @@ namespace Ixbetor.TheraScribe
                     return;
                 // The window stays usable while the service is asked; only a newer version is shown.
                 string version = Application.ProductVersion;
-                BackgroundWorker worker = new BackgroundWorker();
-                worker.DoWork += delegate(object sender, DoWorkEventArgs e) { e.Result = updateCheck.CheckForNewVersion(version); };
-                worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
+                ThreadPool.QueueUserWorkItem(delegate
                 {
-                    if (e.Error == null && !IsDisposed)
-                        ShowUpdateCheckResult((NewVersionInfo)e.Result, false);
-                };
-                worker.RunWorkerAsync();
+                    NewVersionInfo newVersion = updateCheck.CheckForNewVersion(version);
+                    try
+                    {
+                        BeginInvoke((MethodInvoker)delegate { ShowUpdateCheckResult(newVersion, false); });
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window was closed meanwhile.
+                    }
+                });
             };
         }
 
