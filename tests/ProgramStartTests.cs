@@ -16,32 +16,11 @@ namespace Tests
     /// </summary>
     public class ProgramStartTests : IDisposable
     {
-        private readonly string _savedAppName = ConfigurationManager.AppName;
-        private readonly string _file = Path.GetTempFileName();
-
-        public ProgramStartTests()
-        {
-            ConfigurationManager.AppName = "ProgramStartTests " + Guid.NewGuid().ToString("N");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TS5EmptyTrial.dat"), _file, true);
-            Jet.JetProviderFactory.Register();
-            // One application for all: each one's log holds the same log file open.
-            if (DatabaseConnect.TS5Application == null) DatabaseConnect.TS5Application = new WindowsFormsApplicationBase();
-            Common.EditionMode = EditionMode.Trial;
-            Common.CurrentProvider = null;
-            // As Common.TryConnecting(file) connects: any open connection closed, the saved password.
-            DatabaseConnect.CloseConnection();
-            string results;
-            Assert.True(DatabaseConnect.ConnectToFile(_file, DatabaseConnect.MDBPassword, out results), results);
-            Assert.Null(results);
-        }
+        private readonly TrialDatabase _database = new TrialDatabase();
 
         public void Dispose()
         {
-            DatabaseConnect.CloseConnection();
-            File.Delete(_file);
-            string folder = Path.GetDirectoryName(ConfigurationManager.LocalSettingsProfile.FileName);
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
-            ConfigurationManager.AppName = _savedAppName;
+            _database.Dispose();
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
