@@ -86,7 +86,7 @@ namespace Jet
             }
         }
 
-        /// <summary>a + b becomes JetAdd(a, b): numbers add, anything else joins as text, Null stays Null.</summary>
+        /// <summary>a + b becomes JetAdd(a, b): numbers and dates add, anything else joins as text, Null stays Null.</summary>
         private static void Plus(List<string> t)
         {
             for (int i = 1; i < t.Count; i++)
@@ -300,6 +300,7 @@ namespace Jet
             return v is string && ((string)v).Length == DateFormat.Length && DateTime.TryParseExact((string)v, DateFormat, Inv, DateTimeStyles.None, out d);
         }
 
+        private static double Days(object v) { return IsDate(v) ? ToDate(v).ToOADate() : Convert.ToDouble(v, Inv); }
         private static DateTime ToDate(object v) { return v is string ? ParseDate((string)v) : DateTime.FromOADate(Convert.ToDouble(v)); }
         private static string FromDate(DateTime d) { return d.ToString(DateFormat, Inv); }
 
@@ -310,6 +311,7 @@ namespace Jet
             {
                 if (a[0] is DBNull || a[1] is DBNull) return DBNull.Value;
                 if (a[0] is long && a[1] is long) return (long)a[0] + (long)a[1];
+                if (IsDate(a[0]) || IsDate(a[1])) return FromDate(DateTime.FromOADate(Days(a[0]) + Days(a[1]))); // a date and a time add up
                 if (!(a[0] is string) && !(a[1] is string)) return Convert.ToDouble(a[0]) + Convert.ToDouble(a[1]);
                 return Convert.ToString(a[0], Inv) + Convert.ToString(a[1], Inv);
             }
