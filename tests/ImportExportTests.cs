@@ -43,9 +43,9 @@ namespace Tests
             return episode;
         }
 
-        private static object Count(string sql)
+        private static int Count(string sql)
         {
-            return Common.CurrentDataProvider.ExecuteScalar(sql, -1);
+            return Convert.ToInt32(Common.CurrentDataProvider.ExecuteScalar(sql, -1));
         }
 
         [Fact]
@@ -71,7 +71,7 @@ namespace Tests
 
                 new FileImportExport().ImportData(_exportFile);
                 Assert.Equal(2, EpisodeInfo.GetAll(false, false, null).Count);
-                Assert.Equal(2, Convert.ToInt32(Count("SELECT Count(*) FROM Patient WHERE IsTemplate = 0")));
+                Assert.Equal(2, Count("SELECT Count(*) FROM Patient WHERE IsTemplate = 0"));
             }
         }
 
@@ -83,10 +83,10 @@ namespace Tests
             {
                 ApplicationException error = Assert.Throws<ApplicationException>(() => new FileImportExport().ImportData(_exportFile));
                 Assert.Equal("An Invalid file format was selected.", error.Message);
-                Assert.Equal(0, Convert.ToInt32(Count("SELECT Count(*) FROM Patient WHERE IsTemplate = 0")));
+                Assert.Equal(0, Count("SELECT Count(*) FROM Patient WHERE IsTemplate = 0"));
             }
         }
-    
+
         [Fact]
         public void PreviousVersionImportBringsItsPatientsAndRefusesAWrongLogin()
         {
