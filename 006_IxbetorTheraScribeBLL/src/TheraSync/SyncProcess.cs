@@ -31,11 +31,10 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 
       if (_externalAppName == _defaultApp)
       {
-        _helperType = Type.GetTypeFromProgID("Helper.TherapistHelper");
+        try { _helperType = Microsoft.VisualBasic.Interaction.CreateObject("Helper.TherapistHelper").GetType(); }
+        catch (Exception) { }
         if (_helperType == null)
           throw new ApplicationException("Could not access Therapist Helper.  Please verify that it is installed.");
-
-        Activator.CreateInstance(_helperType);
       }
       SessionAuthorized = Common.DefaultSessionsAsAuthorized;
     }
