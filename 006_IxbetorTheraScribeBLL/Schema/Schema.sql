@@ -46,7 +46,7 @@ CREATE TABLE Episode (EpisodeID int IDENTITY, PatientID int, TeamID int, Provide
   FollowUpCare varchar(100), ReferralMadeTo varchar(50), PlacementRecommendation varchar(100),
   VocationalPlan varchar(100), ProjectedResolutionDate datetime, DischargePercent varchar(100), PatientResponse text,
   SignificantOtherResponse text, AssessmentSummary text, CurrentUser int, LastOpenedDate datetime, LastOpenedBy int,
-  EpisodeGUID uniqueidentifier, Deleted bit, LastExportedDate datetime, LastExportedBy int, LastChanged datetime,
+  EpisodeGUID uniqueidentifier, Deleted bit NOT NULL DEFAULT 0, LastExportedDate datetime, LastExportedBy int, LastChanged datetime,
   PatientProvidedNotice bit, PatientSignedAcknowledgement bit, ReceiptFormWitnessed bit, ExternalID varchar(255),
   PRIMARY KEY (EpisodeID))
 GO

@@ -68,9 +68,11 @@ namespace Helper
                     {
                         string name = attribute.Name.LocalName;
                         if (name == "ID" || name == "PatientID" || name == "TherascribePatientID") continue;
-                        // A provider is named by its ID here: TherascribeProviderID="1" is kept as ProviderID="1".
+                        // A provider is named by its ID here: TherascribeProviderID="1" (or Provider="1") is kept as ProviderID="1".
                         if (name.StartsWith("Therascribe") && name.EndsWith("ID") && name.Length > "TherascribeID".Length)
                             name = name.Substring("Therascribe".Length);
+                        else if (name == "Provider")
+                            name = "ProviderID";
                         record.SetAttributeValue(name, attribute.Value.Length == 0 ? null : attribute.Value);
                     }
                 }

@@ -272,7 +272,7 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 
                     foreach (PropertyMismatch misMatch in item.SyncLink.PropertyMismatches)
                     {
-                        if (misMatch.UpdateLocation == UpdateLocation.Therascribe)
+                        if (misMatch.UpdateLocation == UpdateLocation.External)
                         {
                             // A provider lookup is written as the provider's outside ID under
                             // TherascribeProviderID, with an empty string when there is none.
