@@ -19,9 +19,8 @@ namespace FENRERA.Windows.Dialogs
         {
             _okButton = NewButton("_okButton", "OK", DialogResult.OK, 1000);
             _cancelButton = NewButton("_cancelButton", "Cancel", DialogResult.Cancel, 1001);
+            // No auto-scaling here: a derived dialog's own AutoScaleDimensions scales the buttons once, with the rest.
             SuspendLayout();
-            AutoScaleDimensions = new SizeF(6F, 13F);
-            AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(292, 173);
             _okButton.Location = new Point(124, 138);
             _cancelButton.Location = new Point(205, 138);
