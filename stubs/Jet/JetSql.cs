@@ -23,6 +23,15 @@ namespace Jet
         /// <summary>Jet SQL to SQLite SQL; parameters become @p1, @p2 … by first appearance of their name.</summary>
         public static string Translate(string sql, out int parameterCount)
         {
+            List<string> names;
+            string translated = Translate(sql, out names);
+            parameterCount = names.Count;
+            return translated;
+        }
+
+        /// <summary>The same, giving the parameter names in the order of @p1, @p2 …</summary>
+        public static string Translate(string sql, out List<string> parameterNames)
+        {
             List<string> t = Tokenize(sql);
             var names = new List<string>();
             for (int i = 0; i < t.Count; i++)
@@ -36,7 +45,7 @@ namespace Jet
                 }
                 else if (Is(t[i], "CLUSTERED") || Is(t[i], "NONCLUSTERED")) t.RemoveAt(i--);
             }
-            parameterCount = names.Count;
+            parameterNames = names;
             Functions(t);
             Plus(t);
             Top(t);
@@ -285,7 +294,7 @@ namespace Jet
 
         private static bool _registered;
 
-        internal static void RegisterFunctions()
+        public static void RegisterFunctions()
         {
             if (_registered) return;
             foreach (Type f in typeof(JetSql).GetNestedTypes(System.Reflection.BindingFlags.NonPublic).Where(x => x.IsSubclassOf(typeof(SqliteFunction))))
