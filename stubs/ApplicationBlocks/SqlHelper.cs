@@ -19,7 +19,7 @@ namespace Microsoft.ApplicationBlocks.Data
             {
                 connection.Open();
                 // The reader owns the connection: closing the reader closes it.
-                return CreateCommand(connection, commandType, commandText, commandParameters).ExecuteReader(CommandBehavior.CloseConnection);
+                return Detached(CreateCommand(connection, commandType, commandText, commandParameters), c => c.ExecuteReader(CommandBehavior.CloseConnection));
             }
             catch
             {
@@ -32,7 +32,7 @@ namespace Microsoft.ApplicationBlocks.Data
         {
             if (connection.State != ConnectionState.Open)
                 connection.Open();
-            return CreateCommand(connection, commandType, commandText, commandParameters).ExecuteReader();
+            return Detached(CreateCommand(connection, commandType, commandText, commandParameters), c => c.ExecuteReader());
         }
 
         public static object ExecuteScalar(string connectionString, CommandType commandType, string commandText)
@@ -56,9 +56,16 @@ namespace Microsoft.ApplicationBlocks.Data
                 connection.Open();
                 DataSet dataSet = new DataSet();
                 using (SqlDataAdapter adapter = new SqlDataAdapter(CreateCommand(connection, commandType, commandText, commandParameters)))
-                    adapter.Fill(dataSet);
+                    Detached(adapter.SelectCommand, c => adapter.Fill(dataSet));
                 return dataSet;
             }
+        }
+
+        /// <summary>Runs the command, then frees its parameters: callers hand the same ones to their next command.</summary>
+        private static T Detached<T>(SqlCommand command, System.Func<SqlCommand, T> run)
+        {
+            try { return run(command); }
+            finally { command.Parameters.Clear(); }
         }
 
         private static SqlCommand CreateCommand(SqlConnection connection, CommandType commandType, string commandText, SqlParameter[] commandParameters)
