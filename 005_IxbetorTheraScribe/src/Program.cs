@@ -253,6 +253,13 @@ namespace Ixbetor.TheraScribe
                     // Main, so the program ends without a login.
                     while (!connectSuccessful)
                     {
+                        // The Enterprise edition's database is on SQL Server: its connection dialog is the prompt.
+                        if (BLL.Common.EditionMode == EditionMode.Enterprise)
+                        {
+                            new DatabaseConnectionSQLServer().ShowDialog();
+                            if (!BLL.DatabaseConnect.ConnectedSuccessfully) return;
+                            break;
+                        }
                         dbp = new DatabasePrompt();
                         dbp.ShowInTaskbar = true;
 
