@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using FENRERA.Windows.Dialogs;
@@ -15,6 +16,7 @@ namespace Ixbetor.TheraScribe.Dialogs
     {
         private readonly string _serverName;
         private SQLServerDatabaseTools _tools;
+        private List<SQLServerDatabaseTools.BackupItem> _backups = new List<SQLServerDatabaseTools.BackupItem>();
         private TextBox adminText = new TextBox();
         private TextBox passwordText = new TextBox();
         private ListBox databaseList = new ListBox();
@@ -37,11 +39,6 @@ namespace Ixbetor.TheraScribe.Dialogs
             databaseList.SelectedIndexChanged += delegate { LoadBackups(); };
             backupList.SetBounds(184, 62, 324, 220);
             backupList.SelectedIndexChanged += delegate { EnableButtons(); };
-            backupList.Format += delegate(object sender, ListControlConvertEventArgs e)
-            {
-                SQLServerDatabaseTools.BackupItem item = (SQLServerDatabaseTools.BackupItem)e.ListItem;
-                e.Value = item.BackupDateTime.ToString("g") + "  " + item.BackupName + "  (" + item.FileName + ")";
-            };
             backupButton = NewButton("&Back Up...", 12, 292, backupButton_Click);
             restoreButton = NewButton("&Restore", 97, 292, restoreButton_Click);
             _okButton.Visible = false;
@@ -106,12 +103,10 @@ namespace Ixbetor.TheraScribe.Dialogs
         private void LoadBackups()
         {
             backupList.Items.Clear();
-            if (SelectedDatabase != null)
+            _backups = SelectedDatabase == null ? new List<SQLServerDatabaseTools.BackupItem>() : _tools.PreviousBackups(SelectedDatabase);
+            foreach (SQLServerDatabaseTools.BackupItem item in _backups)
             {
-                foreach (SQLServerDatabaseTools.BackupItem item in _tools.PreviousBackups(SelectedDatabase))
-                {
-                    backupList.Items.Add(item);
-                }
+                backupList.Items.Add(item.BackupDateTime.ToString("g") + "  " + item.BackupName + "  (" + item.FileName + ")");
             }
             EnableButtons();
         }
@@ -130,7 +125,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 
         private void restoreButton_Click(object sender, EventArgs e)
         {
-            SQLServerDatabaseTools.BackupItem item = (SQLServerDatabaseTools.BackupItem)backupList.SelectedItem;
+            SQLServerDatabaseTools.BackupItem item = _backups[backupList.SelectedIndex];
             if (MessageBox.Show(this, "Replace all data of " + SelectedDatabase + " with the backup of " + item.BackupDateTime.ToString("g") + "?",
                 Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
             {
