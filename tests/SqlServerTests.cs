@@ -53,18 +53,15 @@ namespace Tests
             ConfigurationManager.AppName = _savedAppName;
         }
 
+        /// <summary>A client "Ann" with an episode and one session of 5 March 2024, saved.</summary>
         private static Episode SaveEpisode(string lastName)
         {
             Episode episode = Episode.CreateNew();
+            episode.Sessions.Add(new Session { StartDateTime = new DateTime(2024, 3, 5, 9, 0, 0), EndDateTime = new DateTime(2024, 3, 5, 9, 50, 0), PsychotherapyNotes = "First visit." });
             episode.Patient = new Patient();
+            episode.TreatmentStartDate = new DateTime(2024, 3, 4);
             episode.FirstName = "Ann";
             episode.LastName = lastName;
-            episode.TreatmentStartDate = new DateTime(2024, 3, 4);
-            var session = new Session();
-            session.StartDateTime = new DateTime(2024, 3, 5, 9, 0, 0);
-            session.EndDateTime = new DateTime(2024, 3, 5, 9, 50, 0);
-            session.PsychotherapyNotes = "First visit.";
-            episode.Sessions.Add(session);
             episode.Save();
             return episode;
         }

@@ -12,7 +12,7 @@ namespace Ixbetor.TheraScribe
         {
             if (BLL.Common.EditionMode == EditionMode.Enterprise)
             {
-                AddMenuItem("&File", "&Database Connection...", null, databaseConnectionMenuItem_Click, false);
+                AddMenuItem("&File", "&Database Connection...", null, databaseConnectionMenuItem_Click, true);
             }
         }
 

@@ -46,7 +46,7 @@ namespace SqlServer
             { "year", "yyyy" }, { "yy", "yyyy" }, { "yyyy", "yyyy" }, { "quarter", "q" }, { "qq", "q" }, { "q", "q" },
             { "month", "m" }, { "mm", "m" }, { "m", "m" }, { "day", "d" }, { "dd", "d" }, { "d", "d" }, { "week", "ww" },
             { "wk", "ww" }, { "ww", "ww" }, { "hour", "h" }, { "hh", "h" }, { "minute", "n" }, { "mi", "n" }, { "n", "n" },
-            { "second", "s" }, { "ss", "s" }, { "s", "s" }
+            { "second", "s" }, { "ss", "s" }, { "s", "s" }, { "dayofyear", "d" }, { "dy", "d" }, { "y", "d" }
         };
 
         private readonly SqlServerStandIn _server;
@@ -198,6 +198,10 @@ namespace SqlServer
         private StatementResult Query(List<string> t, Dictionary<string, object> variables)
         {
             List<string> names;
+            t = new List<string>(t);
+            for (int i = 0; i + 2 < t.Count; i++)
+                if (t[i + 1] == "." && Name(t[i + 2]).Equals("dbo", StringComparison.OrdinalIgnoreCase) && Name(t[i]).Equals(Database, StringComparison.OrdinalIgnoreCase))
+                    t[i] = "main"; // the current database named in a three-part name
             string sql = JetSql.Translate(string.Join(" ", Rewrite(t)), out names);
             using (SqliteCommand c = Db.CreateCommand())
             {
@@ -232,6 +236,22 @@ namespace SqlServer
                 }
                 if (u == "SCOPE_IDENTITY" && call) r.Add("last_insert_rowid");
                 else if (u == "GETDATE" && call) r.Add("Now");
+                else if (u == "DATALENGTH" && call) r.Add("length");
+                else if (u == "CONVERT" && call)
+                {
+                    // CONVERT(type, expression[, style]) as SQLite's CAST; dates through the Jet stand-in's CDate.
+                    int close = Close(t, i + 1);
+                    List<List<string>> args = Arguments(t, i + 2, close);
+                    string type = args[0][0].Trim('[', ']').ToUpperInvariant();
+                    List<string> value = Rewrite(args[1]);
+                    if (type.Contains("DATE") || type.Contains("TIME")) r.AddRange(new[] { "CDate", "(" }.Concat(value).Concat(new[] { ")" }));
+                    else
+                    {
+                        string to = type.Contains("CHAR") || type.Contains("TEXT") ? "TEXT" : type.Contains("INT") || type == "BIT" ? "INTEGER" : "REAL";
+                        r.AddRange(new[] { "CAST", "(" }.Concat(value).Concat(new[] { "AS", to, ")" }));
+                    }
+                    i = close;
+                }
                 else if (u == "IDENT_CURRENT" && call)
                 {
                     r.AddRange(new[] { "(", "SELECT", "seq", "FROM", "sqlite_sequence", "WHERE", "name", "=", t[i + 2], ")" });
@@ -250,6 +270,26 @@ namespace SqlServer
                 else r.Add(x);
             }
             return r;
+        }
+
+        private static int Close(List<string> t, int open)
+        {
+            for (int i = open, depth = 0; i < t.Count; i++)
+                if ((depth += t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0) == 0) return i;
+            throw new SqlError(102, 15, "Incorrect syntax near '('.");
+        }
+
+        /// <summary>The tokens between start and end split at the commas outside parentheses.</summary>
+        private static List<List<string>> Arguments(List<string> t, int start, int end)
+        {
+            var args = new List<List<string>> { new List<string>() };
+            for (int i = start, depth = 0; i < end; i++)
+            {
+                depth += t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0;
+                if (depth == 0 && t[i] == ",") args.Add(new List<string>());
+                else args[args.Count - 1].Add(t[i]);
+            }
+            return args;
         }
 
         /// <summary>All rows at once, each column typed by its declared type or, for an expression, by its values.</summary>
