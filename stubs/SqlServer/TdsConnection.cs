@@ -40,21 +40,29 @@ namespace SqlServer
                     if (message == null) break;
                     if ((status & 0x18) != 0 && _session != null) _session.Reset(); // a pooled connection reused
                     var w = new TdsWriter();
-                    switch (type)
+                    try
                     {
-                        case 0x12: PreLogin(w); break;
-                        case 0x10: if (!Login(message, w)) { Packets.Write(_stream, 4, w.ToArray()); return; } break;
-                        case 0x01: Batch(message, w); break;
-                        case 0x03: Rpc(message, w); break;
-                        case 0x0E: Transaction(message, w); break;
-                        case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
-                        default: return;
+                        switch (type)
+                        {
+                            case 0x12: PreLogin(w); break;
+                            case 0x10: if (!Login(message, w)) { Packets.Write(_stream, 4, w.ToArray()); return; } break;
+                            case 0x01: Batch(message, w); break;
+                            case 0x03: Rpc(message, w); break;
+                            case 0x0E: Transaction(message, w); break;
+                            case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
+                            default: return;
+                        }
+                    }
+                    catch (Exception ex) when (_session != null && !(ex is System.IO.IOException))
+                    {
+                        // A request this server cannot read is answered with its error, not by hanging up.
+                        w = new TdsWriter();
+                        Error(w, new SqlError(50000, 16, ex.Message), 0xFD);
                     }
                     Packets.Write(_stream, 4, w.ToArray());
                 }
             }
-            catch (System.IO.IOException) { }
-            catch (ObjectDisposedException) { }
+            catch (Exception) { } // the client has gone or sent what is not TDS: the connection ends
             finally
             {
                 if (_session != null) _session.Dispose();
