@@ -43,10 +43,15 @@ namespace DevExpress.XtraEditors.Controls
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
+        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public string FieldName { get; set; }
+        public string Caption { get; set; }
     }
 
-    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> { }
+    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
+    {
+        public void AddRange(LookUpColumnInfo[] columns) { foreach (LookUpColumnInfo column in columns) Add(column); }
+    }
 
     /// <summary>Combo items; when owned by an editor every change is mirrored into its ComboBox.</summary>
     public class ComboBoxItemCollection : Collection<object>
@@ -83,7 +88,11 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component { }
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class RepositoryItemCollection : Collection<RepositoryItem> { }
 
@@ -149,6 +158,8 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get { return _columns; } }
         public int PopupWidth { get; set; }
         public int DropDownRows { get; set; } = 7;
+        public bool ShowLines { get; set; } = true;
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
     }
 }
 
