@@ -88,6 +88,17 @@ namespace Tests
         }
 
         [Fact]
+        public void DesignerReportOnTheSelectedPatientGroupListsTheEpisodes()
+        {
+            NewEpisode(new DateTime(2026, 3, 2)).Save();
+            Report report = Report.CreateNew();
+            report.ReportType = ReportType.SqlDataReport;
+            Assert.Equal("Selected Patient Group", report.DataSourceType);
+            DataTable episodes = report.GetReportDataSet(Report.EpisodesByProviderFilter(null)).Tables["Episode"];
+            Assert.Equal("Lee", episodes.Rows.Cast<DataRow>().Single()["PatientLastName"]);
+        }
+
+        [Fact]
         public void ImportedDocxKeepsItsTemplateAndItsDataSourceCutFromIt()
         {
             string source = "<:param name=\"CurrentEpisodeID\">\r\n<:source name=\"Episode\" sql=\"SELECT * FROM Episode WHERE EpisodeID = @CurrentEpisodeID\">";

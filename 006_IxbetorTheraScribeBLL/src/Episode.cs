@@ -2089,7 +2089,7 @@ namespace Ixbetor.TheraScribe.BLL
     public static DataTable GetAllEpisodeData(string whereClause)
     {
       DataTable returnValue;
-      if (Common.DatabaseType == DatabaseType.Access)
+      if (Common.DatabaseType == DatabaseType.SqlServer)
       {
         DataSet result = Common.ExecuteDataset(GetAllEpisodeSQL(whereClause), 600);
         result.Tables[0].TableName = "Episode";

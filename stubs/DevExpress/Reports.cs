@@ -121,7 +121,13 @@ namespace DevExpress.XtraReports.UI
                 form.Text = "Preview - " + Name;
                 form.Size = new Size(900, 600);
                 form.StartPosition = FormStartPosition.CenterParent;
+                Button close = new Button();
+                close.Text = "Close";
+                close.Dock = DockStyle.Bottom;
+                close.DialogResult = DialogResult.Cancel;
+                form.CancelButton = close;
                 form.Controls.Add(CreateDataGrid());
+                form.Controls.Add(close);
                 form.ShowDialog();
             }
         }

@@ -201,8 +201,9 @@ namespace Ixbetor.TheraScribe.Dialogs
 					this.Cursor = Cursors.WaitCursor;
 					XtraReport report = new XtraReport();
 					// Round trip through XtraReport to write the stored layout out as a layout
-					// file.
-					System.IO.MemoryStream stream = new System.IO.MemoryStream( _report.ReportObject );
+					// file. A built-in report stores only its name, so the layout comes through
+					// AdminReportStream, as the designer takes it.
+					System.IO.MemoryStream stream = _report.AdminReportStream;
 					report.LoadLayout(stream);
 					report.SaveLayout(_dialog.FileName);
 					this.Cursor = Cursors.Default;
@@ -218,7 +219,8 @@ namespace Ixbetor.TheraScribe.Dialogs
 			if (_report.ReportType != ReportType.SqlDataReport)
 			{
 				string reportFile = _report.GetReportFile();
-				System.Diagnostics.Process.Start(reportFile);
+				// Through the main window, which tells where the file is when no program opens it.
+				MainForm.OpenDocument(reportFile);
 				// display the edit buttons panel.  lock in the filename for what we just started editing.
 				editWaitPanel.Dock = DockStyle.Fill;
 				editWaitPanel.BringToFront();
