@@ -75,6 +75,12 @@ namespace Ixbetor.TheraScribe.BLL
                 "InterventionNoteNumber", typeof(short), "Description", typeof(string), "IsCustom", typeof(bool)) { }
         }
 
+        public class ObjectiveDataTable : PlannerTable<ObjectiveRow>
+        {
+            public ObjectiveDataTable() : base("Objective", 3, "GroupID", typeof(short), "ProblemNumber", typeof(short), "ObjectiveNumber", typeof(short),
+                "Description", typeof(string), "IsCustom", typeof(bool), "IsEvidenceBased", typeof(bool)) { }
+        }
+
         public partial class PresentationGroupDataTable
         {
             private DataColumn columnGroupID, columnProblemNumber, columnDefinitionNumber, columnPresentationGroupNumber, columnDescription, columnIsCustom;

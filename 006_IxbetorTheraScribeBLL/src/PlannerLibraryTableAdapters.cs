@@ -141,6 +141,11 @@ namespace Ixbetor.TheraScribe.BLL
 
     public class BehavioralDefinitionTableAdapter : PlannerLibraryTableAdapter<DataTable>
     {
+        public DataTable GetByProblem(short GroupID, short ProblemNumber)
+        {
+            return Select("SELECT GroupID, ProblemNumber, DefinitionNumber, Description, IsCustom FROM BehavioralDefinition WHERE GroupID = @p0 AND ProblemNumber = @p1 ORDER BY DefinitionNumber", GroupID, ProblemNumber);
+        }
+
         public int Insert(short GroupID, short ProblemNumber, short DefinitionNumber, string Description, bool IsCustom)
         {
             return InsertRow("BehavioralDefinition", "GroupID,ProblemNumber,DefinitionNumber,Description,IsCustom", GroupID, ProblemNumber, DefinitionNumber, Description, IsCustom);
@@ -149,14 +154,24 @@ namespace Ixbetor.TheraScribe.BLL
 
     public class GoalTableAdapter : PlannerLibraryTableAdapter<DataTable>
     {
+        public DataTable GetByProblem(short GroupID, short ProblemNumber)
+        {
+            return Select("SELECT GroupID, ProblemNumber, GoalNumber, Description, IsCustom FROM Goal WHERE GroupID = @p0 AND ProblemNumber = @p1 ORDER BY GoalNumber", GroupID, ProblemNumber);
+        }
+
         public int Insert(short GroupID, short ProblemNumber, short GoalNumber, string Description, bool IsCustom)
         {
             return InsertRow("Goal", "GroupID,ProblemNumber,GoalNumber,Description,IsCustom", GroupID, ProblemNumber, GoalNumber, Description, IsCustom);
         }
     }
 
-    public class ObjectiveTableAdapter : PlannerLibraryTableAdapter<DataTable>
+    public class ObjectiveTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.ObjectiveDataTable>
     {
+        public PlannerLibrary.ObjectiveDataTable GetByProblem(short GroupID, short ProblemNumber)
+        {
+            return Select("SELECT GroupID, ProblemNumber, ObjectiveNumber, Description, IsCustom, IsEvidenceBased FROM Objective WHERE GroupID = @p0 AND ProblemNumber = @p1 ORDER BY ObjectiveNumber", GroupID, ProblemNumber);
+        }
+
         public int Insert(short GroupID, short ProblemNumber, short ObjectiveNumber, string Description, bool IsCustom, bool IsEvidenceBased)
         {
             return InsertRow("Objective", "GroupID,ProblemNumber,ObjectiveNumber,Description,IsCustom,IsEvidenceBased", GroupID, ProblemNumber, ObjectiveNumber, Description, IsCustom, IsEvidenceBased);

@@ -55,6 +55,8 @@ namespace DevExpress.XtraEditors.Controls
 
         internal ComboBoxItemCollection(ComboBox owner) { _owner = owner; }
 
+        public void AddRange(object[] items) { foreach (object item in items) Add(item); }
+
         protected override void InsertItem(int index, object item)
         {
             base.InsertItem(index, item);
@@ -83,9 +85,16 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component { }
+    public class RepositoryItem : Component
+    {
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
+    }
 
-    public class RepositoryItemCollection : Collection<RepositoryItem> { }
+    public class RepositoryItemCollection : Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem item in items) Add(item); }
+    }
 
     /// <summary>Combo settings; for a ComboBoxEdit they are applied to its ComboBox at once.</summary>
     public class RepositoryItemComboBox : RepositoryItem
@@ -162,29 +171,20 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit()
         {
             _properties = new RepositoryItemComboBox(this);
+            TextChanged += delegate { if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty); };
         }
+
+        /// <summary>The text chosen or typed; bound as EditValue by the layout panes.</summary>
+        [Bindable(true)]
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = value == null ? "" : value.ToString(); }
+        }
+
+        public event EventHandler EditValueChanged;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemComboBox Properties { get { return _properties; } }
-    }
-}
-
-namespace DevExpress.XtraGrid
-{
-    /// <summary>A DataGridView that also keeps the repository items (cell editors) registered with it.</summary>
-    public class GridControl : DataGridView
-    {
-        readonly RepositoryItemCollection _repositoryItems = new RepositoryItemCollection();
-
-        public RepositoryItemCollection RepositoryItems { get { return _repositoryItems; } }
-    }
-}
-
-namespace DevExpress.XtraGrid.Columns
-{
-    public class GridColumn : Component
-    {
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
     }
 }

@@ -5,10 +5,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Frames;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Customization;
 

@@ -12,6 +12,8 @@ using FENRERA.Windows.Forms;
 using FENRERA.Windows.Patterns;
 using Ixbetor.Common.Patterns;
 using Ixbetor.TheraScribe.BLL;
+using Field = Ixbetor.TheraScribe.BLL.Field;
+using FieldCollection = Ixbetor.TheraScribe.BLL.FieldCollection;
 
 namespace Ixbetor.TheraScribe.Panes
 {

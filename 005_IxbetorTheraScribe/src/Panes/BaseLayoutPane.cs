@@ -661,10 +661,10 @@ namespace Ixbetor.TheraScribe.Panes
             LayoutCustomization customizationForm = (LayoutCustomization)_layoutControl.CustomizationForm;
 
             CloseAction action = customizationForm.LayoutCloseAction;
-            // Apply stores the serialized layout, creating the record if none exists. Reset clears
+            // Save stores the serialized layout, creating the record if none exists. Reset clears
             // the stored layout and returns to the default. Any other close action leaves both
             // unchanged.
-            if (action == CloseAction.Apply)
+            if (action == CloseAction.Save)
             {
                 if (_screenLayout == null)
                 {

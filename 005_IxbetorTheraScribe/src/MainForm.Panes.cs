@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+using Ixbetor.TheraScribe.Dialogs;
+using Ixbetor.TheraScribe.Panes;
+using FENRERA.BLL;
+
+namespace Ixbetor.TheraScribe
+{
+	/// <summary>The episode's screens: the session panes, shown once an episode is open, and the screen layout editor.</summary>
+	public partial class MainForm
+	{
+		private const string EpisodeMenu = "Client Record";
+
+		partial void AddEpisodePanes()
+		{
+			// The title reads the product name until a client is picked.
+			PatientName = null;
+			AddEpisodePane("Session Details", "SessionDetailPane", typeof(SessionDetailPane));
+			AddEpisodePane("Outcome Measures", "OutcomeMeasuresPane", typeof(OutcomeMeasuresPane));
+			HideNavigationMenu(null, EpisodeMenu);
+			_subject.DataChanged += delegate
+			{
+				if (CurrentEpisode != null)
+				{
+					ShowNavigationMenu(null, EpisodeMenu);
+				}
+			};
+			_layoutEditMenuItem.Click += delegate { EditScreenLayout(); };
+		}
+
+		/// <summary>
+		/// Adds an item of the episode's group that shows the pane. Its link code is the pane's
+		/// Name, by which an episode pane finds the item it logs as visited.
+		/// </summary>
+		private void AddEpisodePane(string name, string linkCode, Type paneType)
+		{
+			NavigationItem item = new NavigationItem(name, "Window");
+			item.LinkCode = linkCode;
+			item.EventHandler = delegate(object sender, CancelEventArgs e) { ShowPane(paneType); };
+			_navigationItems.Add(item);
+			AddExplorerBarItem(EpisodeMenu, name, "Window", item, 2, null);
+		}
+
+		/// <summary>Opens the layout editor on the current pane when it is a layout pane.</summary>
+		public void EditScreenLayout()
+		{
+			BaseLayoutPane pane = CurrentPane as BaseLayoutPane;
+			if (pane != null)
+			{
+				using (LayoutCustomization layoutCustomization = new LayoutCustomization())
+				{
+					pane.EditLayout(layoutCustomization);
+				}
+			}
+		}
+	}
+}
