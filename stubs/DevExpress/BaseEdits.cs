@@ -75,7 +75,6 @@ namespace DevExpress.XtraEditors.Repository
         bool _readOnly;
 
         public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed(); } }
-        public BorderStyles BorderStyle { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
     }
 
@@ -531,6 +530,11 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
+        readonly AppearanceObject _appearance;
+
+        public LabelControl() { _appearance = new AppearanceObject(this); _appearance.Options.UseFont = true; }
+
+        public AppearanceObject Appearance { get { return _appearance; } }
         public object StyleController { get; set; }
     }
 }

@@ -85,10 +85,14 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
+        public BorderStyles BorderStyle { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RepositoryItemCollection : Collection<RepositoryItem>
@@ -114,6 +118,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public ComboBoxItemCollection Items { get { return _items; } }
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public TextEditStyles TextEditStyle
         {
@@ -183,6 +188,8 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
+
+        public object StyleController { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemComboBox Properties { get { return _properties; } }

@@ -23,9 +23,8 @@ namespace DevExpress.Data
 namespace DevExpress.XtraGrid
 {
     /// <summary>A DataGridView shown through its MainView; it keeps the repository items (cell editors) registered with it.</summary>
-    public class GridControl : DataGridView, ISupportInitialize
+    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
-        readonly RepositoryItemCollection _repositoryItems = new RepositoryItemCollection();
         readonly ViewCollection _viewCollection = new ViewCollection();
         BaseView _mainView;
 
@@ -40,8 +39,6 @@ namespace DevExpress.XtraGrid
             VirtualMode = true;
             BackgroundColor = SystemColors.Window;
         }
-
-        public RepositoryItemCollection RepositoryItems { get { return _repositoryItems; } }
 
         public ViewCollection ViewCollection { get { return _viewCollection; } }
 

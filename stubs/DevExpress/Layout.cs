@@ -154,6 +154,13 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Spacing { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public bool AllowHotTrack { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(null);
+
+        /// <summary>The caption's font: the item's own when its appearance sets one, else the layout's.</summary>
+        internal Font CaptionFont(Font font)
+        {
+            return AppearanceItemCaption.Options.UseFont && AppearanceItemCaption.Font != null ? AppearanceItemCaption.Font : font;
+        }
 
         /// <summary>The group holding the item; null for the root and hidden items.</summary>
         public LayoutGroup Parent { get; internal set; }
@@ -340,7 +347,8 @@ namespace DevExpress.XtraLayout
         internal override void Paint(Graphics graphics, Font font)
         {
             if (TextBounds.IsEmpty) return;
-            TextRenderer.DrawText(graphics, Text, font, TextBounds, SystemColors.ControlText,
+            TextRenderer.DrawText(graphics, Text, CaptionFont(font), TextBounds,
+                AppearanceItemCaption.Options.UseForeColor ? AppearanceItemCaption.ForeColor : SystemColors.ControlText,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
     }
@@ -354,6 +362,15 @@ namespace DevExpress.XtraLayout
 
         public bool FillControlToClientArea { get; set; }
         public ContentAlignment ImageAlignment { get; set; }
+
+        /// <summary>An empty space with a visible text is a heading: the text is painted in its place.</summary>
+        internal override void Paint(Graphics graphics, Font font)
+        {
+            if (!TextVisible || Text == "") return;
+            bool center = AppearanceItemCaption.Options.UseTextOptions && AppearanceItemCaption.TextOptions.HAlignment == HorzAlignment.Center;
+            TextRenderer.DrawText(graphics, Text, CaptionFont(font), Bounds, SystemColors.ControlText,
+                (center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
     }
 
     public class SplitterItem : EmptySpaceItem { }

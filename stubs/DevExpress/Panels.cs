@@ -11,18 +11,31 @@ namespace DevExpress.Utils
 {
     public class AppearanceOptions
     {
-        bool _useBackColor;
+        bool _useBackColor, _useFont, _useForeColor;
         internal Action Changed = delegate { };
 
         public bool UseBackColor { get { return _useBackColor; } set { _useBackColor = value; Changed(); } }
+        public bool UseFont { get { return _useFont; } set { _useFont = value; Changed(); } }
+        public bool UseForeColor { get { return _useForeColor; } set { _useForeColor = value; Changed(); } }
+        public bool UseTextOptions { get; set; }
     }
 
-    /// <summary>A control's colours; BackColor counts only while Options.UseBackColor is set.</summary>
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+    }
+
+    /// <summary>
+    /// A control's colours and font; each counts only while its Options.Use* is set. Without an owner
+    /// control (a layout item's caption) the values are read by whoever paints.
+    /// </summary>
     public class AppearanceObject
     {
         readonly Control _owner;
         readonly AppearanceOptions _options = new AppearanceOptions();
-        Color _backColor = Color.Empty;
+        readonly TextOptions _textOptions = new TextOptions();
+        Color _backColor = Color.Empty, _foreColor = Color.Empty;
+        Font _font;
 
         internal AppearanceObject(Control owner)
         {
@@ -32,8 +45,17 @@ namespace DevExpress.Utils
 
         public AppearanceOptions Options { get { return _options; } }
         public Color BackColor { get { return _backColor; } set { _backColor = value; Apply(); } }
+        public Color ForeColor { get { return _foreColor; } set { _foreColor = value; Apply(); } }
+        public Font Font { get { return _font; } set { _font = value; Apply(); } }
+        public TextOptions TextOptions { get { return _textOptions; } }
 
-        void Apply() { _owner.BackColor = _options.UseBackColor ? _backColor : Color.Empty; }
+        void Apply()
+        {
+            if (_owner == null) return;
+            _owner.BackColor = _options.UseBackColor ? _backColor : Color.Empty;
+            if (_options.UseForeColor) _owner.ForeColor = _foreColor;
+            if (_options.UseFont && _font != null) _owner.Font = _font;
+        }
     }
 }
 

@@ -4,8 +4,6 @@
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using Ixbetor.TheraScribe.BLL;
-    using Ixbetor.TheraScribe.Forms;
-    using Ixbetor.TheraScribe.TreeListNodes;
 
     namespace Ixbetor.TheraScribe.Panes
     {
@@ -747,7 +745,7 @@
             // 
             label3.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
             label3.Location = new Point(14, -350);
-            label3.Margin = new Padding(0);
+            label3.Margin = new System.Windows.Forms.Padding(0);
             label3.Name = "label3";
             label3.Size = new Size(749, 20);
             label3.TabIndex = 281;

@@ -106,7 +106,7 @@ namespace Ixbetor.TheraScribe.Panes
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.layoutControlItem435)).TextSize = new System.Drawing.Size(0, 0);
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.layoutControlItem435)).TextToControlDistance = 0;
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.layoutControlItem435)).TextVisible = false;
-			((DevExpress.XtraLayout.LayoutControlItem)(this.emptySpaceItem29)).AllowHotTrack = false;
+			this.emptySpaceItem29.AllowHotTrack = false;
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.emptySpaceItem29)).CustomizationFormText = "emptySpaceItem29";
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.emptySpaceItem29)).Location = new System.Drawing.Point(407, 0);
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.emptySpaceItem29)).Name = "emptySpaceItem29";
@@ -215,7 +215,7 @@ namespace Ixbetor.TheraScribe.Panes
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.layoutControlItem402)).TextSize = new System.Drawing.Size(0, 0);
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.layoutControlItem402)).TextToControlDistance = 0;
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.layoutControlItem402)).TextVisible = false;
-			((DevExpress.XtraLayout.LayoutControlItem)(this.emptySpaceItem27)).AllowHotTrack = false;
+			this.emptySpaceItem27.AllowHotTrack = false;
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.emptySpaceItem27)).CustomizationFormText = "emptySpaceItem27";
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.emptySpaceItem27)).Location = new System.Drawing.Point(821, 0);
 			((DevExpress.XtraLayout.BaseLayoutItem)(this.emptySpaceItem27)).Name = "emptySpaceItem27";

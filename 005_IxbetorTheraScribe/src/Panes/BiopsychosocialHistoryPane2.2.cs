@@ -11,31 +11,18 @@ using DevExpress.XtraLayout.Utils;
 using FENRERA.BLL;
 using Ixbetor.Common.Controls;
 using Ixbetor.TheraScribe.BLL;
-using Ixbetor.TheraScribe.Configuration;
-using Ixbetor.TheraScribe.Views;
 using DevExpress.XtraLayout;
 using System.ComponentModel.Design;
 using DevExpress.XtraTab;
-using Ixbetor.TheraScribe.Utilities;
-using DevExpress.XtraEditors.Popups;
-using DevExpress.XtraReports.UI;
-using Ixbetor.TheraScribe.Reporting;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraCharts;
 using DevExpress.XtraLayout.Customization;
-using FENRERA.BLL.IO;
-using Infragistics.Win.UltraWinSpellChecker;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinExplorerBar;
 using FENRERA.Windows;
 using System.Xml.XPath;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using FENRERA.Licensing;
 using FENRERA.Configuration;
 using System.Xml.Xsl;
 using System.Xml.Schema;
-using Ixbetor.TheraScribe.PatientBSUtilities;
 
 namespace Ixbetor.TheraScribe.Panes
 {

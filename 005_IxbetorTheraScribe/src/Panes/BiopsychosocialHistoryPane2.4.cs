@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -13,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraLayout.Customization;
 
 using FENRERA.Data;
@@ -21,16 +18,7 @@ using FENRERA.Data;
 #endregion
 
 using Ixbetor.TheraScribe.Controls;
-using Ixbetor.TheraScribe.DataModel;
-using Ixbetor.TheraScribe.FormattingUtilities;
-using Ixbetor.TheraScribe.GlobalResources;
-using Ixbetor.TheraScribe.ReportUtils;
-using Ixbetor.TheraScribe.Reporting;
-using Ixbetor.TheraScribe.ScribePa;
-using Ixbetor.TheraScribe.Spelling;
-using Ixbetor.TheraScribe.Utilities;
 using System.ComponentModel.Design;
-using Ixbetor.TheraScribe.DataModel.App;
 
 namespace Ixbetor.TheraScribe.Panes
 {

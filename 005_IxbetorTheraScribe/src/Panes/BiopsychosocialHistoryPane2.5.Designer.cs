@@ -7,13 +7,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using Ixbetor.BLL;
 using Ixbetor.TheraScribe.BLL;
-using Ixbetor.BLL.Interfaces;
-using Infragistics.Win.UltraWinSpellChecker;
 
 namespace Ixbetor.TheraScribe.Panes
 {

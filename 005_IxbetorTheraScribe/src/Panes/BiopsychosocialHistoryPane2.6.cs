@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using FENRERA.BLL;
-using WWDbDataSet = Ixbetor.TheraScribe.BLL.TheraScribeDataSet;
-using Ixbetor.TheraScribe.Lookups;
-using DataService = FENRERA.BLL.TheraScribeDataService;
 
 namespace Ixbetor.TheraScribe.Panes
 {

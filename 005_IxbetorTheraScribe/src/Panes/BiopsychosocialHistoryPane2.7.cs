@@ -1,19 +1,13 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList.Nodes;
-using Ixbetor.BLL;
 using Ixbetor.TheraScribe.BLL;
 using FENRERA.Data;
 using FENRERA.BLL;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Menu;
-using Ixbetor.TheraScribe.Formatters;
 using FENRERA.Configuration;
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Ixbetor.TheraScribe.Panes
 {

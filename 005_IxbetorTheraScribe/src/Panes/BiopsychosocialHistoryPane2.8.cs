@@ -1,9 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using BLL = TheraScribe5.BLL;
 using DevExpress.XtraGrid;
-using Ixbetor.BLL;
-using TheraScribe5;
 
 namespace Ixbetor.TheraScribe.Panes
 {

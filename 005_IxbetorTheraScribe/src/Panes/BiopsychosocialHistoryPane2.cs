@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
