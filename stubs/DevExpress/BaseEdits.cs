@@ -75,6 +75,7 @@ namespace DevExpress.XtraEditors.Repository
         bool _readOnly;
 
         public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed(); } }
+        public BorderStyles BorderStyle { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
     }
 

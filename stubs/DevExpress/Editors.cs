@@ -87,12 +87,11 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
     {
-        public string Name { get; set; }
-        public bool AutoHeight { get; set; } = true;
-        public BorderStyles BorderStyle { get; set; }
-
         public void BeginInit() { }
         public void EndInit() { }
+
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
     }
 
     public class RepositoryItemCollection : Collection<RepositoryItem>

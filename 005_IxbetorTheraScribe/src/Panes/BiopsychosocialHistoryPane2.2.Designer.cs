@@ -12,7 +12,7 @@ namespace Ixbetor.TheraScribe.Panes
                 this.biopsychosocialHistoryBindingSource, "PriorOutpatientPsychotherapy", true));
             ((System.Windows.Forms.Control)this.radioGroup1).Location = new System.Drawing.Point(161, -530);
             ((System.Windows.Forms.Control)this.radioGroup1).Name = "radioGroup1";
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)this.radioGroup1.Properties).BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.radioGroup1.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(true, "Yes"), 
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "No")});

@@ -342,38 +342,40 @@ namespace Ixbetor.TheraScribe.Panes {
             // 
             // labTestsBindingSource
             // 
-            this.labTestsBindingSource.DataMember = "LabTests";
+            // Each source below is given its data source before its member: under Mono a member
+            // set first is lost while the sources initialize.
             this.labTestsBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.labTestsBindingSource.DataMember = "LabTests";
             // 
             // hospitalizationsBindingSource
             // 
-            this.hospitalizationsBindingSource.DataMember = "Hospitalizations";
             this.hospitalizationsBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.hospitalizationsBindingSource.DataMember = "Hospitalizations";
             // 
             // familyMembersOutOfHouseholdBindingSource
             // 
-            this.familyMembersOutOfHouseholdBindingSource.DataMember = "FamilyMembersOutOfHousehold";
             this.familyMembersOutOfHouseholdBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.familyMembersOutOfHouseholdBindingSource.DataMember = "FamilyMembersOutOfHousehold";
             // 
             // familyMembersInHouseholdBindingSource
             // 
-            this.familyMembersInHouseholdBindingSource.DataMember = "FamilyMembersInHousehold";
             this.familyMembersInHouseholdBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.familyMembersInHouseholdBindingSource.DataMember = "FamilyMembersInHousehold";
             // 
             // medicationsBindingSource
             // 
-            this.medicationsBindingSource.DataMember = "Medications";
             this.medicationsBindingSource.DataSource = this.episodeBindingSource;
+            this.medicationsBindingSource.DataMember = "Medications";
             // 
             // priorInpatientHistoriesBindingSource
             // 
-            this.priorInpatientHistoriesBindingSource.DataMember = "PriorInpatientHistories";
             this.priorInpatientHistoriesBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.priorInpatientHistoriesBindingSource.DataMember = "PriorInpatientHistories";
             // 
             // priorOutpatientHistoriesBindingSource
             // 
-            this.priorOutpatientHistoriesBindingSource.DataMember = "PriorOutpatientHistories";
             this.priorOutpatientHistoriesBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.priorOutpatientHistoriesBindingSource.DataMember = "PriorOutpatientHistories";
             this.layoutControlGroup8.CustomizationFormText = "layoutControlGroup8";
             this.layoutControlGroup8.Location = new System.Drawing.Point(0, 490);
             this.layoutControlGroup8.Name = "layoutControlGroup8";
@@ -529,8 +531,8 @@ namespace Ixbetor.TheraScribe.Panes {
             // 
             // symptomBindingSource
             // 
-            this.symptomBindingSource.DataMember = "Symptoms";
             this.symptomBindingSource.DataSource = this.biopsychosocialHistoryBindingSource;
+            this.symptomBindingSource.DataMember = "Symptoms";
             // 
             // symptomGridView
             // 

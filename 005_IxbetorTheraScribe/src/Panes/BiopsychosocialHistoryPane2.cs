@@ -131,6 +131,16 @@ namespace Ixbetor.TheraScribe.Panes
             int episodeId = _subject.CurrentEpisode.EpisodeID;
 
             _history = BiopsychosocialHistory.GetByEpisodeID(episodeId);
+            // While the source still lists only the designer's type, the history is added as its row
+            // first, quietly, and the source reset: under Mono the sources bound to its collections
+            // fail otherwise, and only a row taken up by a reset passes its changes on to them.
+            if (biopsychosocialHistoryBindingSource.DataSource is Type)
+            {
+                biopsychosocialHistoryBindingSource.RaiseListChangedEvents = false;
+                biopsychosocialHistoryBindingSource.Add(_history);
+                biopsychosocialHistoryBindingSource.RaiseListChangedEvents = true;
+                biopsychosocialHistoryBindingSource.ResetBindings(false);
+            }
             biopsychosocialHistoryBindingSource.DataSource = _history;
 
             _developmentalHistory = BiopsychosocialDevelopmentalHistory.GetByEpisodeID(episodeId);

@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ixbetor.TheraScribe.Panes
+{
+	public partial class BiopsychosocialHistoryPane2
+	{
+		private bool _checkStateBindingsFormatted;
+
+		/// <summary>
+		/// The check boxes bind their CheckState to bool properties of the history objects. Under Mono a
+		/// binding does not turn a bool into a CheckState (the .NET one does), so before the bindings
+		/// first show their values each CheckState binding formats the bool itself.
+		/// </summary>
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			if (!_checkStateBindingsFormatted)
+			{
+				_checkStateBindingsFormatted = true;
+				FormatCheckStateBindings(this);
+			}
+			base.OnBindingContextChanged(e);
+		}
+
+		private static void FormatCheckStateBindings(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				foreach (Binding binding in control.DataBindings)
+				{
+					if (binding.PropertyName == "CheckState")
+					{
+						binding.Format += delegate(object sender, ConvertEventArgs e)
+						{
+							if (e.Value is bool)
+							{
+								e.Value = (bool)e.Value ? CheckState.Checked : CheckState.Unchecked;
+							}
+						};
+					}
+				}
+				FormatCheckStateBindings(control);
+			}
+		}
+	}
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Ixbetor.Common.Controls;
+using Ixbetor.TheraScribe.BLL;
+using Ixbetor.TheraScribe.Panes;
+using Xunit;
+using MainForm = Ixbetor.TheraScribe.MainForm;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Biopsychosocial History pane as the main window opens it, on a copy of the Trial template,
+    /// logged in as the Trial provider with one client open.
+    /// </summary>
+    public class HistoryPaneTests : IDisposable
+    {
+        private readonly TrialDatabase _database = new TrialDatabase();
+        private readonly Episode _episode;
+        private readonly MainForm _form;
+
+        public HistoryPaneTests()
+        {
+            Common.CurrentProvider = Provider.LoginProvider("trial", "trial");
+            _episode = Episode.CreateNew();
+            _episode.Patient = Patient.CreateNew();
+            _episode.FirstName = "Ann";
+            _episode.LastName = "Lee";
+            _episode.TreatmentStartDate = DateTime.Today.AddDays(-30);
+            _episode.Save();
+            _form = new MainForm();
+            _form.Show();
+            _form.SelectEpisode(_episode.EpisodeID);
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            _form.Close();
+            Common.CurrentProvider = null;
+            _database.Dispose();
+        }
+
+        private BiopsychosocialHistoryPane2 OpenHistory()
+        {
+            Assert.True(_form.RunNavigationItem("Biopsychosocial History"));
+            Application.DoEvents();
+            return Assert.IsType<BiopsychosocialHistoryPane2>(_form.CurrentPane);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return Assert.IsAssignableFrom<T>(parent.Controls.Find(name, true).Single());
+        }
+
+        /// <summary>Sets a value as a user would: on the control's tab, with the focus on it while its value changes.</summary>
+        private static void Enter(Control control, Action setValue)
+        {
+            Control page = control.Parent;
+            while (!(page is XtraTabPage)) page = page.Parent;
+            ((XtraTabControl)page.Parent).SelectedTabPage = (XtraTabPage)page;
+            Application.DoEvents();
+            control.Focus();
+            setValue();
+            Application.DoEvents();
+        }
+
+        private static void AddRow(BiopsychosocialHistoryPane2 pane, string container, string field, string value)
+        {
+            GridContainer gridContainer = Find<GridContainer>(pane, container);
+            Enter(gridContainer.addButton, gridContainer.addButton.PerformClick);
+            GridView view = (GridView)gridContainer.Grid.MainView;
+            view.SetRowCellValue(view.RowCount - 1, view.Columns[field], value);
+        }
+
+        [Fact]
+        public void ValuesOfTwoTabsAndTwoChildRowsAreSavedAndReadBack()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+
+            // Emotional/Psychiatric tab: a Yes/No choice, a date and a memo.
+            RadioGroup priorOutpatient = Find<RadioGroup>(pane, "radioGroup1");
+            Enter(priorOutpatient, () => ((RadioButton)priorOutpatient.Controls[0].Controls[0]).Checked = true);
+            DateEdit inpatientEnd = Find<DateEdit>(pane, "dateEdit3");
+            Enter(inpatientEnd, () => inpatientEnd.EditValue = new DateTime(2020, 3, 1));
+            MemoEdit inpatientFamily = Find<MemoEdit>(pane, "priorInpatientFamilyDetailMemoEdit");
+            Enter(inpatientFamily, () => inpatientFamily.EditValue = "Brother, 2015");
+            // Socio-Economic tab: a check box and a text box.
+            CheckBox hobbies = Find<CheckBox>(pane, "hobbiesCheckBox");
+            Enter(hobbies, () => hobbies.Checked = true);
+            TextBox timeServed = Find<TextBox>(pane, "totalTimeServedTextBox");
+            Enter(timeServed, () => timeServed.Text = "6 months");
+            AddRow(pane, "priorOutpatientGridContainer", "Name", "Dr. Hale");
+            AddRow(pane, "familyInHouseholdGridContainer", "Name", "Tom");
+            Assert.True(pane.CanChange());
+
+            BiopsychosocialHistory history = BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID);
+            Assert.True(history.PriorOutpatientPsychotherapy);
+            Assert.Equal(new DateTime(2020, 3, 1), history.PriorInpatientEndDate);
+            Assert.Equal("Brother, 2015", history.PriorInpatientFamilyDetail);
+            Assert.Equal("Dr. Hale", history.PriorOutpatientHistories.Single().Name);
+            Assert.Equal("Tom", history.FamilyMembersInHousehold.Single().Name);
+            BiopsychosocialSocioEconomicHistory socioEconomic = BiopsychosocialSocioEconomicHistory.GetByEpisodeID(_episode.EpisodeID);
+            Assert.True(socioEconomic.Hobbies);
+            Assert.Equal("6 months", socioEconomic.TotalTimeServed);
+        }
+
+        [Fact]
+        public void ChoosingPatientSelfReportSetsTheSectionFlags()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            CheckBox familyOther = Find<CheckBox>(pane, "sourcesFamilyOtherCheckBox");
+            Enter(familyOther, () => familyOther.Checked = true);
+
+            RadioGroup dataSource = Find<RadioGroup>(pane, "dataSourceRadioGroup");
+            Enter(dataSource, () => ((RadioButton)dataSource.Controls[0].Controls[0]).Checked = true);
+
+            Assert.True(Find<CheckBox>(pane, "sourcesFamilyPatientSelfReportCheckBox").Checked);
+            Assert.False(familyOther.Checked);
+            Assert.True(pane.CanChange());
+            BiopsychosocialHistory history = BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID);
+            Assert.Equal(1, history.SourcesDataSource);
+            Assert.True(history.SourcesSymptomPatientSelfReport && history.SourcesSocioEconomicSelfReport);
+            Assert.False(history.SourcesFamilyOther);
+        }
+    }
+}
