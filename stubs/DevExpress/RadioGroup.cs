@@ -47,16 +47,20 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>One radio button per item; choosing one sets EditValue to the item's Value.</summary>
+    /// <summary>
+    /// One radio button per item; choosing one sets EditValue to the item's Value. The buttons share
+    /// one row when their texts fit in the width or there is no height for more rows, else each takes
+    /// a row of its own.
+    /// </summary>
     public class RadioGroup : BaseEdit
     {
-        readonly FlowLayoutPanel _panel = new FlowLayoutPanel();
+        readonly Panel _panel = new Panel();
         readonly RepositoryItemRadioGroup _properties = new RepositoryItemRadioGroup();
         bool _loading;
 
         public RadioGroup()
         {
-            _panel.WrapContents = true;
+            _panel.Layout += delegate { ArrangeButtons(); };
             _properties.Changed = delegate { LoadItems(); OnPropertiesChanged(); };
             AddInner();
         }
@@ -102,7 +106,6 @@ namespace DevExpress.XtraEditors
                 {
                     RadioButton button = new RadioButton();
                     button.Text = item.Description;
-                    button.AutoSize = true;
                     button.Tag = item;
                     button.Enabled = !_properties.ReadOnly;
                     button.CheckedChanged += delegate(object sender, EventArgs e)
@@ -118,6 +121,38 @@ namespace DevExpress.XtraEditors
                 _loading = false;
             }
             ShowValue();
+        }
+
+        /// <summary>The width of a button's round glyph and its text.</summary>
+        static int ButtonWidth(Control button)
+        {
+            return TextRenderer.MeasureText(button.Text, button.Font).Width + 20;
+        }
+
+        void ArrangeButtons()
+        {
+            int width = 0, rowsHeight = 0;
+            foreach (Control button in _panel.Controls)
+            {
+                width += ButtonWidth(button) + 6;
+                rowsHeight += button.PreferredSize.Height;
+            }
+            bool oneRow = width <= _panel.ClientSize.Width || rowsHeight > _panel.ClientSize.Height;
+            int x = 0, y = 0;
+            foreach (Control button in _panel.Controls)
+            {
+                int height = button.PreferredSize.Height;
+                if (oneRow)
+                {
+                    button.SetBounds(x, Math.Max(0, (_panel.ClientSize.Height - height) / 2), ButtonWidth(button), height);
+                    x += ButtonWidth(button) + 6;
+                }
+                else
+                {
+                    button.SetBounds(0, y, _panel.ClientSize.Width, height);
+                    y += height;
+                }
+            }
         }
 
         protected override void ShowValue()
