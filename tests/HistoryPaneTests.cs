@@ -127,5 +127,19 @@ namespace Tests
             Assert.True(history.SourcesSymptomPatientSelfReport && history.SourcesSocioEconomicSelfReport);
             Assert.False(history.SourcesFamilyOther);
         }
+
+        [Fact]
+        public void PresentingProblemsAreSavedWithTheEpisodeTheFirstAsPrimary()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            AddRow(pane, "problemGridContainer", "ProblemDescription", "Panic attacks");
+            AddRow(pane, "problemGridContainer", "ProblemDescription", "Insomnia");
+
+            Assert.True(pane.CanChange());
+
+            PlanProblem[] problems = Episode.GetByID(_episode.EpisodeID).PlanProblems.OrderBy(p => p.ProblemType).ToArray();
+            Assert.Equal(new[] { "Panic attacks", "Insomnia" }, problems.Select(p => p.ProblemDescription));
+            Assert.Equal(new[] { ProblemType.Primary, ProblemType.Secondary }, problems.Select(p => p.ProblemType).ToArray());
+        }
     }
 }
