@@ -12,6 +12,8 @@ using FENRERA.Windows.Forms;
 using FENRERA.Windows.Patterns;
 using Ixbetor.Common.Patterns;
 using Ixbetor.TheraScribe.BLL;
+using Field = Ixbetor.TheraScribe.BLL.Field;
+using FieldCollection = Ixbetor.TheraScribe.BLL.FieldCollection;
 
 namespace Ixbetor.TheraScribe.Panes
 {
@@ -149,6 +151,12 @@ namespace Ixbetor.TheraScribe.Panes
 
 		protected virtual void _subject_DataChanged(object sender, EventArgs e)
 		{
+			// While the source still lists only the designer's type, the episode is added as its row
+			// first: under Mono a source bound to one of its members (Sessions) fails otherwise.
+			if (episodeBindingSource.DataSource is Type && _subject.CurrentEpisode != null)
+			{
+				episodeBindingSource.Add(_subject.CurrentEpisode);
+			}
 			episodeBindingSource.DataSource = _subject.CurrentEpisode;
 
 			string name = "";
