@@ -3,6 +3,7 @@ using System.ComponentModel;
 using Ixbetor.TheraScribe.Dialogs;
 using Ixbetor.TheraScribe.Panes;
 using FENRERA.BLL;
+using Ixbetor.TheraScribe.BLL;
 
 namespace Ixbetor.TheraScribe
 {
@@ -10,11 +11,19 @@ namespace Ixbetor.TheraScribe
 	public partial class MainForm
 	{
 		private const string EpisodeMenu = "Client Record";
+		private static bool _customFieldsProvided;
 
 		partial void AddEpisodePanes()
 		{
 			// The title reads the product name until a client is picked.
 			PatientName = null;
+			// The custom fields of sessions and episodes are bindable properties of theirs, once per run.
+			if (!_customFieldsProvided)
+			{
+				TypeDescriptor.AddProvider(new CustomFieldsTypeDescriptionProvider(typeof(Session)), typeof(Session));
+				TypeDescriptor.AddProvider(new CustomFieldsTypeDescriptionProvider(typeof(Episode)), typeof(Episode));
+				_customFieldsProvided = true;
+			}
 			AddEpisodePane("Session Details", "SessionDetailPane", typeof(SessionDetailPane));
 			AddEpisodePane("Outcome Measures", "OutcomeMeasuresPane", typeof(OutcomeMeasuresPane));
 			HideNavigationMenu(null, EpisodeMenu);

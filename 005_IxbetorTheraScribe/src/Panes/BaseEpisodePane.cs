@@ -151,6 +151,12 @@ namespace Ixbetor.TheraScribe.Panes
 
 		protected virtual void _subject_DataChanged(object sender, EventArgs e)
 		{
+			// While the source still lists only the designer's type, the episode is added as its row
+			// first: under Mono a source bound to one of its members (Sessions) fails otherwise.
+			if (episodeBindingSource.DataSource is Type && _subject.CurrentEpisode != null)
+			{
+				episodeBindingSource.Add(_subject.CurrentEpisode);
+			}
 			episodeBindingSource.DataSource = _subject.CurrentEpisode;
 
 			string name = "";
