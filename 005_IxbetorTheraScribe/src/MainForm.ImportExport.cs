@@ -22,13 +22,27 @@ namespace Ixbetor.TheraScribe
             AddMenuItem("&File", new ToolStripSeparator(), true);
             AddMenuItem("&File", "Import from &Previous Version...", null, delegate { ImportFromPreviousVersion(); }, true);
             AddMenuItem("&File", "&Import Clients...", null, delegate { ImportClients(); }, true);
-            AddMenuItem("&File", "&Export Clients...", null, delegate { ExportAllClients(); }, true);
+            AddMenuItem("&File", "&Export Clients...", null, delegate { ExportSelectedClients(); }, true);
         }
 
-        /// <summary>Exports every episode the user may see, for now without a choice of clients.</summary>
-        private void ExportAllClients()
+        /// <summary>The clients to export are ticked in ListSelect among the episodes the user may see.</summary>
+        private void ExportSelectedClients()
         {
-            ExportClients(EpisodeInfo.GetAll(false, false, BLL.Common.CurrentProvider));
+            using (ListSelect list = new ListSelect())
+            {
+                list.Text = "Select Clients to Export";
+                list.SetSelectionGrid(EpisodeInfo.GetAll(false, false, BLL.Common.CurrentProvider), "FullName", "Name");
+                if (list.ShowDialog(this) != DialogResult.OK || list.SelectedItems.Count == 0)
+                {
+                    return;
+                }
+                EpisodeInfoCollection episodes = new EpisodeInfoCollection();
+                foreach (EpisodeInfo episode in list.SelectedItems)
+                {
+                    episodes.Add(episode);
+                }
+                ExportClients(episodes);
+            }
         }
 
         /// <summary>Writes the episodes, with their clients and what they refer to, to a file the user names.</summary>
