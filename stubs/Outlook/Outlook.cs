@@ -1,10 +1,13 @@
 // Stand-in for the Outlook host program's object model (Microsoft.Office.Interop.Outlook), which
 // does not exist off Windows. It offers the members the project calls: the MAPI namespace's
-// GetItemFromID, CreateItem, and contact and appointment items with Save, Delete and EntryID.
+// GetItemFromID, GetDefaultFolder (the calendar's items), CreateItem, and contact and appointment
+// items with Save, Delete and EntryID.
 // Items live in this process only: a saved item gets an EntryID and can be found by it until it
 // is deleted or the process ends; an unknown EntryID throws, as Outlook does.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Outlook
@@ -13,6 +16,11 @@ namespace Microsoft.Office.Interop.Outlook
     {
         olAppointmentItem = 1,
         olContactItem = 2
+    }
+
+    public enum OlDefaultFolders
+    {
+        olFolderCalendar = 9
     }
 
     public class Application
@@ -41,6 +49,32 @@ namespace Microsoft.Office.Interop.Outlook
                 if (EntryIDItem != null && Store.TryGetValue(EntryIDItem, out item)) return item;
             throw new COMException("The operation failed. An object could not be found.");
         }
+
+        public MAPIFolder GetDefaultFolder(OlDefaultFolders folderType)
+        {
+            if (folderType != OlDefaultFolders.olFolderCalendar) throw new COMException("This folder is not supported.");
+            return new MAPIFolder();
+        }
+    }
+
+    /// <summary>The calendar folder: its Items are the saved appointment items.</summary>
+    public class MAPIFolder
+    {
+        public Items Items
+        {
+            get
+            {
+                lock (NameSpace.Store) return new Items(new List<object>(NameSpace.Store.Values.OfType<AppointmentItem>()));
+            }
+        }
+    }
+
+    public class Items : IEnumerable
+    {
+        private readonly List<object> _items;
+        internal Items(List<object> items) { _items = items; }
+        public int Count { get { return _items.Count; } }
+        public IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
     }
 
     public abstract class OutlookItem
@@ -79,5 +113,9 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class AppointmentItem : OutlookItem
     {
+        public string Subject { get; set; }
+        public DateTime Start { get; set; }
+        public DateTime End { get; set; }
+        public bool AllDayEvent { get; set; }
     }
 }

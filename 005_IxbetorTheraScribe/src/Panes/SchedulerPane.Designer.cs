@@ -191,8 +191,9 @@ namespace Ixbetor.TheraScribe.Panes
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.sidePanel);
+            // The scheduler comes first so that it is docked last and fills the room the side panel leaves.
             this.Controls.Add(this.scheduler);
+            this.Controls.Add(this.sidePanel);
             this.Controls.Add(this.warningPanel);
             this.Name = "SchedulerPane";
             this.Size = new System.Drawing.Size(807, 200);

@@ -20,6 +20,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
+using Appointment = DevExpress.XtraScheduler.Appointment;
 
 namespace Ixbetor.TheraScribe.Panes
 {
@@ -442,7 +443,9 @@ namespace Ixbetor.TheraScribe.Panes
                 e1.End = scheduler.SelectedInterval.Start;
             }
 
-            e1.Episode = EpisodeInfo.GetByEpisode(((MainForm)BaseHostForm.Instance).CurrentEpisode);
+            // With no episode open, the client is picked in the dialog.
+            Episode currentEpisode = ((MainForm)BaseHostForm.Instance).CurrentEpisode;
+            e1.Episode = currentEpisode == null ? null : EpisodeInfo.GetByEpisode(currentEpisode);
 
             scheduler.BeginUpdate();
 
@@ -634,7 +637,7 @@ namespace Ixbetor.TheraScribe.Panes
             int? episodeID = Session.GetEpisodeID(sessionID);
             if (episodeID != null)
             {
-                if (episodeID.Value != ((MainForm)BaseHostForm.Instance).CurrentEpisode.EpisodeID)
+                if (((MainForm)BaseHostForm.Instance).CurrentEpisode == null || episodeID.Value != ((MainForm)BaseHostForm.Instance).CurrentEpisode.EpisodeID)
                 {
                     ((MainForm)BaseHostForm.Instance).SelectEpisode(episodeID.Value);
                 }

@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using FENRERA.Windows.Dialogs;
+using Ixbetor.TheraScribe.BLL;
+
+namespace Ixbetor.TheraScribe.Dialogs
+{
+	/// <summary>
+	/// Adds or edits a session event of the scheduler: client, date, start and end, provider,
+	/// billable contact, modalities and, for a new session, a weekly recurrence (Session.Recurrences,
+	/// which the event's Save turns into sessions of their own). OK writes the fields to Session;
+	/// Delete answers Abort; Go to Session sets GotoSessionID and answers OK. SaveModalities stores
+	/// the checked modalities once the session is saved.
+	/// </summary>
+	public class SessionAddEdit : OkCancelDialog
+	{
+		private Label _clientLabel = new Label();
+		private Button _clientButton = new Button();
+		private DateTimePicker _datePicker = new DateTimePicker();
+		private DateTimePicker _startPicker = new DateTimePicker();
+		private DateTimePicker _endPicker = new DateTimePicker();
+		private ComboBox _providerCombo = new ComboBox();
+		private CheckBox _billableCheck = new CheckBox();
+		private CheckedListBox _modalityList = new CheckedListBox();
+		private CheckBox _recurCheck = new CheckBox();
+		private NumericUpDown _everyWeeks = new NumericUpDown();
+		private NumericUpDown _occurrences = new NumericUpDown();
+		private Button _deleteButton = new Button();
+		private Button _gotoButton = new Button();
+		private Event _session;
+		private EpisodeInfo _episode;
+		private List<Modality> _modalities;
+
+		public SessionAddEdit()
+		{
+			Text = "Session";
+			ClientSize = new Size(420, 400);
+			_clientButton.Text = "&Client...";
+			_clientButton.Click += SelectClient;
+			_datePicker.Format = DateTimePickerFormat.Short;
+			_startPicker.Format = _endPicker.Format = DateTimePickerFormat.Time;
+			_startPicker.ShowUpDown = _endPicker.ShowUpDown = true;
+			_providerCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			_providerCombo.DisplayMember = "FullName";
+			_billableCheck.Text = "&Billable contact";
+			_recurCheck.Text = "&Repeat every";
+			_everyWeeks.Minimum = 1;
+			_everyWeeks.Maximum = 52;
+			_occurrences.Minimum = 2;
+			_occurrences.Maximum = 104;
+			_occurrences.Value = 10;
+			_recurCheck.CheckedChanged += delegate { _everyWeeks.Enabled = _occurrences.Enabled = _recurCheck.Checked; };
+			_everyWeeks.Enabled = _occurrences.Enabled = false;
+			_deleteButton.Text = "&Delete";
+			_deleteButton.DialogResult = DialogResult.Abort;
+			_gotoButton.Text = "&Go to Session";
+			_gotoButton.Click += GotoSession;
+
+			_clientLabel.SetBounds(100, 15, 210, 20);
+			_clientButton.SetBounds(320, 11, 88, 23);
+			_datePicker.SetBounds(100, 45, 120, 20);
+			_startPicker.SetBounds(100, 75, 100, 20);
+			_endPicker.SetBounds(250, 75, 100, 20);
+			_providerCombo.SetBounds(100, 105, 250, 21);
+			_billableCheck.SetBounds(100, 135, 200, 20);
+			_modalityList.SetBounds(100, 160, 308, 110);
+			_recurCheck.SetBounds(12, 282, 100, 20);
+			_everyWeeks.SetBounds(112, 282, 45, 20);
+			_occurrences.SetBounds(262, 282, 50, 20);
+			_deleteButton.SetBounds(12, 365, 75, 23);
+			_gotoButton.SetBounds(93, 365, 100, 23);
+			_okButton.Location = new Point(252, 365);
+			_cancelButton.Location = new Point(333, 365);
+			Controls.AddRange(new Control[] { Caption("Client:", 15), _clientLabel, _clientButton, Caption("Date:", 45), _datePicker,
+				Caption("Start:", 75), _startPicker, new Label { Text = "End:", Bounds = new Rectangle(210, 78, 38, 20) }, _endPicker,
+				Caption("Provider:", 108), _providerCombo, _billableCheck, Caption("Modalities:", 160), _modalityList,
+				_recurCheck, _everyWeeks, new Label { Text = "week(s), times:", Bounds = new Rectangle(162, 285, 95, 20) }, _occurrences,
+				_deleteButton, _gotoButton });
+			_okButton.Click += OkClick;
+		}
+
+		private static Label Caption(string text, int top)
+		{
+			return new Label { Text = text, Bounds = new Rectangle(12, top + 3, 85, 20) };
+		}
+
+		public bool IsNew { get; set; }
+
+		/// <summary>The session to go to after the dialog, when the user asked for it.</summary>
+		public int? GotoSessionID { get; private set; }
+
+		/// <summary>The session event edited; its fields are shown when it is set.</summary>
+		public Event Session
+		{
+			get { return _session; }
+			set
+			{
+				_session = value;
+				_episode = value.Episode;
+				_clientLabel.Text = _episode == null ? "(none)" : _episode.FirstName + " " + _episode.LastName;
+				_clientButton.Enabled = IsNew;
+				_datePicker.Value = value.Start.Date;
+				_startPicker.Value = value.Start;
+				_endPicker.Value = value.End;
+				ProviderCollection providers = Provider.GetActivated(value.ProviderID == -1 ? (int?)null : value.ProviderID);
+				_providerCombo.Items.Clear();
+				foreach (Provider p in providers)
+				{
+					_providerCombo.Items.Add(p);
+					if (p.ProviderID == value.ProviderID) _providerCombo.SelectedItem = p;
+				}
+				_billableCheck.Checked = value.IsBillableContact;
+				List<string> chosen = new List<string>();
+				if (!IsNew)
+				{
+					chosen = Ixbetor.TheraScribe.BLL.Session.GetByID(value.EventID).SessionModalities.Select(m => m.Modality).ToList();
+				}
+				else if (Modality.GetDefault() != null)
+				{
+					chosen.Add(Modality.GetDefault().Description);
+				}
+				_modalities = Modality.GetAll().Cast<Modality>().ToList();
+				_modalityList.Items.Clear();
+				foreach (Modality m in _modalities)
+				{
+					_modalityList.Items.Add(m.Description, chosen.Contains(m.Description));
+				}
+				_recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = IsNew;
+				_deleteButton.Visible = _gotoButton.Visible = !IsNew;
+				Text = IsNew ? "New Session" : "Edit Session";
+			}
+		}
+
+		private void SelectClient(object sender, EventArgs e)
+		{
+			using (ClientSelect dialog = new ClientSelect())
+			{
+				if (dialog.ShowDialog(this) == DialogResult.OK && dialog.SelectedEpisodeID.HasValue)
+				{
+					_episode = EpisodeInfo.GetByID(dialog.SelectedEpisodeID.Value);
+					_clientLabel.Text = _episode.FirstName + " " + _episode.LastName;
+				}
+			}
+		}
+
+		private void GotoSession(object sender, EventArgs e)
+		{
+			if (Apply())
+			{
+				GotoSessionID = _session.EventID;
+				DialogResult = DialogResult.OK;
+			}
+		}
+
+		private void OkClick(object sender, EventArgs e)
+		{
+			if (!Apply())
+			{
+				DialogResult = DialogResult.None;
+			}
+		}
+
+		/// <summary>Writes the fields to the session; false, with the message shown, when they don't do.</summary>
+		private bool Apply()
+		{
+			DateTime start = _datePicker.Value.Date + _startPicker.Value.TimeOfDay;
+			DateTime end = _datePicker.Value.Date + _endPicker.Value.TimeOfDay;
+			string message = null;
+			if (_episode == null)
+			{
+				message = "Please select the client of the session.";
+			}
+			else if (_providerCombo.SelectedItem == null)
+			{
+				message = "Please select the provider of the session.";
+			}
+			else if (end < start)
+			{
+				message = "The end time of the session must not be before its start time.";
+			}
+			if (message != null)
+			{
+				MessageBox.Show(this, message, Application.ProductName);
+				return false;
+			}
+			_session.Episode = _episode;
+			_session.Provider = (Provider)_providerCombo.SelectedItem;
+			_session.Start = start;
+			_session.End = end;
+			_session.IsBillableContact = _billableCheck.Checked;
+			if (IsNew && _recurCheck.Checked)
+			{
+				_session.Recurrences = new List<DateTime>();
+				for (int i = 0; i < (int)_occurrences.Value; i++)
+				{
+					_session.Recurrences.Add(start.AddDays(7 * (int)_everyWeeks.Value * i));
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Stores the checked modalities on the saved session and on the occurrences its save added.
+		/// </summary>
+		public void SaveModalities()
+		{
+			List<int> sessionIDs = new List<int> { _session.EventID };
+			sessionIDs.AddRange(_session.AddedOccurences.Select(o => o.EventID));
+			foreach (int sessionID in sessionIDs)
+			{
+				Ixbetor.TheraScribe.BLL.Session session = Ixbetor.TheraScribe.BLL.Session.GetByID(sessionID);
+				foreach (SessionModality old in session.SessionModalities.ToList())
+				{
+					if (!_modalityList.CheckedItems.Contains(old.Modality))
+					{
+						session.SessionModalities.Remove(old);
+					}
+				}
+				foreach (Modality m in _modalities)
+				{
+					if (_modalityList.CheckedItems.Contains(m.Description) && !session.SessionModalities.Any(s => s.Modality == m.Description))
+					{
+						SessionModality added = session.SessionModalities.AddNew();
+						added.Modality = m.Description;
+						added.CPTCode = m.CPTCode;
+					}
+				}
+				session.Save();
+			}
+		}
+	}
+}
