@@ -42,7 +42,15 @@ namespace Ixbetor.TheraScribe.Dialogs
 			_startTime.Format = _endTime.Format = DateTimePickerFormat.Time;
 			_startTime.ShowUpDown = _endTime.ShowUpDown = true;
 			_allDayCheck.Text = "All &day event";
-			_allDayCheck.CheckedChanged += delegate { _startTime.Enabled = _endTime.Enabled = !_allDayCheck.Checked; };
+			_allDayCheck.CheckedChanged += delegate
+			{
+				_startTime.Enabled = _endTime.Enabled = !_allDayCheck.Checked;
+				// A span from midnight to midnight becomes its days, shown without the day after.
+				if (_allDayCheck.Checked && _endTime.Value.TimeOfDay == TimeSpan.Zero && _endDate.Value.Date > _startDate.Value.Date)
+				{
+					_endDate.Value = _endDate.Value.AddDays(-1);
+				}
+			};
 			_labelCombo.DropDownStyle = _recurTypeCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			_labelCombo.Items.AddRange(Labels);
 			_recurTypeCombo.Items.AddRange(new object[] { "Daily", "Weekly", "Monthly", "Yearly" });
@@ -99,11 +107,11 @@ namespace Ixbetor.TheraScribe.Dialogs
 				_subjectText.Text = value.Subject;
 				_startDate.Value = value.Start.Date;
 				_startTime.Value = value.Start;
-				_allDayCheck.Checked = value.AllDay;
 				// An all-day event ends at midnight after its last day, which is shown as that day.
 				DateTime end = value.AllDay && value.End > value.Start ? value.End.AddDays(-1) : value.End;
 				_endDate.Value = end.Date;
 				_endTime.Value = end;
+				_allDayCheck.Checked = value.AllDay;
 				_labelCombo.SelectedIndex = value.LabelId >= 0 && value.LabelId < Labels.Length ? value.LabelId : 0;
 				_noteText.Text = Convert.ToString(value.CustomFields["Note"]);
 				_recurCheck.Checked = value.Type == AppointmentType.Pattern;

@@ -14,18 +14,19 @@ namespace Ixbetor.TheraScribe.Dialogs
 	/// <summary>
 	/// The printable schedule: the events of the range the scheduler shows (the day, work week, week
 	/// or month around its date), recurring series as their occurrences, one row each by provider and
-	/// start, in a print preview with a Print button.
+	/// start, in a print preview with a Print button. The preview draws the pages itself, so it
+	/// shows with no printer installed.
 	/// </summary>
 	public class SchedulerReport : Form
 	{
-		private PrintPreviewControl _preview = new PrintPreviewControl();
+		private Panel _preview = new Panel();
 		private PrintDocument _document = new PrintDocument();
 		private List<string[]> _rows = new List<string[]>();
 		private string _title;
 		private int _nextRow;
 
 		private static readonly string[] Headings = { "Provider", "Date", "Start", "End", "Event" };
-		private static readonly int[] Widths = { 170, 90, 70, 70, 330 };
+		private static readonly int[] Widths = { 150, 80, 70, 70, 280 };
 
 		public SchedulerReport()
 		{
@@ -37,10 +38,10 @@ namespace Ixbetor.TheraScribe.Dialogs
 			toolStrip.Items.Add("&Print...", null, Print);
 			toolStrip.Items.Add("&Close", null, delegate { Close(); });
 			_preview.Dock = DockStyle.Fill;
-			_preview.Document = _document;
-			_preview.Zoom = 1.0;
+			_preview.AutoScroll = true;
+			_preview.BackColor = Color.Gray;
 			_document.BeginPrint += delegate { _nextRow = 0; };
-			_document.PrintPage += PrintPage;
+			_document.PrintPage += delegate(object sender, PrintPageEventArgs e) { e.HasMorePages = DrawPage(e.Graphics, e.MarginBounds); };
 			Controls.Add(_preview);
 			Controls.Add(toolStrip);
 		}
@@ -87,7 +88,28 @@ namespace Ixbetor.TheraScribe.Dialogs
 				}
 			}
 			_rows = _rows.OrderBy(r => r[0]).ToList();
-			_preview.InvalidatePreview();
+			ShowPages();
+		}
+
+		/// <summary>Draws the pages on letter-sized images (100 dots an inch, inch margins), one under the other.</summary>
+		private void ShowPages()
+		{
+			_preview.Controls.Clear();
+			_nextRow = 0;
+			int top = 10;
+			bool more = true;
+			while (more)
+			{
+				Bitmap page = new Bitmap(850, 1100);
+				using (Graphics g = Graphics.FromImage(page))
+				{
+					g.Clear(Color.White);
+					more = DrawPage(g, new Rectangle(100, 100, 650, 900));
+				}
+				PictureBox box = new PictureBox { Image = page, Size = page.Size, Location = new Point(10, top) };
+				_preview.Controls.Add(box);
+				top += page.Height + 10;
+			}
 		}
 
 		private void Print(object sender, EventArgs e)
@@ -102,10 +124,10 @@ namespace Ixbetor.TheraScribe.Dialogs
 			}
 		}
 
-		private void PrintPage(object sender, PrintPageEventArgs e)
+		/// <summary>Draws the next rows that fit; true while rows are left for another page.</summary>
+		private bool DrawPage(Graphics g, Rectangle margins)
 		{
-			Graphics g = e.Graphics;
-			int x = e.MarginBounds.Left, y = e.MarginBounds.Top;
+			int x = margins.Left, y = margins.Top;
 			using (Font titleFont = new Font("Arial", 14, FontStyle.Bold))
 			using (Font bold = new Font("Arial", 9, FontStyle.Bold))
 			using (Font font = new Font("Arial", 9))
@@ -115,13 +137,13 @@ namespace Ixbetor.TheraScribe.Dialogs
 				DrawRow(g, Headings, bold, x, y);
 				y += 20;
 				g.DrawLine(Pens.Black, x, y - 3, x + Widths.Sum(), y - 3);
-				while (_nextRow < _rows.Count && y + 18 < e.MarginBounds.Bottom)
+				while (_nextRow < _rows.Count && y + 18 < margins.Bottom)
 				{
 					DrawRow(g, _rows[_nextRow++], font, x, y);
 					y += 18;
 				}
 			}
-			e.HasMorePages = _nextRow < _rows.Count;
+			return _nextRow < _rows.Count;
 		}
 
 		private static void DrawRow(Graphics g, string[] cells, Font font, int x, int y)

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraScheduler;
+using Ixbetor.TheraScribe.BLL;
+using Ixbetor.TheraScribe.Dialogs;
+using Ixbetor.TheraScribe.Panes;
+using Xunit;
+using MainForm = Ixbetor.TheraScribe.MainForm;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace Tests
+{
+    /// <summary>
+    /// The scheduler as the main window opens it, logged in as the Trial provider with a client open,
+    /// on a copy of the Trial template. Dialogs are answered as they open.
+    /// </summary>
+    public class SchedulerTests : IDisposable
+    {
+        private readonly TrialDatabase _db = new TrialDatabase();
+        private readonly MainForm _form;
+        private readonly SchedulerPane _pane;
+        private readonly Episode _episode;
+        private readonly DateTime _day = DateTime.Today.AddDays(1);
+
+        public SchedulerTests()
+        {
+            Provider provider;
+            Assert.True(DatabaseConnect.Login("trial", "trial", out provider));
+            EventCollection.TS5Application = DatabaseConnect.TS5Application;
+            _episode = Episode.CreateNew();
+            _episode.Patient = Patient.CreateNew();
+            _episode.FirstName = "Ann";
+            _episode.LastName = "Lee";
+            _episode.TreatmentStartDate = DateTime.Today;
+            _episode.Save();
+            _form = new MainForm();
+            _form.Show();
+            _form.SelectEpisode(_episode.EpisodeID);
+            Assert.True(_form.RunNavigationItem("Scheduler"));
+            _pane = (SchedulerPane)_form.CurrentPane;
+            // The selection starts at the work hours of the day shown.
+            _pane.CalendarDate = _day;
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            _form.Close();
+            Common.EditionMode = EditionMode.Trial;
+            _db.Dispose();
+        }
+
+        /// <summary>Runs the action on the first dialog of that type that shows, while the test waits for its own call.</summary>
+        private static void Answer<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    action(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private void Click(string command)
+        {
+            All(_form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == command).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Adds a session for the open client at the selected time, repeated weekly when times is above one.</summary>
+        private void AddSession(int times)
+        {
+            Answer<SessionAddEdit>(dialog =>
+            {
+                if (times > 1)
+                {
+                    All(dialog).OfType<CheckBox>().First(c => c.Text == "&Repeat every").Checked = true;
+                    All(dialog).OfType<NumericUpDown>().First(n => n.Minimum == 2).Value = times;
+                }
+                dialog.AcceptButton.PerformClick();
+            });
+            Click("Add Session");
+        }
+
+        private List<Event> Sessions()
+        {
+            return Event.GetByDateRange(_day, _day.AddDays(28), Common.CurrentProvider).Where(e => e.EventType == EventType.Session).OrderBy(e => e.Start).ToList();
+        }
+
+        [Fact]
+        public void AddedSessionIsSavedAsEventAndSessionOfTheClient()
+        {
+            AddSession(1);
+
+            Event saved = Sessions().Single();
+            Assert.Equal(_day.AddHours(8), saved.Start);
+            Assert.Equal(_episode.EpisodeID, saved.Episode.EpisodeID);
+            Session session = Session.GetByEpisodeID(_episode.EpisodeID).Cast<Session>().Single();
+            Assert.Equal(saved.EventID, session.SessionID);
+            Assert.Equal(saved.End, session.EndDateTime);
+            Assert.Contains(_pane.schedulerStorage.GetAppointments(_day, _day.AddDays(1)), a => a.Start == saved.Start);
+        }
+
+        [Fact]
+        public void WeeklySessionIsSavedWithItsOccurrences()
+        {
+            AddSession(3);
+
+            List<Event> sessions = Sessions();
+            Assert.Equal(new[] { _day, _day.AddDays(7), _day.AddDays(14) }, sessions.Select(e => e.Start.Date));
+            Assert.All(sessions, e => Assert.Equal(sessions[0].EventID, e.RecurrenceID));
+        }
+
+        [Fact]
+        public void MovingARecurringSessionWithAllFutureMovesTheLaterOnes()
+        {
+            AddSession(3);
+            SchedulerControl scheduler = _pane.scheduler;
+            Rectangle bounds = Rectangle.Empty;
+            AppointmentImagesEventHandler find = (sender, e) => bounds = e.ViewInfo.Bounds;
+            scheduler.InitAppointmentImages += find;
+            scheduler.Refresh();
+            Application.DoEvents();
+            scheduler.InitAppointmentImages -= find;
+            Assert.NotEqual(Rectangle.Empty, bounds);
+
+            Answer<OptionPrompt>(prompt => All(prompt).OfType<Button>().First(b => b.Text == "All Future").PerformClick());
+            Point from = new Point(bounds.X + 5, bounds.Y + 5), to = new Point(from.X, from.Y + 2 * bounds.Height);
+            Mouse(scheduler, "OnMouseDown", from);
+            Mouse(scheduler, "OnMouseMove", to);
+            Mouse(scheduler, "OnMouseUp", to);
+            Application.DoEvents();
+
+            List<Event> sessions = Sessions();
+            Assert.NotEqual(8, sessions[0].Start.Hour);
+            Assert.All(sessions, e => Assert.Equal(sessions[0].Start.TimeOfDay, e.Start.TimeOfDay));
+            Assert.All(sessions, e => Assert.Equal(sessions[0].End.TimeOfDay, e.End.TimeOfDay));
+        }
+
+        private static void Mouse(Control control, string method, Point at)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+        }
+
+        [Fact]
+        public void ExportToOutlookBehindTheLicenceHandsTheSessionsToOutlookAndStoresTheirLinks()
+        {
+            AddSession(2);
+            Common.AutoExportEvents = true;
+            Assert.All(Sessions(), e => Assert.Null(e.OutlookLinkID));
+
+            Common.EditionMode = EditionMode.SmallPractice;
+            Event.UpdateEventsToOutlook(false);
+
+            List<Event> sessions = Sessions();
+            Assert.Equal(2, sessions.Count);
+            foreach (Event session in sessions)
+            {
+                Outlook.AppointmentItem item = (Outlook.AppointmentItem)new Outlook.Application().GetNamespace("MAPI").GetItemFromID(session.OutlookLinkID);
+                Assert.Equal(session.Start, item.Start);
+                Assert.Equal(session.End, item.End);
+                Assert.Equal("Session with Ann Lee", item.Subject);
+            }
+        }
+    }
+}
