@@ -107,11 +107,12 @@ namespace Ixbetor.TheraScribe.Dialogs
 				_subjectText.Text = value.Subject;
 				_startDate.Value = value.Start.Date;
 				_startTime.Value = value.Start;
+				// Checked before the end is shown, so the end of an all-day event is not moved again.
+				_allDayCheck.Checked = value.AllDay;
 				// An all-day event ends at midnight after its last day, which is shown as that day.
 				DateTime end = value.AllDay && value.End > value.Start ? value.End.AddDays(-1) : value.End;
 				_endDate.Value = end.Date;
 				_endTime.Value = end;
-				_allDayCheck.Checked = value.AllDay;
 				_labelCombo.SelectedIndex = value.LabelId >= 0 && value.LabelId < Labels.Length ? value.LabelId : 0;
 				_noteText.Text = Convert.ToString(value.CustomFields["Note"]);
 				_recurCheck.Checked = value.Type == AppointmentType.Pattern;
