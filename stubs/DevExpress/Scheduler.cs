@@ -342,7 +342,7 @@ namespace DevExpress.XtraScheduler
                 appointment.SourceObject = Activator.CreateInstance(ListBindingHelper.GetListItemType(_dataSource));
                 Write(appointment);
                 list.Add(appointment.SourceObject);
-                Items.Add(appointment);
+                if (_items != null) _items.Add(appointment);
                 RaiseRedraw();
                 return;
             }
@@ -376,7 +376,9 @@ namespace DevExpress.XtraScheduler
             if (Storage != null) Storage.OnAppointmentDeleting(e);
             if (e.Cancel) return;
             IList list = List as IList;
-            if (list != null && appointment.SourceObject != null && list.Contains(appointment.SourceObject)) list.Remove(appointment.SourceObject);
+            // The row itself leaves the list: rows of two tables may be equal by key.
+            int index = list == null ? -1 : list.Cast<object>().ToList().FindIndex(row => ReferenceEquals(row, appointment.SourceObject));
+            if (index >= 0) list.RemoveAt(index);
             if (_items != null) _items.Remove(appointment);
             if (Storage != null) Storage.OnAppointmentsDeleted(new PersistentObjectsEventArgs(new AppointmentBaseCollection { appointment }));
             RaiseRedraw();

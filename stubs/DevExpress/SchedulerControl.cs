@@ -794,7 +794,7 @@ namespace DevExpress.XtraScheduler
                     if (!IsTimeView)
                     {
                         bool today = cell.Interval.Start == DateTime.Today;
-                        string caption = cell.Interval.Start.Day == 1 || cell.Bounds.Y < HeaderHeight * 2 ? cell.Interval.Start.ToString("MMM d", CultureInfo.CurrentCulture) : cell.Interval.Start.Day.ToString(CultureInfo.CurrentCulture);
+                        string caption = _viewType == SchedulerViewType.Week ? cell.Interval.Start.ToString("dddd, MMMM d", CultureInfo.CurrentCulture) : cell.Interval.Start.Day == 1 || cell.Bounds.Y < HeaderHeight * 2 ? cell.Interval.Start.ToString("MMM d", CultureInfo.CurrentCulture) : cell.Interval.Start.Day.ToString(CultureInfo.CurrentCulture);
                         Rectangle head = new Rectangle(cell.Bounds.X, cell.Bounds.Y, cell.Bounds.Width, LineHeight);
                         g.FillRectangle(today ? Brushes.Orange : SystemBrushes.Control, head);
                         TextRenderer.DrawText(g, caption, today ? bold : Font, head, _viewType == SchedulerViewType.Month && cell.Interval.Start.Month != _start.Month ? Color.Gray : Color.Black, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);

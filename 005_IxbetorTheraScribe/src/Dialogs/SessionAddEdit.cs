@@ -28,6 +28,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 		private CheckBox _recurCheck = new CheckBox();
 		private NumericUpDown _everyWeeks = new NumericUpDown();
 		private NumericUpDown _occurrences = new NumericUpDown();
+		private Label _occurrencesLabel = new Label { Text = "week(s), times:", Bounds = new Rectangle(162, 285, 95, 20) };
 		private Button _deleteButton = new Button();
 		private Button _gotoButton = new Button();
 		private Event _session;
@@ -77,7 +78,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			Controls.AddRange(new Control[] { Caption("Client:", 15), _clientLabel, _clientButton, Caption("Date:", 45), _datePicker,
 				Caption("Start:", 75), _startPicker, new Label { Text = "End:", Bounds = new Rectangle(210, 78, 38, 20) }, _endPicker,
 				Caption("Provider:", 108), _providerCombo, _billableCheck, Caption("Modalities:", 160), _modalityList,
-				_recurCheck, _everyWeeks, new Label { Text = "week(s), times:", Bounds = new Rectangle(162, 285, 95, 20) }, _occurrences,
+				_recurCheck, _everyWeeks, _occurrencesLabel, _occurrences,
 				_deleteButton, _gotoButton });
 			_okButton.Click += OkClick;
 		}
@@ -128,7 +129,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 				{
 					_modalityList.Items.Add(m.Description, chosen.Contains(m.Description));
 				}
-				_recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = IsNew;
+				_recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = _occurrencesLabel.Visible = IsNew;
 				_deleteButton.Visible = _gotoButton.Visible = !IsNew;
 				Text = IsNew ? "New Session" : "Edit Session";
 			}
