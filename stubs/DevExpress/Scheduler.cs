@@ -159,7 +159,6 @@ namespace DevExpress.XtraScheduler
             if (--_updating == 0 && IsNewInStorage && Owner != null) Owner.Commit(this, null);
             else Changed();
         }
-        public void CancelUpdate() { _updating = 0; if (_before != null) Restore(_before); _before = null; }
 
         /// <summary>Removes the appointment from its storage (an occurrence: its whole series).</summary>
         public void Delete()
@@ -231,8 +230,6 @@ namespace DevExpress.XtraScheduler
         object _dataSource;
         AppointmentCollection _items;
         readonly Dictionary<Tuple<Appointment, int>, Appointment> _occurrences = new Dictionary<Tuple<Appointment, int>, Appointment>();
-
-        public AppointmentStorage() : this(null) { }
 
         internal AppointmentStorage(SchedulerStorage storage)
         {

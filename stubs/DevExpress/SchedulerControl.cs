@@ -19,9 +19,7 @@ namespace DevExpress.Utils.Menu
 {
     public class DXMenuItem
     {
-        public DXMenuItem() { }
-        public DXMenuItem(string caption) { Caption = caption; }
-        public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
+        public DXMenuItem(string caption, EventHandler click) { Caption = caption; if (click != null) Click += click; }
 
         public string Caption { get; set; }
         public bool BeginGroup { get; set; }
@@ -32,12 +30,6 @@ namespace DevExpress.Utils.Menu
     }
 
     public class DXMenuItemCollection : List<DXMenuItem> { }
-
-    public class DXSubMenuItem : DXMenuItem
-    {
-        public DXSubMenuItem(string caption) : base(caption) { Items = new DXMenuItemCollection(); }
-        public DXMenuItemCollection Items { get; private set; }
-    }
 
     public class DXPopupMenu
     {
@@ -1084,7 +1076,6 @@ namespace DevExpress.XtraScheduler
                 ToolStripMenuItem menuItem = new ToolStripMenuItem(item.Caption) { Checked = item.Checked };
                 SchedulerMenuItem schedulerItem = item as SchedulerMenuItem;
                 if (schedulerItem != null && schedulerItem.Id == SchedulerMenuItemId.SwitchViewMenu && _switchItems != null) AddToStrip(menuItem.DropDownItems, _switchItems);
-                else if (item is DXSubMenuItem) AddToStrip(menuItem.DropDownItems, ((DXSubMenuItem)item).Items);
                 else menuItem.Click += delegate { source.OnClick(); };
                 target.Add(menuItem);
             }
