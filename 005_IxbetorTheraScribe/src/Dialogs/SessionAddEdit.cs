@@ -100,7 +100,8 @@ namespace Ixbetor.TheraScribe.Dialogs
 			set
 			{
 				_session = value;
-				_episode = value.Episode;
+				// A session with no client yet reads back an empty episode (key 0).
+				_episode = value.Episode != null && value.Episode.EpisodeID != 0 ? value.Episode : null;
 				_clientLabel.Text = _episode == null ? "(none)" : _episode.FirstName + " " + _episode.LastName;
 				_clientButton.Enabled = IsNew;
 				_datePicker.Value = value.Start.Date;
