@@ -1,24 +1,17 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FENRERA.Windows.Dialogs;
 using Ixbetor.TheraScribe.BLL;
 
 namespace Ixbetor.TheraScribe.Dialogs
 {
 	/// <summary>
 	/// Edits a group session of the scheduler: its members are listed, and its date, start and end
-	/// apply to every member's session on OK. Delete answers Abort; Go to Session opens the selected
-	/// member's session (GotoSessionID) and answers OK.
+	/// apply to every member's session on OK; Go to Session opens the selected member's session.
 	/// </summary>
-	public class GroupSessionEdit : OkCancelDialog
+	public class GroupSessionEdit : SessionTimesDialog
 	{
 		private ListBox _memberList = new ListBox();
-		private DateTimePicker _datePicker = new DateTimePicker();
-		private DateTimePicker _startPicker = new DateTimePicker();
-		private DateTimePicker _endPicker = new DateTimePicker();
-		private Button _deleteButton = new Button();
-		private Button _gotoButton = new Button();
 		private int _groupSessionID;
 
 		public GroupSessionEdit()
@@ -26,13 +19,6 @@ namespace Ixbetor.TheraScribe.Dialogs
 			Text = "Edit Group Session";
 			ClientSize = new Size(360, 300);
 			_memberList.DisplayMember = "FullName";
-			_datePicker.Format = DateTimePickerFormat.Short;
-			_startPicker.Format = _endPicker.Format = DateTimePickerFormat.Time;
-			_startPicker.ShowUpDown = _endPicker.ShowUpDown = true;
-			_deleteButton.Text = "&Delete";
-			_deleteButton.DialogResult = DialogResult.Abort;
-			_gotoButton.Text = "&Go to Session";
-			_gotoButton.Click += GotoSession;
 			_memberList.SetBounds(12, 30, 336, 130);
 			_datePicker.SetBounds(80, 170, 120, 20);
 			_startPicker.SetBounds(80, 200, 100, 20);
@@ -45,11 +31,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 				new Label { Text = "Date:", Bounds = new Rectangle(12, 173, 60, 20) }, _datePicker,
 				new Label { Text = "Start:", Bounds = new Rectangle(12, 203, 60, 20) }, _startPicker,
 				new Label { Text = "End:", Bounds = new Rectangle(195, 203, 40, 20) }, _endPicker, _deleteButton, _gotoButton });
-			_okButton.Click += OkClick;
 		}
-
-		/// <summary>The member's session to go to after the dialog, when the user asked for it.</summary>
-		public int? GotoSessionID { get; private set; }
 
 		public void LoadGroupSession(int groupSessionID)
 		{
@@ -70,35 +52,21 @@ namespace Ixbetor.TheraScribe.Dialogs
 			}
 		}
 
-		private void GotoSession(object sender, EventArgs e)
+		protected override int? GotoTarget()
 		{
 			EpisodeInfo member = _memberList.SelectedItem as EpisodeInfo;
-			if (member != null && Apply())
-			{
-				GotoSessionID = Session.GetSessionID(member.EpisodeID, _groupSessionID);
-				DialogResult = DialogResult.OK;
-			}
-		}
-
-		private void OkClick(object sender, EventArgs e)
-		{
-			if (!Apply())
-			{
-				DialogResult = DialogResult.None;
-			}
+			return member == null ? (int?)null : Session.GetSessionID(member.EpisodeID, _groupSessionID);
 		}
 
 		/// <summary>Moves every member's session to the times shown; false, with the message, when the end is before the start.</summary>
-		private bool Apply()
+		protected override bool Apply()
 		{
-			DateTime start = _datePicker.Value.Date + _startPicker.Value.TimeOfDay;
-			DateTime end = _datePicker.Value.Date + _endPicker.Value.TimeOfDay;
-			if (end < start)
+			if (End < Start)
 			{
-				MessageBox.Show(this, "The end time of the session must not be before its start time.", Application.ProductName);
+				MessageBox.Show(this, EndBeforeStart, Application.ProductName);
 				return false;
 			}
-			Session.UpdateGroupSessionTimes(_groupSessionID, start, end);
+			Session.UpdateGroupSessionTimes(_groupSessionID, Start, End);
 			return true;
 		}
 	}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using FENRERA.Windows.Dialogs;
 using Ixbetor.TheraScribe.BLL;
 
 namespace Ixbetor.TheraScribe.Dialogs
@@ -11,17 +10,13 @@ namespace Ixbetor.TheraScribe.Dialogs
 	/// <summary>
 	/// Adds or edits a session event of the scheduler: client, date, start and end, provider,
 	/// billable contact, modalities and, for a new session, a weekly recurrence (Session.Recurrences,
-	/// which the event's Save turns into sessions of their own). OK writes the fields to Session;
-	/// Delete answers Abort; Go to Session sets GotoSessionID and answers OK. SaveModalities stores
-	/// the checked modalities once the session is saved.
+	/// which the event's Save turns into sessions of their own). OK writes the fields to Session.
+	/// SaveModalities stores the checked modalities once the session is saved.
 	/// </summary>
-	public class SessionAddEdit : OkCancelDialog
+	public class SessionAddEdit : SessionTimesDialog
 	{
 		private Label _clientLabel = new Label();
 		private Button _clientButton = new Button();
-		private DateTimePicker _datePicker = new DateTimePicker();
-		private DateTimePicker _startPicker = new DateTimePicker();
-		private DateTimePicker _endPicker = new DateTimePicker();
 		private ComboBox _providerCombo = new ComboBox();
 		private CheckBox _billableCheck = new CheckBox();
 		private CheckedListBox _modalityList = new CheckedListBox();
@@ -29,8 +24,6 @@ namespace Ixbetor.TheraScribe.Dialogs
 		private NumericUpDown _everyWeeks = new NumericUpDown();
 		private NumericUpDown _occurrences = new NumericUpDown();
 		private Label _occurrencesLabel = new Label { Text = "week(s), times:", Bounds = new Rectangle(162, 285, 95, 20) };
-		private Button _deleteButton = new Button();
-		private Button _gotoButton = new Button();
 		private Event _session;
 		private EpisodeInfo _episode;
 		private List<Modality> _modalities;
@@ -41,9 +34,6 @@ namespace Ixbetor.TheraScribe.Dialogs
 			ClientSize = new Size(420, 400);
 			_clientButton.Text = "&Client...";
 			_clientButton.Click += SelectClient;
-			_datePicker.Format = DateTimePickerFormat.Short;
-			_startPicker.Format = _endPicker.Format = DateTimePickerFormat.Time;
-			_startPicker.ShowUpDown = _endPicker.ShowUpDown = true;
 			_providerCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			_providerCombo.DisplayMember = "FullName";
 			_billableCheck.Text = "&Billable contact";
@@ -55,10 +45,6 @@ namespace Ixbetor.TheraScribe.Dialogs
 			_occurrences.Value = 10;
 			_recurCheck.CheckedChanged += delegate { _everyWeeks.Enabled = _occurrences.Enabled = _recurCheck.Checked; };
 			_everyWeeks.Enabled = _occurrences.Enabled = false;
-			_deleteButton.Text = "&Delete";
-			_deleteButton.DialogResult = DialogResult.Abort;
-			_gotoButton.Text = "&Go to Session";
-			_gotoButton.Click += GotoSession;
 
 			_clientLabel.SetBounds(100, 15, 210, 20);
 			_clientButton.SetBounds(320, 11, 88, 23);
@@ -80,18 +66,9 @@ namespace Ixbetor.TheraScribe.Dialogs
 				Caption("Provider:", 108), _providerCombo, _billableCheck, Caption("Modalities:", 160), _modalityList,
 				_recurCheck, _everyWeeks, _occurrencesLabel, _occurrences,
 				_deleteButton, _gotoButton });
-			_okButton.Click += OkClick;
-		}
-
-		private static Label Caption(string text, int top)
-		{
-			return new Label { Text = text, Bounds = new Rectangle(12, top + 3, 85, 20) };
 		}
 
 		public bool IsNew { get; set; }
-
-		/// <summary>The session to go to after the dialog, when the user asked for it.</summary>
-		public int? GotoSessionID { get; private set; }
 
 		/// <summary>The session event edited; its fields are shown when it is set.</summary>
 		public Event Session
@@ -148,28 +125,14 @@ namespace Ixbetor.TheraScribe.Dialogs
 			}
 		}
 
-		private void GotoSession(object sender, EventArgs e)
+		protected override int? GotoTarget()
 		{
-			if (Apply())
-			{
-				GotoSessionID = _session.EventID;
-				DialogResult = DialogResult.OK;
-			}
+			return _session.EventID;
 		}
 
-		private void OkClick(object sender, EventArgs e)
+		protected override bool Apply()
 		{
-			if (!Apply())
-			{
-				DialogResult = DialogResult.None;
-			}
-		}
-
-		/// <summary>Writes the fields to the session; false, with the message shown, when they don't do.</summary>
-		private bool Apply()
-		{
-			DateTime start = _datePicker.Value.Date + _startPicker.Value.TimeOfDay;
-			DateTime end = _datePicker.Value.Date + _endPicker.Value.TimeOfDay;
+			DateTime start = Start, end = End;
 			string message = null;
 			if (_episode == null)
 			{
@@ -181,7 +144,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			}
 			else if (end < start)
 			{
-				message = "The end time of the session must not be before its start time.";
+				message = EndBeforeStart;
 			}
 			if (message != null)
 			{
