@@ -924,7 +924,7 @@ namespace DevExpress.XtraLayout.Customization
             layoutControlGroup1 = layoutControl1.Root;
             layoutControlGroup1.Name = "layoutControlGroup1";
             buttonsPanel1.Height = 25;
-            layoutTreeView1.Height = 150;
+            layoutTreeView1.Height = 120;
             hiddenItemsList1.IntegralHeight = false;
             hiddenItemsList1.Height = 150;
             customizationPropertyGrid1.ToolbarVisible = false;
@@ -941,8 +941,8 @@ namespace DevExpress.XtraLayout.Customization
             layoutTreeViewGroup = NewGroup("layoutTreeViewGroup", "Layout Tree View");
             layoutTreeViewItem = NewItem("layoutTreeViewItem", layoutTreeView1, new Point(0, 0), new Size(94, 236));
             layoutTreeViewGroup.Items.Add(layoutTreeViewItem);
+            layoutTreeViewGroup.Location = new Point(0, 1);
             hiddenItemsGroup = NewGroup("hiddenItemsGroup", "Hidden Items");
-            hiddenItemsGroup.Location = new Point(0, 1);
             hiddenItemsListItem = NewItem("hiddenItemsListItem", hiddenItemsList1, new Point(0, 0), new Size(94, 236));
             hiddenItemsGroup.Items.Add(hiddenItemsListItem);
             tabbedControlGroup1.Items.AddRange(new BaseLayoutItem[] { hiddenItemsGroup, layoutTreeViewGroup });
@@ -976,6 +976,13 @@ namespace DevExpress.XtraLayout.Customization
             {
                 if (e.KeyCode == Keys.Delete) HideNodeItem(layoutTreeView1.SelectedNode);
             };
+        }
+
+        /// <summary>The form opens tall enough to show its lists; derived forms may widen it.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            Height = Math.Max(Height, 560);
+            base.OnLoad(e);
         }
 
         static LayoutControlItem NewItem(string name, Control control, Point location, Size size)
