@@ -168,12 +168,7 @@ namespace Tests
             Assert.False(item.IsHidden);
             Assert.Equal("Read chapter 2", ((LayoutControlItem)item).Control.Text);
             Session stored = Episode.GetByID(_episode.EpisodeID).Sessions[0];
-            using (IDataReader value = Common.CurrentDataProvider.ExecuteReader(CommandType.Text, "SELECT ValueText FROM FieldValue WHERE ObjectID = @ObjectID",
-                Common.CurrentDataProvider.CreateParameter("@ObjectID", stored.SessionID)))
-            {
-                Assert.True(value.Read());
-                Assert.Equal("Read chapter 2", value.GetString(0));
-            }
+            Assert.Equal("Read chapter 2", TypeDescriptor.GetProperties(stored)["Homework Notes"].GetValue(stored));
         }
 
         [Fact]

@@ -264,7 +264,8 @@ namespace FENRERA.Data.DataProviders
 		public override DataSet ExecuteDataSet(string commandText, DbParameter[] parameters)
 		{
 			// Splits on every ';' with no regard for quoting. Each non-empty piece runs separately
-			// with the full parameter array and loads into its own table.
+			// with the parameters it names, in the order it names them (Access binds by position),
+			// and loads into its own table.
 			string[] subCmdText = commandText.Split(new char[] { ';' });
 			DataSet result = new DataSet();
 			foreach (string s in subCmdText)
@@ -272,7 +273,7 @@ namespace FENRERA.Data.DataProviders
 			    if (s.Trim().Length != 0)
 			    {
 			        DataTable table = new DataTable();
-			        IDataReader dr = ExecuteReader(CommandType.Text, s, parameters);
+			        IDataReader dr = ExecuteReader(CommandType.Text, s, ParametersNamedIn(s, parameters));
 			        table.Load(dr);
 			        dr.Close();
 			        result.Tables.Add(table);
@@ -282,6 +283,32 @@ namespace FENRERA.Data.DataProviders
 			return result;
 		}
 		
+		/// <summary>
+		/// The parameters whose names the statement uses, in the order of their first use; the
+		/// whole array when one of its names is not among them.
+		/// </summary>
+		private static DbParameter[] ParametersNamedIn(string statement, DbParameter[] parameters)
+		{
+			if (parameters == null)
+			{
+				return null;
+			}
+			System.Collections.Generic.List<DbParameter> used = new System.Collections.Generic.List<DbParameter>();
+			foreach (System.Text.RegularExpressions.Match name in System.Text.RegularExpressions.Regex.Matches(statement, @"(?<!@)@\w+"))
+			{
+				DbParameter parameter = Array.Find(parameters, p => string.Equals(p.ParameterName, name.Value, StringComparison.OrdinalIgnoreCase));
+				if (parameter == null)
+				{
+					return parameters;
+				}
+				if (!used.Contains(parameter))
+				{
+					used.Add(parameter);
+				}
+			}
+			return used.ToArray();
+		}
+
 		public T GetObject<T>(CommandType commandType, string commandText)
 			where T : IBusinessComponent
 		{
