@@ -63,13 +63,13 @@ namespace Ixbetor.TheraScribe.BLL
             public PlannerRow FindByPlannerNumberType(short PlannerNumber, string Type) { return Find(PlannerNumber, Type); }
         }
 
-        public class InterventionDataTable : PlannerTable<InterventionRow>
+        public partial class InterventionDataTable : PlannerTable<InterventionRow>
         {
             public InterventionDataTable() : base("Intervention", 3, "GroupID", typeof(short), "ProblemNumber", typeof(short), "InterventionNumber", typeof(short),
                 "Description", typeof(string), "ShortDescription", typeof(string), "IsCustom", typeof(bool), "IsEvidenceBased", typeof(bool)) { }
         }
 
-        public class InterventionNoteDataTable : PlannerTable<InterventionNoteRow>
+        public partial class InterventionNoteDataTable : PlannerTable<InterventionNoteRow>
         {
             public InterventionNoteDataTable() : base("InterventionNote", 4, "GroupID", typeof(short), "ProblemNumber", typeof(short), "InterventionNumber", typeof(short),
                 "InterventionNoteNumber", typeof(short), "Description", typeof(string), "IsCustom", typeof(bool)) { }
@@ -120,7 +120,7 @@ namespace Ixbetor.TheraScribe.BLL
             internal PlannerRow(DataRowBuilder builder) : base(builder) { }
         }
 
-        public class InterventionRow : DataRow
+        public partial class InterventionRow : DataRow
         {
             internal InterventionRow(DataRowBuilder builder) : base(builder) { }
             public short GroupID { get { return (short)this["GroupID"]; } set { this["GroupID"] = value; } }
@@ -128,13 +128,13 @@ namespace Ixbetor.TheraScribe.BLL
             public short InterventionNumber { get { return (short)this["InterventionNumber"]; } set { this["InterventionNumber"] = value; } }
         }
 
-        public class InterventionNoteRow : DataRow
+        public partial class InterventionNoteRow : DataRow
         {
             internal InterventionNoteRow(DataRowBuilder builder) : base(builder) { }
             public string Description { get { return this["Description"] as string; } set { this["Description"] = value; } }
         }
 
-        public class PresentationGroupRow : DataRow
+        public partial class PresentationGroupRow : DataRow
         {
             internal PresentationGroupRow(DataRowBuilder builder) : base(builder) { }
             public short GroupID { get { return (short)this["GroupID"]; } set { this["GroupID"] = value; } }
@@ -143,7 +143,7 @@ namespace Ixbetor.TheraScribe.BLL
             public short PresentationGroupNumber { get { return (short)this["PresentationGroupNumber"]; } set { this["PresentationGroupNumber"] = value; } }
         }
 
-        public class PresentationNoteRow : DataRow
+        public partial class PresentationNoteRow : DataRow
         {
             internal PresentationNoteRow(DataRowBuilder builder) : base(builder) { }
             public string Description { get { return this["Description"] as string; } set { this["Description"] = value; } }

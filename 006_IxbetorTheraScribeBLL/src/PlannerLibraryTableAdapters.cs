@@ -10,7 +10,7 @@ namespace Ixbetor.TheraScribe.BLL
     /// (by default its own), as ProblemGroupTableAdapter does. Values are passed as parameters
     /// @p0, @p1, ... in the order they appear in the statement.
     /// </summary>
-    public abstract class PlannerLibraryTableAdapter<TTable> : Component where TTable : DataTable, new()
+    public abstract partial class PlannerLibraryTableAdapter<TTable> : Component where TTable : DataTable, new()
     {
         private DbConnection _connection;
 
@@ -88,7 +88,7 @@ namespace Ixbetor.TheraScribe.BLL
         }
     }
 
-    public class InterventionTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.InterventionDataTable>
+    public partial class InterventionTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.InterventionDataTable>
     {
         /// <summary>
         /// The interventions of a problem; where one has no short description, its description
@@ -111,7 +111,7 @@ namespace Ixbetor.TheraScribe.BLL
         }
     }
 
-    public class InterventionNoteTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.InterventionNoteDataTable>
+    public partial class InterventionNoteTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.InterventionNoteDataTable>
     {
         public PlannerLibrary.InterventionNoteDataTable GetByIntervention(short GroupID, short ProblemNumber, short InterventionNumber)
         {
@@ -120,7 +120,7 @@ namespace Ixbetor.TheraScribe.BLL
         }
     }
 
-    public class PresentationGroupTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.PresentationGroupDataTable>
+    public partial class PresentationGroupTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.PresentationGroupDataTable>
     {
         public PlannerLibrary.PresentationGroupDataTable GetByProblem(short GroupID, short ProblemNumber)
         {
@@ -129,7 +129,7 @@ namespace Ixbetor.TheraScribe.BLL
         }
     }
 
-    public class PresentationNoteTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.PresentationNoteDataTable>
+    public partial class PresentationNoteTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.PresentationNoteDataTable>
     {
         public PlannerLibrary.PresentationNoteDataTable GetByGroup(short GroupID, short ProblemNumber, short DefinitionNumber, short PresentationGroupNumber)
         {

@@ -176,7 +176,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>The grid's rows as columns of values, on the owning GridControl (a DataGridView).</summary>
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
         public const int InvalidRowHandle = -2147483648;
 
@@ -269,6 +269,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             grid.DataBindingComplete += delegate { if (_rowHeight > 0) RowHeight = _rowHeight; };
+            AttachRowEvents(grid);
             ApplyOptions();
             SyncColumns();
         }
@@ -579,6 +580,9 @@ namespace DevExpress.XtraGrid.Columns
 
         /// <summary>The type of the column's values (from the bound list or the unbound type).</summary>
         public Type ColumnType { get { return View == null ? typeof(object) : View.ColumnType(this); } }
+
+        /// <summary>The column's place in its view's Columns, visible or not.</summary>
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         /// <summary>Widens the column to fit its caption and its values.</summary>
         public void BestFit()

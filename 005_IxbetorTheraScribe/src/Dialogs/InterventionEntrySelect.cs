@@ -6,7 +6,7 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
 using DevExpress.XtraGrid.Views.Base;
-using Ixbetor.TheraScribe.BLL.PlannerLibrary;
+using static Ixbetor.TheraScribe.BLL.PlannerLibrary;
 using System.Data.SqlTypes;
 
 namespace Ixbetor.TheraScribe.Dialogs

@@ -11,7 +11,7 @@ using FENRERA.Data.DataProviders;
 using FENRERA.Windows.Dialogs;
 using Ixbetor.Common.Controls;
 using Ixbetor.TheraScribe.BLL;
-using Ixbetor.TheraScribe.BLL.PlannerLibrary;
+using static Ixbetor.TheraScribe.BLL.PlannerLibrary;
 
 namespace Ixbetor.TheraScribe.Dialogs
 {

@@ -14,7 +14,7 @@ using Ixbetor.TheraScribe.Panes;
 using FENRERA.Configuration;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Windows.Dialogs;
-using Ixbetor.TheraScribe.BLL.PlannerLibrary;
+using static Ixbetor.TheraScribe.BLL.PlannerLibrary;
 
 #endregion
 

@@ -1,0 +1,6 @@
+namespace Ixbetor.TheraScribe
+{
+	public partial class MainForm
+	{
+	}
+}
