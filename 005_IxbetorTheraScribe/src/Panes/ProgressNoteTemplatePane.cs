@@ -76,12 +76,20 @@ namespace Ixbetor.TheraScribe.Panes
             problemGridContainer.addButton.Click += new EventHandler(addProblemButton_Click);
             presentationGridContainer.addButton.Click += new EventHandler(addPresentationButton_Click);
             interventionGridContainer.addButton.Click += new EventHandler(addInterventionButton_Click);
+            // The selection tree opens from a button beside the problems grid.
+            SimpleButton treeSelectButton = new SimpleButton();
+            treeSelectButton.Text = "Select Notes";
+            treeSelectButton.SetBounds(5, 63, 75, 23);
+            treeSelectButton.Click += new EventHandler(treeSelectButton_Click);
+            problemGridContainer.ButtonPanel.Controls.Add(treeSelectButton);
         }
         #endregion
 
+        /// <summary>The templates are the sessions of the main window's current episode.</summary>
         public override void LoadPane()
         {
-            
+            _episode = ((MainForm)HostForm).CurrentEpisode;
+            sessionBindingSource.DataSource = _episode.Sessions;
         }
 
         #region Control Event Handlers
