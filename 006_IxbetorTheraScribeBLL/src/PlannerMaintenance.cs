@@ -579,19 +579,20 @@ namespace Ixbetor.TheraScribe.BLL
         }
 
         /// <summary>
-        /// Returns 5000 when the query finds no GroupID above 5000, and 5001 otherwise.
+        /// Custom planners are numbered from 5000: 5000 when there is none yet, otherwise one above
+        /// the highest.
         /// </summary>
         private static short NewCustomPlannerNumber()
         {
             object val;
             short id = (short)5000;
-            val = Common.CurrentDataProvider.ExecuteScalar("SELECT Max(GroupID) FROM ProblemGroup WHERE GroupID > " + id.ToString());
+            val = Common.CurrentDataProvider.ExecuteScalar("SELECT Max(GroupID) FROM ProblemGroup WHERE GroupID >= " + id.ToString());
             if ((val == null) || (val == DBNull.Value))
             {
                 return (short)5000;
             }
 
-            return (short)(5001);
+            return (short)(Convert.ToInt16(val) + 1);
         }
 
         public static short InsertBlankTreatmentPlanner(string name)

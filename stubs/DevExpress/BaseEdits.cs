@@ -116,10 +116,13 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit VistaTimeProperties { get { return _vistaTimeProperties; } }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit, ISupportInitialize
     {
         decimal _minValue, _maxValue;
         bool _isFloatValue = true;
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
 
         public decimal MinValue { get { return _minValue; } set { _minValue = value; Changed(); } }
         public decimal MaxValue { get { return _maxValue; } set { _maxValue = value; Changed(); } }

@@ -178,6 +178,7 @@ namespace Jet
             }
             else if (ClrType(d[1]) == typeof(string))
                 d.InsertRange(d.Count > 2 && d[2] == "(" ? Match(d, 2) + 1 : 2, new[] { "COLLATE", "NOCASE" });
+            if (ClrType(d[1]) == typeof(bool) && !d.Any(x => Is(x, "DEFAULT"))) d.AddRange(new[] { "DEFAULT", "0" }); // a Yes/No field given no value is False, never Null
             int not = d.FindIndex(x => Is(x, "NOT"));
             if (adding && not >= 0 && !d.Any(x => Is(x, "DEFAULT"))) d.RemoveRange(not, 2); // SQLite adds NOT NULL only with a default
             return d;
