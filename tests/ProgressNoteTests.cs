@@ -163,5 +163,42 @@ namespace Tests
             Assert.Equal(System.Drawing.Color.LightGreen, tree.Nodes[0].Nodes[0].Nodes[0].Nodes[0].BackColor);
             Assert.NotEqual(System.Drawing.Color.LightGreen, tree.Nodes[0].Nodes[0].Nodes[0].Nodes[1].BackColor);
         }
+
+        [Fact]
+        public void ATypedCodeAddsItsNoteAndAnUnknownCodeNone()
+        {
+            ImportLibraries();
+            Episode episode = EpisodeWithSession();
+            SessionProblem problem = episode.Sessions[0].SessionProblems[0];
+            PresentationEntrySelect entry = Shown(new PresentationEntrySelect(episode.Sessions[0].SessionProblems, episode));
+            Ixbetor.Common.Controls.GridContainer container = (Ixbetor.Common.Controls.GridContainer)entry.Controls.Find("noteGridContainer", true)[0];
+            Action<short[]> type = delegate(short[] code)
+            {
+                container.addButton.PerformClick();
+                DataGridViewRow row = container.Grid.CurrentRow;
+                for (int i = 0; i < code.Length; i++) row.Cells[i].Value = code[i];
+            };
+            type(new short[] { 7, 1, 1, 2 });
+            type(new short[] { 7, 1, 1, 9 });
+
+            // Adding the next row checks the unknown code: its message is answered "No", which drops the row.
+            bool refused = false;
+            Timer answer = new Timer { Interval = 50 };
+            answer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                answer.Stop();
+                refused = true;
+                box.DialogResult = DialogResult.No;
+            };
+            answer.Start();
+            container.addButton.PerformClick();
+            answer.Stop();
+            ClickOk(entry);
+
+            Assert.True(refused);
+            Assert.Equal("She sleeps poorly.", problem.SessionPresentationNotes.Single().Description);
+        }
     }
 }

@@ -1,8 +1,9 @@
 // Stand-in for the DevExpress suite (see Editors.cs): the grid's row entry, as the progress-note
-// dialogs use it. AddNewRow adds an item to the bound list and lets InitNewRow fill it; a row that
-// was added or edited is checked by ValidateRow before the grid leaves it or adds another, and an
-// invalid row either stays focused for correction or has its changes dropped.
+// dialogs use it. AddNewRow adds an item to the bound list and lets InitNewRow fill it; a row the
+// user edited is checked by ValidateRow before the focus leaves it or the grid, or another row is
+// added, and an invalid row either stays focused for correction or has its changes dropped.
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
@@ -81,7 +82,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         partial void AttachRowEvents(GridControl grid)
         {
             grid.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) _modifiedRow = e.RowIndex; };
-            grid.RowValidating += delegate(object sender, DataGridViewCellCancelEventArgs e) { e.Cancel = !ValidateModifiedRow(e.RowIndex); };
+            // Leaving the edited row, or the grid, checks the row; one kept for correction gets the focus back.
+            grid.CurrentCellChanged += delegate
+            {
+                int left = _modifiedRow;
+                if (left < 0 || left == grid.CurrentCellAddress.Y || ValidateModifiedRow(left)) return;
+                grid.BeginInvoke((MethodInvoker)delegate { FocusedRowHandle = left; });
+            };
+            grid.Validating += delegate(object sender, CancelEventArgs e) { e.Cancel = !ValidateModifiedRow(FocusedRowHandle); };
             grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
             {
                 if (RowCellStyle != null && e.RowIndex >= 0 && e.ColumnIndex >= 0) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, ColumnOf(grid.Columns[e.ColumnIndex])));
@@ -94,7 +102,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>
-        /// Checks the row when it was added or edited since its last check, and commits it when valid.
+        /// Checks the row when the user edited it since its last check, and commits it when valid.
         /// An invalid row is kept for correction when the user asks so; otherwise its changes are dropped.
         /// </summary>
         bool ValidateModifiedRow(int rowHandle)
@@ -103,10 +111,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             _modifiedRow = -1;
             ValidateRowEventArgs args = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
             if (ValidateRow != null) ValidateRow(this, args);
+            // Once the grid has moved on, the list has already ended the row's edit.
             CurrencyManager manager = Manager;
+            bool current = manager != null && manager.Position == rowHandle;
             if (args.Valid)
             {
-                if (manager != null) manager.EndCurrentEdit();
+                if (current) manager.EndCurrentEdit();
                 return true;
             }
             if (MessageBox.Show(GridControl, args.ErrorText + "\r\n\r\nDo you want to correct the value?", "Error", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
@@ -114,7 +124,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _modifiedRow = rowHandle;
                 return false;
             }
-            if (manager != null) manager.CancelCurrentEdit();
+            if (current) manager.CancelCurrentEdit();
+            else if (args.Row is DataRowView) ((DataRowView)args.Row).Row.RejectChanges();
             return true;
         }
 
@@ -124,7 +135,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             CurrencyManager manager = Manager;
             if (manager == null || !ValidateModifiedRow(FocusedRowHandle)) return;
             manager.AddNew();
-            _modifiedRow = manager.Position;
             FocusedRowHandle = manager.Position;
             if (InitNewRow != null) InitNewRow(this, new InitNewRowEventArgs(manager.Position));
             RefreshData();
