@@ -78,10 +78,39 @@ namespace Ixbetor.TheraScribe.Panes
             interventionGridContainer.addButton.Click += new EventHandler(addInterventionButton_Click);
             // The selection tree opens from a button beside the problems grid.
             SimpleButton treeSelectButton = new SimpleButton();
-            treeSelectButton.Text = "Select Notes";
+            treeSelectButton.Text = "Select...";
             treeSelectButton.SetBounds(5, 63, 75, 23);
             treeSelectButton.Click += new EventHandler(treeSelectButton_Click);
             problemGridContainer.ButtonPanel.Controls.Add(treeSelectButton);
+            // The problem and note lists follow the current template and problem from here: under
+            // Mono a binding source chained by DataMember loses the member while the list above it
+            // is empty, and then keeps showing that list.
+            sessionProblemsBindingSource.DataMember = sessionPresentationNotesBindingSource.DataMember = sessionInterventionNotesBindingSource.DataMember = "";
+            sessionBindingSource.CurrentChanged += delegate { FollowCurrentSession(); };
+            sessionBindingSource.ListChanged += delegate { FollowCurrentSession(); };
+            sessionProblemsBindingSource.CurrentChanged += delegate { FollowCurrentProblem(); };
+            sessionProblemsBindingSource.ListChanged += delegate { FollowCurrentProblem(); };
+        }
+
+        private void FollowCurrentSession()
+        {
+            Follow(sessionProblemsBindingSource, CurrentSession == null ? null : CurrentSession.SessionProblems);
+            FollowCurrentProblem();
+        }
+
+        private void FollowCurrentProblem()
+        {
+            SessionProblem problem = sessionProblemsBindingSource.Current as SessionProblem;
+            Follow(sessionPresentationNotesBindingSource, problem == null ? null : problem.SessionPresentationNotes);
+            Follow(sessionInterventionNotesBindingSource, problem == null ? null : problem.SessionInterventionNotes);
+        }
+
+        private static void Follow(BindingSource source, object list)
+        {
+            if (source.DataSource != list)
+            {
+                source.DataSource = list;
+            }
         }
         #endregion
 
@@ -90,6 +119,9 @@ namespace Ixbetor.TheraScribe.Panes
         {
             _episode = ((MainForm)HostForm).CurrentEpisode;
             sessionBindingSource.DataSource = _episode.Sessions;
+            // Sorted once the list is one that can sort (the designer's placeholder list cannot).
+            sessionBindingSource.Sort = "Modality";
+            FollowCurrentSession();
         }
 
         #region Control Event Handlers
@@ -459,7 +491,6 @@ namespace Ixbetor.TheraScribe.Panes
             // sessionBindingSource
             // 
             this.sessionBindingSource.DataSource = typeof(Ixbetor.TheraScribe.BLL.Session);
-            this.sessionBindingSource.Sort = "Modality";
             // 
             // sessionPresentationNotesBindingSource
             // 
