@@ -81,6 +81,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         partial void AttachRowEvents(GridControl grid)
         {
+            // The grid binds a column as it is added; once the bound list is reset to items of another
+            // kind, the columns that had nothing to show are added again so that they bind.
+            IBindingList boundList = null;
+            ListChangedEventHandler rebind = delegate(object sender, ListChangedEventArgs e)
+            {
+                if (e.ListChangedType == ListChangedType.Reset && HasUnboundDataColumn(grid)) SyncColumns();
+            };
+            EventHandler follow = delegate
+            {
+                if (boundList != null) boundList.ListChanged -= rebind;
+                boundList = grid.DataSource as IBindingList;
+                if (boundList != null) boundList.ListChanged += rebind;
+            };
+            grid.DataSourceChanged += follow;
+            follow(grid, EventArgs.Empty);
             grid.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) _modifiedRow = e.RowIndex; };
             // Leaving the edited row, or the grid, checks the row; one kept for correction gets the focus back.
             grid.CurrentCellChanged += delegate
@@ -94,6 +109,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (RowCellStyle != null && e.RowIndex >= 0 && e.ColumnIndex >= 0) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, ColumnOf(grid.Columns[e.ColumnIndex])));
             };
+        }
+
+        /// <summary>Whether a column shows a field of the list's items without being bound to it.</summary>
+        static bool HasUnboundDataColumn(GridControl grid)
+        {
+            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.DataMember));
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                if (!column.IsDataBound && !string.IsNullOrEmpty(column.DataPropertyName) && fields.Find(column.DataPropertyName, true) != null) return true;
+            }
+            return false;
         }
 
         CurrencyManager Manager
