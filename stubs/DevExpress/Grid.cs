@@ -216,8 +216,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 _rowHeight = value;
                 if (GridControl == null || value <= 0) return;
-                GridControl.RowTemplate.Height = value;
-                foreach (DataGridViewRow row in GridControl.Rows) row.Height = value;
+                // Never below one line of the grid's font with the cell's padding, or no text shows.
+                int height = Math.Max(value, GridControl.Font.Height + 5);
+                GridControl.RowTemplate.Height = height;
+                foreach (DataGridViewRow row in GridControl.Rows) row.Height = height;
             }
         }
 

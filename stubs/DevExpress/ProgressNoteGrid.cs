@@ -82,11 +82,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         partial void AttachRowEvents(GridControl grid)
         {
             // The grid binds a column as it is added; once the bound list is reset to items of another
-            // kind, the columns that had nothing to show are added again so that they bind.
+            // kind, the columns are added again so that they bind to the new items' fields.
             IBindingList boundList = null;
+            Type itemType = null;
             ListChangedEventHandler rebind = delegate(object sender, ListChangedEventArgs e)
             {
-                if (e.ListChangedType == ListChangedType.Reset && HasUnboundDataColumn(grid)) SyncColumns();
+                if (e.ListChangedType != ListChangedType.Reset || ItemType(grid) == itemType) return;
+                itemType = ItemType(grid);
+                SyncColumns();
             };
             EventHandler follow = delegate
             {
@@ -111,15 +114,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
         }
 
-        /// <summary>Whether a column shows a field of the list's items without being bound to it.</summary>
-        static bool HasUnboundDataColumn(GridControl grid)
+        /// <summary>The type whose fields the grid's list shows, or null while it shows none.</summary>
+        static Type ItemType(GridControl grid)
         {
             PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.DataMember));
-            foreach (DataGridViewColumn column in grid.Columns)
-            {
-                if (!column.IsDataBound && !string.IsNullOrEmpty(column.DataPropertyName) && fields.Find(column.DataPropertyName, true) != null) return true;
-            }
-            return false;
+            return fields.Count == 0 ? null : fields[0].ComponentType;
         }
 
         CurrencyManager Manager

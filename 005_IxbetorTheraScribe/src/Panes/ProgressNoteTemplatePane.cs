@@ -94,15 +94,22 @@ namespace Ixbetor.TheraScribe.Panes
 
         private void FollowCurrentSession()
         {
-            Follow(sessionProblemsBindingSource, CurrentSession == null ? null : CurrentSession.SessionProblems);
+            Session session = CurrentItem(sessionBindingSource) as Session;
+            Follow(sessionProblemsBindingSource, session == null ? null : session.SessionProblems);
             FollowCurrentProblem();
         }
 
         private void FollowCurrentProblem()
         {
-            SessionProblem problem = sessionProblemsBindingSource.Current as SessionProblem;
+            SessionProblem problem = CurrentItem(sessionProblemsBindingSource) as SessionProblem;
             Follow(sessionPresentationNotesBindingSource, problem == null ? null : problem.SessionPresentationNotes);
             Follow(sessionInterventionNotesBindingSource, problem == null ? null : problem.SessionInterventionNotes);
+        }
+
+        /// <summary>The current row, read from the list: while a list is replaced, the position may still point past it.</summary>
+        private static object CurrentItem(BindingSource source)
+        {
+            return source.Position >= 0 && source.Position < source.Count ? source[source.Position] : null;
         }
 
         private static void Follow(BindingSource source, object list)
