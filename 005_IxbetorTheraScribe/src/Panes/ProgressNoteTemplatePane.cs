@@ -76,12 +76,11 @@ namespace Ixbetor.TheraScribe.Panes
             problemGridContainer.addButton.Click += new EventHandler(addProblemButton_Click);
             presentationGridContainer.addButton.Click += new EventHandler(addPresentationButton_Click);
             interventionGridContainer.addButton.Click += new EventHandler(addInterventionButton_Click);
-            // The selection tree opens from a button beside the problems grid.
-            SimpleButton treeSelectButton = new SimpleButton();
-            treeSelectButton.Text = "Select...";
-            treeSelectButton.SetBounds(5, 63, 75, 23);
-            treeSelectButton.Click += new EventHandler(treeSelectButton_Click);
-            problemGridContainer.ButtonPanel.Controls.Add(treeSelectButton);
+            // The selection tree opens from a button beside the problems grid, the code entry
+            // dialogs from buttons beside the note grids.
+            AddSideButton(problemGridContainer, "Select...", new EventHandler(treeSelectButton_Click));
+            AddSideButton(presentationGridContainer, "By Code...", delegate { ShowCodeEntry(() => new Dialogs.PresentationEntrySelect(CurrentSession.SessionProblems, _episode)); });
+            AddSideButton(interventionGridContainer, "By Code...", delegate { ShowCodeEntry(() => new Dialogs.InterventionEntrySelect(CurrentSession.SessionProblems, _episode)); });
             // The problem and note lists follow the current template and problem from here: under
             // Mono a binding source chained by DataMember loses the member while the list above it
             // is empty, and then keeps showing that list.
@@ -90,6 +89,29 @@ namespace Ixbetor.TheraScribe.Panes
             sessionBindingSource.ListChanged += delegate { FollowCurrentSession(); };
             sessionProblemsBindingSource.CurrentChanged += delegate { FollowCurrentProblem(); };
             sessionProblemsBindingSource.ListChanged += delegate { FollowCurrentProblem(); };
+        }
+
+        private static void AddSideButton(GridContainer container, string text, EventHandler click)
+        {
+            SimpleButton button = new SimpleButton();
+            button.Text = text;
+            button.SetBounds(5, 63, 75, 23);
+            button.Click += click;
+            container.ButtonPanel.Controls.Add(button);
+        }
+
+        /// <summary>Opens a code entry dialog on the current template's problems.</summary>
+        private void ShowCodeEntry(Func<Form> entry)
+        {
+            if (this.CurrentSession == null)
+            {
+                MessageBox.Show("Select a session first");
+                return;
+            }
+            using (Form dialog = entry())
+            {
+                dialog.ShowDialog();
+            }
         }
 
         private void FollowCurrentSession()
