@@ -45,17 +45,7 @@ namespace Ixbetor.TheraScribe.BLL
             string[] names = columns.Split(',');
             string[] markers = new string[names.Length];
             for (int i = 0; i < names.Length; i++) markers[i] = "@p" + i;
-            DbCommand command = CreateCommand("INSERT INTO [" + tableName + "] ([" + string.Join("], [", names) + "]) VALUES (" + string.Join(", ", markers) + ")", values);
-            bool wasClosed = command.Connection.State == ConnectionState.Closed;
-            if (wasClosed) command.Connection.Open();
-            try
-            {
-                return command.ExecuteNonQuery();
-            }
-            finally
-            {
-                if (wasClosed) command.Connection.Close();
-            }
+            return Execute("INSERT INTO [" + tableName + "] ([" + string.Join("], [", names) + "]) VALUES (" + string.Join(", ", markers) + ")", values);
         }
     }
 
