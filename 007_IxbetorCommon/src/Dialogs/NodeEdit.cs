@@ -28,8 +28,9 @@ namespace Ixbetor.Common.Dialogs
             _textBox.Dock = DockStyle.Fill;
             _textBox.Text = text;
             Panel buttons = new Panel();
-            buttons.Dock = DockStyle.Bottom;
+            buttons.Width = ClientSize.Width;
             buttons.Height = 36;
+            buttons.Dock = DockStyle.Bottom;
             Button ok = new Button(), cancel = new Button();
             ok.Text = "OK";
             ok.DialogResult = DialogResult.OK;
