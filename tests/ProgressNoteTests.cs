@@ -200,5 +200,26 @@ namespace Tests
             Assert.True(refused);
             Assert.Equal("She sleeps poorly.", problem.SessionPresentationNotes.Single().Description);
         }
+
+        [Fact]
+        public void TheProgressNotesPaneShowsTheOpenEpisodesTemplatesAndSavesThemWhenLeft()
+        {
+            Episode episode = EpisodeWithSession();
+            SessionPresentationNote note = episode.Sessions[0].SessionProblems[0].SessionPresentationNotes.AddNew();
+            note.Description = "She reports worry.";
+            episode.Save();
+            Ixbetor.TheraScribe.MainForm form = Shown(new Ixbetor.TheraScribe.MainForm());
+            form.SelectEpisode(episode.EpisodeID);
+            Assert.True(form.RunNavigationItem("Progress Notes"));
+            Func<string, Ixbetor.Common.Controls.GridContainer> grid = name => (Ixbetor.Common.Controls.GridContainer)form.CurrentPane.Controls.Find(name, true)[0];
+            Application.DoEvents();
+            Assert.Equal("Anxiety", grid("problemGridContainer").Grid.Rows[0].Cells[0].FormattedValue);
+            Assert.Equal("She reports worry.", grid("presentationGridContainer").Grid.Rows[0].Cells[0].FormattedValue);
+
+            grid("templateGridContainer").addButton.PerformClick();
+            Assert.True(form.CurrentPane.CanChange());
+            Assert.Equal(2, Episode.GetByID(episode.EpisodeID, false).Sessions.Count);
+            form.Close();
+        }
     }
 }
