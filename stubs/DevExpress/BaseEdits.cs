@@ -116,13 +116,10 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit VistaTimeProperties { get { return _vistaTimeProperties; } }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit, ISupportInitialize
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         decimal _minValue, _maxValue;
         bool _isFloatValue = true;
-
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
 
         public decimal MinValue { get { return _minValue; } set { _minValue = value; Changed(); } }
         public decimal MaxValue { get { return _maxValue; } set { _maxValue = value; Changed(); } }
