@@ -173,7 +173,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>The grid's rows as columns of values, on the owning GridControl (a DataGridView).</summary>
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
         public const int InvalidRowHandle = -2147483648;
 
@@ -213,8 +213,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 _rowHeight = value;
                 if (GridControl == null || value <= 0) return;
-                GridControl.RowTemplate.Height = value;
-                foreach (DataGridViewRow row in GridControl.Rows) row.Height = value;
+                // Never below one line of the grid's font with the cell's padding, or no text shows.
+                int height = Math.Max(value, GridControl.Font.Height + 5);
+                GridControl.RowTemplate.Height = height;
+                foreach (DataGridViewRow row in GridControl.Rows) row.Height = height;
             }
         }
 
@@ -266,6 +268,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             grid.DataBindingComplete += delegate { if (_rowHeight > 0) RowHeight = _rowHeight; };
+            AttachRowEvents(grid);
             ApplyOptions();
             SyncColumns();
         }
@@ -576,6 +579,9 @@ namespace DevExpress.XtraGrid.Columns
 
         /// <summary>The type of the column's values (from the bound list or the unbound type).</summary>
         public Type ColumnType { get { return View == null ? typeof(object) : View.ColumnType(this); } }
+
+        /// <summary>The column's place in its view's Columns, visible or not.</summary>
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         /// <summary>Widens the column to fit its caption and its values.</summary>
         public void BestFit()

@@ -11,10 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraReports.UI;
 using FENRERA.Configuration;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Licensing;
@@ -80,12 +76,81 @@ namespace Ixbetor.TheraScribe.Panes
             problemGridContainer.addButton.Click += new EventHandler(addProblemButton_Click);
             presentationGridContainer.addButton.Click += new EventHandler(addPresentationButton_Click);
             interventionGridContainer.addButton.Click += new EventHandler(addInterventionButton_Click);
+            // The selection tree opens from a button beside the problems grid, the code entry
+            // dialogs from buttons beside the note grids.
+            AddSideButton(problemGridContainer, "Select...", new EventHandler(treeSelectButton_Click));
+            AddSideButton(presentationGridContainer, "By Code...", delegate { ShowCodeEntry(() => new Dialogs.PresentationEntrySelect(CurrentSession.SessionProblems, _episode)); });
+            AddSideButton(interventionGridContainer, "By Code...", delegate { ShowCodeEntry(() => new Dialogs.InterventionEntrySelect(CurrentSession.SessionProblems, _episode)); });
+            // The problem and note lists follow the current template and problem from here: under
+            // Mono a binding source chained by DataMember loses the member while the list above it
+            // is empty, and then keeps showing that list.
+            sessionProblemsBindingSource.DataMember = sessionPresentationNotesBindingSource.DataMember = sessionInterventionNotesBindingSource.DataMember = "";
+            sessionBindingSource.CurrentChanged += delegate { FollowCurrentSession(); };
+            sessionBindingSource.ListChanged += delegate { FollowCurrentSession(); };
+            sessionProblemsBindingSource.CurrentChanged += delegate { FollowCurrentProblem(); };
+            sessionProblemsBindingSource.ListChanged += delegate { FollowCurrentProblem(); };
+        }
+
+        private static void AddSideButton(GridContainer container, string text, EventHandler click)
+        {
+            SimpleButton button = new SimpleButton();
+            button.Text = text;
+            button.SetBounds(5, 63, 75, 23);
+            button.Click += click;
+            container.ButtonPanel.Controls.Add(button);
+        }
+
+        /// <summary>Opens a code entry dialog on the current template's problems.</summary>
+        private void ShowCodeEntry(Func<Form> entry)
+        {
+            if (this.CurrentSession == null)
+            {
+                MessageBox.Show("Select a session first");
+                return;
+            }
+            using (Form dialog = entry())
+            {
+                dialog.ShowDialog();
+            }
+        }
+
+        private void FollowCurrentSession()
+        {
+            Session session = CurrentItem(sessionBindingSource) as Session;
+            Follow(sessionProblemsBindingSource, session == null ? null : session.SessionProblems);
+            FollowCurrentProblem();
+        }
+
+        private void FollowCurrentProblem()
+        {
+            SessionProblem problem = CurrentItem(sessionProblemsBindingSource) as SessionProblem;
+            Follow(sessionPresentationNotesBindingSource, problem == null ? null : problem.SessionPresentationNotes);
+            Follow(sessionInterventionNotesBindingSource, problem == null ? null : problem.SessionInterventionNotes);
+        }
+
+        /// <summary>The current row, read from the list: while a list is replaced, the position may still point past it.</summary>
+        private static object CurrentItem(BindingSource source)
+        {
+            return source.Position >= 0 && source.Position < source.Count ? source[source.Position] : null;
+        }
+
+        private static void Follow(BindingSource source, object list)
+        {
+            if (source.DataSource != list)
+            {
+                source.DataSource = list;
+            }
         }
         #endregion
 
+        /// <summary>The templates are the sessions of the main window's current episode.</summary>
         public override void LoadPane()
         {
-            
+            _episode = ((MainForm)HostForm).CurrentEpisode;
+            sessionBindingSource.DataSource = _episode.Sessions;
+            // Sorted once the list is one that can sort (the designer's placeholder list cannot).
+            sessionBindingSource.Sort = "Modality";
+            FollowCurrentSession();
         }
 
         #region Control Event Handlers
@@ -455,7 +520,6 @@ namespace Ixbetor.TheraScribe.Panes
             // sessionBindingSource
             // 
             this.sessionBindingSource.DataSource = typeof(Ixbetor.TheraScribe.BLL.Session);
-            this.sessionBindingSource.Sort = "Modality";
             // 
             // sessionPresentationNotesBindingSource
             // 
