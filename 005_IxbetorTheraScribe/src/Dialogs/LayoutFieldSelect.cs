@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FENRERA.Data.BusinessObjects;
@@ -84,7 +85,9 @@ namespace Ixbetor.TheraScribe.Dialogs
 					}
 					// Columns ending in "ID" are bound without the suffix, as the layout loader does.
 					string bindingName = column.EndsWith("ID") ? column.Substring(0, column.Length - 2) : column;
-					if (originalFields.Contains(bindingName) && !selected.ContainsName(column))
+					// Only columns whose binding name is a property of the class can be shown.
+					if ((originalFields.Contains(bindingName) && !selected.ContainsName(column))
+						|| TypeDescriptor.GetProperties(classMap.Type)[bindingName] == null)
 					{
 						continue;
 					}
