@@ -143,6 +143,39 @@ namespace Tests
         }
 
         [Fact]
+        public void DeleteRemovesASessionOnceConfirmed()
+        {
+            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+
+            string message = WithDialog(() => SessionGrid(pane).deleteButton.PerformClick(), dialog => dialog.DialogResult = DialogResult.Yes);
+
+            Assert.Equal("Are you sure you want to delete this session?", message);
+            Assert.Equal(0, Episode.GetByID(_episode.EpisodeID).Sessions.Count);
+        }
+
+        [Fact]
+        public void LeavingWithASessionThatBreaksARuleShowsTheRuleAndStays()
+        {
+            AddStoredSession(DateTime.Today.AddHours(10), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            Session session = (Session)pane.PaneBindingSource.Current;
+            session.EndDateTime = DateTime.Today.AddHours(9);
+            try
+            {
+                string message = WithDialog(() => Assert.False(_form.RunNavigationItem("Outcome Measures")), dialog => dialog.Close());
+
+                Assert.Equal("The Start Time cannot be after the End Time.", message);
+                Assert.Same(pane, _form.CurrentPane);
+            }
+            finally
+            {
+                // Mended, so that the main window can close.
+                session.EndDateTime = DateTime.Today.AddHours(11);
+            }
+        }
+
+        [Fact]
         public void ALayoutSavedInTheLayoutEditorIsRestoredOnTheNextOpening()
         {
             AddStoredSession(DateTime.Today.AddHours(9), null);
