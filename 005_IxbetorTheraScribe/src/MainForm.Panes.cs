@@ -11,19 +11,17 @@ namespace Ixbetor.TheraScribe
 	public partial class MainForm
 	{
 		private const string EpisodeMenu = "Client Record";
-		private static bool _customFieldsProvided;
+		private static CustomFieldsTypeDescriptionProvider _sessionFields;
+		private static CustomFieldsTypeDescriptionProvider _episodeFields;
 
 		partial void AddEpisodePanes()
 		{
 			// The title reads the product name until a client is picked.
 			PatientName = null;
-			// The custom fields of sessions and episodes are bindable properties of theirs, once per run.
-			if (!_customFieldsProvided)
-			{
-				TypeDescriptor.AddProvider(new CustomFieldsTypeDescriptionProvider(typeof(Session)), typeof(Session));
-				TypeDescriptor.AddProvider(new CustomFieldsTypeDescriptionProvider(typeof(Episode)), typeof(Episode));
-				_customFieldsProvided = true;
-			}
+			// The custom fields of sessions and episodes are bindable properties of theirs, as the
+			// database has them when the main window opens (a provider keeps the fields it has read).
+			_sessionFields = ProvideCustomFields(_sessionFields, typeof(Session));
+			_episodeFields = ProvideCustomFields(_episodeFields, typeof(Episode));
 			AddEpisodePane("Session Details", "SessionDetailPane", typeof(SessionDetailPane));
 			AddEpisodePane("Outcome Measures", "OutcomeMeasuresPane", typeof(OutcomeMeasuresPane));
 			HideNavigationMenu(null, EpisodeMenu);
@@ -35,6 +33,17 @@ namespace Ixbetor.TheraScribe
 				}
 			};
 			_layoutEditMenuItem.Click += delegate { EditScreenLayout(); };
+		}
+
+		private static CustomFieldsTypeDescriptionProvider ProvideCustomFields(CustomFieldsTypeDescriptionProvider previous, Type type)
+		{
+			if (previous != null)
+			{
+				TypeDescriptor.RemoveProvider(previous, type);
+			}
+			CustomFieldsTypeDescriptionProvider provider = new CustomFieldsTypeDescriptionProvider(type);
+			TypeDescriptor.AddProvider(provider, type);
+			return provider;
 		}
 
 		/// <summary>
