@@ -198,11 +198,7 @@ namespace Tests
         [Fact]
         public void AccessLogListsTheScreensThePanesLogged()
         {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = Patient.CreateNew();
-            episode.FirstName = "Ann";
-            episode.LastName = "Lee";
-            episode.TreatmentStartDate = DateTime.Today;
+            Episode episode = TrialDatabase.NewEpisode("Lee", DateTime.Today);
             episode.Save();
             // As an episode pane writes it: a log per opened episode, each visited screen added, saved on leaving.
             AccessLog log = new AccessLog();

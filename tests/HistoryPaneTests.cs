@@ -26,16 +26,9 @@ namespace Tests
         public HistoryPaneTests()
         {
             Common.CurrentProvider = Provider.LoginProvider("trial", "trial");
-            _episode = Episode.CreateNew();
-            _episode.Patient = Patient.CreateNew();
-            _episode.FirstName = "Ann";
-            _episode.LastName = "Lee";
-            _episode.TreatmentStartDate = DateTime.Today.AddDays(-30);
+            _episode = TrialDatabase.NewEpisode("Lee", DateTime.Today.AddDays(-30));
             _episode.Save();
-            _form = new MainForm();
-            _form.Show();
-            _form.SelectEpisode(_episode.EpisodeID);
-            Application.DoEvents();
+            _form = TrialDatabase.OpenInMainForm(_episode);
         }
 
         public void Dispose()

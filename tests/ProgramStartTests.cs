@@ -57,11 +57,7 @@ namespace Tests
         [Fact]
         public void MainFormOpensOnAConnectedDatabaseAndClosesCleanly()
         {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = Patient.CreateNew();
-            episode.FirstName = "Ann";
-            episode.LastName = "Lee";
-            episode.TreatmentStartDate = DateTime.Today;
+            Episode episode = TrialDatabase.NewEpisode("Lee", DateTime.Today);
             episode.Save();
 
             MainForm form = new MainForm();

@@ -67,12 +67,8 @@ namespace Tests
         /// <summary>A female client's episode with one session that focuses on problem 7/1.</summary>
         private static Episode EpisodeWithSession()
         {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = Patient.CreateNew();
-            episode.FirstName = "Ann";
-            episode.LastName = "Lee";
+            Episode episode = TrialDatabase.NewEpisode("Lee", DateTime.Today);
             episode.Gender = "Female";
-            episode.TreatmentStartDate = DateTime.Today;
             Session session = episode.Sessions.AddNew();
             session.StartDateTime = DateTime.Today.AddHours(9);
             session.EndDateTime = DateTime.Today.AddHours(10);

@@ -27,12 +27,7 @@ namespace Tests
 
         private static Episode NewEpisode(DateTime start)
         {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = Patient.CreateNew();
-            episode.FirstName = "Ann";
-            episode.LastName = "Lee";
-            episode.TreatmentStartDate = start;
-            return episode;
+            return TrialDatabase.NewEpisode("Lee", start);
         }
 
         [Fact]

@@ -31,15 +31,9 @@ namespace Tests
             Provider provider;
             Assert.True(DatabaseConnect.Login("trial", "trial", out provider));
             EventCollection.TS5Application = DatabaseConnect.TS5Application;
-            _episode = Episode.CreateNew();
-            _episode.Patient = Patient.CreateNew();
-            _episode.FirstName = "Ann";
-            _episode.LastName = "Lee";
-            _episode.TreatmentStartDate = DateTime.Today;
+            _episode = TrialDatabase.NewEpisode("Lee", DateTime.Today);
             _episode.Save();
-            _form = new MainForm();
-            _form.Show();
-            _form.SelectEpisode(_episode.EpisodeID);
+            _form = TrialDatabase.OpenInMainForm(_episode);
             Assert.True(_form.RunNavigationItem("Scheduler"));
             _pane = (SchedulerPane)_form.CurrentPane;
             // The selection starts at the work hours of the day shown.

@@ -29,6 +29,27 @@ namespace Tests
             Assert.True(DatabaseConnect.ConnectToFile(File, DatabaseConnect.MDBPassword, out results), results);
         }
 
+        /// <summary>An episode of a new client, Ann with the last name given, not yet saved.</summary>
+        public static Episode NewEpisode(string lastName, DateTime treatmentStart)
+        {
+            Episode episode = Episode.CreateNew();
+            episode.Patient = Patient.CreateNew();
+            episode.FirstName = "Ann";
+            episode.LastName = lastName;
+            episode.TreatmentStartDate = treatmentStart;
+            return episode;
+        }
+
+        /// <summary>A shown main window with the saved episode open, as a pick in the client list opens it.</summary>
+        public static Ixbetor.TheraScribe.MainForm OpenInMainForm(Episode episode)
+        {
+            Ixbetor.TheraScribe.MainForm form = new Ixbetor.TheraScribe.MainForm();
+            form.Show();
+            form.SelectEpisode(episode.EpisodeID);
+            System.Windows.Forms.Application.DoEvents();
+            return form;
+        }
+
         public void Dispose()
         {
             DatabaseConnect.CloseConnection();
