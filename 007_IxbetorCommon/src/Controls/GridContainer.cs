@@ -64,7 +64,8 @@ namespace Ixbetor.Common.Controls
                 _sidePanelButtons = value;
                 addButton.Visible = value == SidePanelButtonOptions.AddDeleteButtons || value == SidePanelButtonOptions.AddButton;
                 deleteButton.Visible = value == SidePanelButtonOptions.AddDeleteButtons;
-                _buttonPanel.Visible = value != SidePanelButtonOptions.HidePanel;
+                // Shown by default; a designer that hid the panel keeps it hidden.
+                if (value == SidePanelButtonOptions.HidePanel) _buttonPanel.Visible = false;
             }
         }
 
