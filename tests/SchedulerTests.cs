@@ -111,6 +111,21 @@ namespace Tests
         }
 
         [Fact]
+        public void GoToSessionOpensSessionDetailsOnThatSession()
+        {
+            AddSession(1);
+            AddSession(1);
+            Event second = Sessions().Last();
+            typeof(SchedulerPane).GetMethod("GoToSession", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null)
+                .Invoke(_pane, new object[] { second.EventID });
+            Application.DoEvents();
+
+            BaseSessionPane sessionPane = Assert.IsAssignableFrom<BaseSessionPane>(_form.CurrentPane);
+            Session current = (Session)typeof(BaseSessionPane).GetProperty("CurrentSession", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sessionPane);
+            Assert.Equal(second.EventID, current.SessionID);
+        }
+
+        [Fact]
         public void WeeklySessionIsSavedWithItsOccurrences()
         {
             AddSession(3);
