@@ -12,7 +12,7 @@ namespace Jet
 {
     public static class JetSql
     {
-        internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
+        public const string DateFormat = "yyyy-MM-dd HH:mm:ss";
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         private static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -222,7 +222,7 @@ namespace Jet
         }
 
         /// <summary>The tokens from start to end split at commas outside parentheses.</summary>
-        private static List<List<string>> Split(List<string> t, int start, int end)
+        public static List<List<string>> Split(List<string> t, int start, int end)
         {
             var parts = new List<List<string>> { new List<string>() };
             for (int i = start, depth = 0; i < end; i++)
@@ -234,7 +234,7 @@ namespace Jet
             return parts.Where(p => p.Count > 0).ToList();
         }
 
-        private static int Match(List<string> t, int open)
+        public static int Match(List<string> t, int open)
         {
             for (int i = open, depth = 0; i < t.Count; i++)
                 if ((depth += t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0) == 0) return i;
@@ -283,7 +283,12 @@ namespace Jet
         /// <summary>A parameter's value as it is stored: dates as sortable text, booleans as 1 and 0.</summary>
         internal static object ToSqlite(DbParameter p)
         {
-            object v = p.Value;
+            return ToSqlite(p.Value);
+        }
+
+        /// <summary>A value as it is stored: dates as sortable text, booleans as 1 and 0.</summary>
+        public static object ToSqlite(object v)
+        {
             if (v == null) return DBNull.Value;
             if (v is bool) return (bool)v ? 1 : 0;
             if (v is DateTime) return ((DateTime)v).ToString(DateFormat, Inv);
@@ -304,7 +309,7 @@ namespace Jet
         }
 
         /// <summary>Is the value date text as this stand-in stores dates?</summary>
-        internal static bool IsDate(object v)
+        public static bool IsDate(object v)
         {
             DateTime d;
             return v is string && ((string)v).Length == DateFormat.Length && DateTime.TryParseExact((string)v, DateFormat, Inv, DateTimeStyles.None, out d);

@@ -40,17 +40,14 @@ namespace SqlServer
                     "CREATE TABLE IF NOT EXISTS backupmediafamily (media_set_id INTEGER, physical_device_name TEXT)");
         }
 
-        public int Port { get; private set; }
-
         /// <summary>Listens on 127.0.0.1 (port 0 takes a free one) and gives the port.</summary>
         public int Start(int port)
         {
             _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
-            Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             _accept = new Thread(Accept) { IsBackground = true, Name = "SQL stand-in" };
             _accept.Start();
-            return Port;
+            return ((IPEndPoint)_listener.LocalEndpoint).Port;
         }
 
         private void Accept()
@@ -126,6 +123,14 @@ namespace SqlServer
             return string.IsNullOrEmpty(file as string) ? null : (string)file;
         }
 
+        /// <summary>The database's file; a database that does not exist is error 911.</summary>
+        internal string RequireFile(string database)
+        {
+            string file = FileOf(database);
+            if (file == null) throw new SqlError(911, 16, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
+            return file;
+        }
+
         internal string CanonicalName(string database)
         {
             return (string)Catalog("SELECT name FROM sysdatabases WHERE name = @p1", database);
@@ -143,11 +148,11 @@ namespace SqlServer
         }
 
         /// <summary>sa opens every database; another login the databases where it is a user.</summary>
-        internal bool MayOpen(string login, string database)
+        internal bool MayOpen(string login, string database, string file)
         {
             if (login.Equals("sa", StringComparison.OrdinalIgnoreCase)) return true;
             if (database.Equals("master", StringComparison.OrdinalIgnoreCase) || database.Equals("msdb", StringComparison.OrdinalIgnoreCase)) return true;
-            using (SqliteConnection db = Sqlite(FileOf(database)))
+            using (SqliteConnection db = Sqlite(file))
                 return Exec(db, "SELECT name FROM sysusers WHERE name = @p1", login) != null;
         }
 
@@ -186,8 +191,7 @@ namespace SqlServer
         /// <summary>BACKUP DATABASE … TO DISK: a copy of the file (SQLite's online backup), recorded in msdb.</summary>
         internal void Backup(string database, string disk, string name)
         {
-            string file = FileOf(database);
-            if (file == null) throw new SqlError(911, 16, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
+            string file = RequireFile(database);
             string target = disk.Replace('\\', Path.DirectorySeparatorChar);
             try { File.Delete(target); }
             catch (Exception ex) { throw new SqlError(3201, 16, "Cannot open backup device '" + disk + "'. Operating system error: " + ex.Message); }
@@ -197,7 +201,7 @@ namespace SqlServer
             {
                 long media = Convert.ToInt64(Exec(msdb, "SELECT IFNULL(MAX(media_set_id), 0) + 1 FROM backupmediafamily"));
                 Exec(msdb, "INSERT INTO backupmediafamily VALUES (@p1, @p2); INSERT INTO backupset (name, backup_start_date, database_name, media_set_id) VALUES (@p3, @p4, @p5, @p1)",
-                    media, disk, name, SqlSession.Stored(DateTime.Now), CanonicalName(database));
+                    media, disk, name, JetSql.ToSqlite(DateTime.Now), CanonicalName(database));
             }
         }
 
@@ -207,8 +211,13 @@ namespace SqlServer
             string source = disk.Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(source))
                 throw new SqlError(3201, 16, "Cannot open backup device '" + disk + "'. Operating system error 2(The system cannot find the file specified.).");
-            if (FileOf(database) == null) CreateDatabase(database);
-            using (SqliteConnection db = Sqlite(FileOf(database)))
+            string file = FileOf(database);
+            if (file == null)
+            {
+                CreateDatabase(database);
+                file = FileOf(database);
+            }
+            using (SqliteConnection db = Sqlite(file))
             {
                 Exec(db, "ATTACH DATABASE @p1 AS backup", source);
                 using (SqliteTransaction t = db.BeginTransaction())
@@ -216,9 +225,10 @@ namespace SqlServer
                     // The database's objects replaced by the backup's, in one transaction.
                     foreach (object[] o in Objects(db, "main", "type IN ('table', 'view')"))
                         Exec(db, "DROP " + o[0] + " main.[" + o[1] + "]");
-                    foreach (object[] o in Objects(db, "backup", "type = 'table'").Concat(Objects(db, "backup", "type = 'view'")))
+                    List<object[]> tables = Objects(db, "backup", "type = 'table'");
+                    foreach (object[] o in tables.Concat(Objects(db, "backup", "type = 'view'")))
                         Exec(db, (string)o[2]);
-                    foreach (object[] o in Objects(db, "backup", "type = 'table'"))
+                    foreach (object[] o in tables)
                         Exec(db, "INSERT INTO main.[" + o[1] + "] SELECT * FROM backup.[" + o[1] + "]");
                     foreach (object[] o in Objects(db, "backup", "type = 'index' AND sql IS NOT NULL"))
                         Exec(db, (string)o[2]);
@@ -245,9 +255,7 @@ namespace SqlServer
         /// <summary>DBCC SHRINKDATABASE: SQLite's VACUUM on the database file.</summary>
         internal void Shrink(string database)
         {
-            string file = FileOf(database);
-            if (file == null) throw new SqlError(911, 16, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
-            using (SqliteConnection db = Sqlite(file)) Exec(db, "VACUUM");
+            using (SqliteConnection db = Sqlite(RequireFile(database))) Exec(db, "VACUUM");
         }
     }
 }

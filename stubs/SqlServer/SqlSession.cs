@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Jet;
@@ -36,7 +35,6 @@ namespace SqlServer
 
     public sealed class SqlSession : IDisposable
     {
-        private const string DateFormat = "yyyy-MM-dd HH:mm:ss"; // as the Jet stand-in keeps dates
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         private static readonly Regex TokenRx = new Regex(
             @"\s+|--[^\n]*|/\*.*?\*/|N?'(?:[^']|'')*'|\[(?:[^\]]|\]\])*\]|""[^""]*""|@@?\w+|\d+(?:\.\d+)?|\w+|<=|>=|<>|!=|.",
@@ -56,7 +54,6 @@ namespace SqlServer
 
         public readonly string Login;
         public string Database { get; private set; }
-        public bool InTransaction { get { return _inTransaction; } }
 
         /// <summary>Logs in: a wrong password or a database the login may not open is refused.</summary>
         public SqlSession(SqlServerStandIn server, string login, string password, string database)
@@ -203,14 +200,14 @@ namespace SqlServer
                 if (t[i + 1] == "." && Name(t[i + 2]).Equals("dbo", StringComparison.OrdinalIgnoreCase) && Name(t[i]).Equals(Database, StringComparison.OrdinalIgnoreCase))
                     t[i] = "main"; // the current database named in a three-part name
             string sql = JetSql.Translate(string.Join(" ", Rewrite(t)), out names);
-            using (SqliteCommand c = Db.CreateCommand())
+            using (SqliteCommand c = _db.CreateCommand())
             {
                 c.CommandText = sql;
                 for (int i = 0; i < names.Count; i++)
                 {
                     object v;
                     if (!variables.TryGetValue(names[i], out v)) throw new SqlError(137, 15, "Must declare the scalar variable \"" + names[i] + "\".");
-                    c.Parameters.Add(new SqliteParameter("@p" + (i + 1), Stored(v)));
+                    c.Parameters.Add(new SqliteParameter("@p" + (i + 1), JetSql.ToSqlite(v)));
                 }
                 string verb = t[0].ToUpperInvariant();
                 if (verb == "SELECT")
@@ -240,8 +237,8 @@ namespace SqlServer
                 else if (u == "CONVERT" && call)
                 {
                     // CONVERT(type, expression[, style]) as SQLite's CAST; dates through the Jet stand-in's CDate.
-                    int close = Close(t, i + 1);
-                    List<List<string>> args = Arguments(t, i + 2, close);
+                    int close = JetSql.Match(t, i + 1);
+                    List<List<string>> args = JetSql.Split(t, i + 2, close);
                     string type = args[0][0].Trim('[', ']').ToUpperInvariant();
                     List<string> value = Rewrite(args[1]);
                     if (type.Contains("DATE") || type.Contains("TIME")) r.AddRange(new[] { "CDate", "(" }.Concat(value).Concat(new[] { ")" }));
@@ -270,26 +267,6 @@ namespace SqlServer
                 else r.Add(x);
             }
             return r;
-        }
-
-        private static int Close(List<string> t, int open)
-        {
-            for (int i = open, depth = 0; i < t.Count; i++)
-                if ((depth += t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0) == 0) return i;
-            throw new SqlError(102, 15, "Incorrect syntax near '('.");
-        }
-
-        /// <summary>The tokens between start and end split at the commas outside parentheses.</summary>
-        private static List<List<string>> Arguments(List<string> t, int start, int end)
-        {
-            var args = new List<List<string>> { new List<string>() };
-            for (int i = start, depth = 0; i < end; i++)
-            {
-                depth += t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0;
-                if (depth == 0 && t[i] == ",") args.Add(new List<string>());
-                else args[args.Count - 1].Add(t[i]);
-            }
-            return args;
         }
 
         /// <summary>All rows at once, each column typed by its declared type or, for an expression, by its values.</summary>
@@ -334,8 +311,7 @@ namespace SqlServer
             if (values.All(v => v is long)) return values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? Kind.Int : Kind.BigInt;
             if (values.All(v => v is long || v is double)) return Kind.Float;
             if (values.All(v => v is byte[])) return Kind.VarBinary;
-            DateTime d;
-            if (values.All(v => v is string && DateTime.TryParseExact((string)v, DateFormat, Inv, DateTimeStyles.None, out d))) return Kind.DateTime;
+            if (values.All(JetSql.IsDate)) return Kind.DateTime;
             return Kind.NVarChar;
         }
 
@@ -351,33 +327,20 @@ namespace SqlServer
                     if (v is string)
                     {
                         DateTime d;
-                        return DateTime.TryParseExact((string)v, DateFormat, Inv, DateTimeStyles.None, out d) ? d : DateTime.Parse((string)v, Inv);
+                        return DateTime.TryParseExact((string)v, JetSql.DateFormat, Inv, DateTimeStyles.None, out d) ? d : DateTime.Parse((string)v, Inv);
                     }
                     return DateTime.FromOADate(Convert.ToDouble(v));
-                case Kind.NVarChar: return v is DateTime ? ((DateTime)v).ToString(DateFormat, Inv) : Convert.ToString(v, Inv);
+                case Kind.NVarChar: return v is DateTime ? ((DateTime)v).ToString(JetSql.DateFormat, Inv) : Convert.ToString(v, Inv);
                 case Kind.VarBinary: return v as byte[] ?? System.Text.Encoding.UTF8.GetBytes(Convert.ToString(v, Inv));
                 case Kind.Bit: return v is bool ? v : v is string ? bool.Parse((string)v) : Convert.ToInt64(v) != 0;
                 default: return v;
             }
         }
 
-        /// <summary>A value as it is kept in SQLite, the Jet stand-in's way: dates as sortable text, bits as 1 and 0.</summary>
-        public static object Stored(object v)
-        {
-            if (v == null) return DBNull.Value;
-            if (v is bool) return (bool)v ? 1 : 0;
-            if (v is DateTime) return ((DateTime)v).ToString(DateFormat, Inv);
-            if (v is Guid) return v.ToString();
-            if (v is decimal) return (double)(decimal)v;
-            return v;
-        }
-
         private void Use(string database)
         {
-            string file = _server.FileOf(database);
-            if (file == null)
-                throw new SqlError(911, 16, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
-            if (!_server.MayOpen(Login, database))
+            string file = _server.RequireFile(database);
+            if (!_server.MayOpen(Login, database, file))
                 throw new SqlError(4060, 11, "Cannot open database \"" + database + "\" requested by the login. The login failed.");
             SqliteConnection db = _server.Open(file, database);
             Dispose();
@@ -386,15 +349,9 @@ namespace SqlServer
             Database = _server.CanonicalName(database);
         }
 
-        private SqliteConnection Db { get { return _db; } }
-
         private void Raw(string sql)
         {
-            using (SqliteCommand c = Db.CreateCommand())
-            {
-                c.CommandText = sql;
-                c.ExecuteNonQuery();
-            }
+            SqlServerStandIn.Exec(_db, sql);
         }
 
         /// <summary>The login and user procedures the server offers, on the current database's users.</summary>
@@ -418,7 +375,7 @@ namespace SqlServer
                         if (!_server.LoginExists(login)) throw new SqlError(15007, 16, "'" + login + "' is not a valid login or you do not have permission.");
                         string user = a.ContainsKey("@name_in_db") || a.ContainsKey("#1") ? arg("@name_in_db", 1) : login;
                         if (UserRole(user) != null) throw new SqlError(15023, 16, "User, group, or role '" + user + "' already exists in the current database.");
-                        Users("INSERT INTO sysusers (name, role) VALUES (@p1, '')", user);
+                        SqlServerStandIn.Exec(_db, "INSERT INTO main.sysusers (name, role) VALUES (@p1, '')", user);
                         break;
                     }
                 case "sp_revokedbaccess":
@@ -426,7 +383,7 @@ namespace SqlServer
                     {
                         string user = arg("@name_in_db", 0);
                         if (UserRole(user) == null) throw new SqlError(15008, 16, "User '" + user + "' does not exist in the current database.");
-                        Users("DELETE FROM sysusers WHERE name = @p1", user);
+                        SqlServerStandIn.Exec(_db, "DELETE FROM main.sysusers WHERE name = @p1", user);
                         break;
                     }
                 case "sp_addrolemember":
@@ -434,7 +391,7 @@ namespace SqlServer
                     {
                         string role = arg("@rolename", 0), user = arg("@membername", 1);
                         if (UserRole(user) == null) throw new SqlError(15410, 11, "User or role '" + user + "' does not exist in this database.");
-                        Users("UPDATE sysusers SET role = @p2 WHERE name = @p1", user, name.ToLowerInvariant() == "sp_addrolemember" ? role : "");
+                        SqlServerStandIn.Exec(_db, "UPDATE main.sysusers SET role = @p2 WHERE name = @p1", user, name.ToLowerInvariant() == "sp_addrolemember" ? role : "");
                         break;
                     }
                 default:
@@ -444,24 +401,8 @@ namespace SqlServer
 
         private string UserRole(string user)
         {
-            using (SqliteCommand c = Db.CreateCommand())
-            {
-                c.CommandText = "SELECT role FROM main.sysusers WHERE name = @p1";
-                c.Parameters.Add(new SqliteParameter("@p1", user));
-                object v = c.ExecuteScalar();
-                return v == null ? null : Convert.ToString(v);
-            }
-        }
-
-        private void Users(string sql, string user, string role = null)
-        {
-            using (SqliteCommand c = Db.CreateCommand())
-            {
-                c.CommandText = sql.Replace("sysusers", "main.sysusers");
-                c.Parameters.Add(new SqliteParameter("@p1", user));
-                if (role != null) c.Parameters.Add(new SqliteParameter("@p2", role));
-                c.ExecuteNonQuery();
-            }
+            object v = SqlServerStandIn.Exec(_db, "SELECT role FROM main.sysusers WHERE name = @p1", user);
+            return v == null ? null : Convert.ToString(v);
         }
 
         /// <summary>EXEC's arguments: "@name = value" by name, plain values as "#0", "#1" … by position.</summary>

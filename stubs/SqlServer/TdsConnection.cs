@@ -117,8 +117,7 @@ namespace SqlServer
             }
             catch (SqlError e)
             {
-                w.Message(0xAA, e.Number, 1, e.Severity, e.Message, SqlServerStandIn.ServerName);
-                w.Done(0xFD, 0x02, 0, 0);
+                Error(w, e, 0xFD);
                 return false;
             }
             w.EnvChange(1, _session.Database, "master");
@@ -186,9 +185,8 @@ namespace SqlServer
             for (int i = first; i < names.Count; i++)
             {
                 if (!outputs[i]) continue;
-                int ordinal = i;
                 w.Byte(0xAC);
-                w.UShort(ordinal);
+                w.UShort(i);
                 w.BVarChar(Named(names[i]));
                 w.Byte(1);
                 w.Int(0);
@@ -285,7 +283,7 @@ namespace SqlServer
                     foreach (object[] row in s.Rows) w.Row(s.Columns, row);
                 }
                 int status = (s.Count >= 0 ? 0x10 : 0) | (i < results.Count - 1 || !last || done == 0xFF ? 0x01 : 0);
-                w.Done(done == 0xFF ? (byte)0xFF : done, status, s.Command, Math.Max(0, s.Count));
+                w.Done(done, status, s.Command, Math.Max(0, s.Count));
             }
             if (results.Count == 0 && last && done == 0xFD) w.Done(0xFD, 0, 0, 0);
         }

@@ -85,7 +85,7 @@ namespace SqlServer
         private readonly byte[] _b;
         public int Position;
 
-        public TdsReader(byte[] b, int position = 0) { _b = b; Position = position; }
+        public TdsReader(byte[] b) { _b = b; }
         public bool AtEnd { get { return Position >= _b.Length; } }
         public byte Byte() { return _b[Position++]; }
         public ushort UShort() { Position += 2; return BitConverter.ToUInt16(_b, Position - 2); }
