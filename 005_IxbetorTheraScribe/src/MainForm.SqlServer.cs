@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Ixbetor.TheraScribe.BLL;
 using Ixbetor.TheraScribe.Dialogs;
 

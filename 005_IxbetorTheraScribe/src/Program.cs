@@ -249,17 +249,18 @@ namespace Ixbetor.TheraScribe
 
                     Common.LogMessage(theraScribeApp.Log, "Startup Point 6");
 
+                    // The Enterprise edition's database is on SQL Server: its connection dialog is the prompt.
+                    if (!connectSuccessful && BLL.Common.EditionMode == EditionMode.Enterprise)
+                    {
+                        using (DatabaseConnectionSQLServer connection = new DatabaseConnectionSQLServer()) connection.ShowDialog();
+                        if (!BLL.DatabaseConnect.ConnectedSuccessfully) return;
+                        connectSuccessful = true;
+                    }
+
                     // Keeps prompting until a connection succeeds. Cancelling the prompt leaves
                     // Main, so the program ends without a login.
                     while (!connectSuccessful)
                     {
-                        // The Enterprise edition's database is on SQL Server: its connection dialog is the prompt.
-                        if (BLL.Common.EditionMode == EditionMode.Enterprise)
-                        {
-                            new DatabaseConnectionSQLServer().ShowDialog();
-                            if (!BLL.DatabaseConnect.ConnectedSuccessfully) return;
-                            break;
-                        }
                         dbp = new DatabasePrompt();
                         dbp.ShowInTaskbar = true;
 

@@ -43,7 +43,7 @@ namespace Ixbetor.TheraScribe
             Registration.RegistrationService _serviceSTG = new Registration.RegistrationService();
 
             // The address is a local setting, so that a run can point it at another service.
-            _serviceSTG.Url = FENRERA.Configuration.ConfigurationManager.LocalSettingsProfile.GetValue("General", "RegistrationServiceUrl", "https://registration.example/RegistrationService.asmx");
+            _serviceSTG.Url = FENRERA.Configuration.ConfigurationManager.LocalSettingsProfile.GetValue("General", "RegistrationServiceUrl", BLL.Common.RegistrationServiceUrl);
 
             try
             {

@@ -98,12 +98,13 @@ namespace Helper
 
         private static XDocument Load()
         {
-            if (!File.Exists(StoreFile))
+            string file = StoreFile;
+            if (!File.Exists(file))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(StoreFile));
-                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TherapistHelper).Assembly.Location), "TherapistHelperSample.xml"), StoreFile);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TherapistHelper).Assembly.Location), "TherapistHelperSample.xml"), file);
             }
-            return XDocument.Load(StoreFile);
+            return XDocument.Load(file);
         }
     }
 }

@@ -82,13 +82,10 @@ namespace Ixbetor.TheraScribe.Dialogs
         private void connectButton_Click(object sender, EventArgs e)
         {
             SQLServerDatabaseTools tools = new SQLServerDatabaseTools();
-            string error;
-            bool connected = adminText.Text == ""
-                ? tools.ConnectToServer(_serverName, out error)
-                : tools.ConnectToServer(_serverName, adminText.Text, passwordText.Text, out error);
-            if (!connected)
+            string error = ServerConfigWizard.ConnectAsAdministrator(tools, _serverName, adminText.Text, passwordText.Text);
+            if (error != null)
             {
-                MessageBox.Show(this, "Connecting to the server failed for the following reason:\r\n" + error, Application.ProductName);
+                MessageBox.Show(this, error, Application.ProductName);
                 return;
             }
             _tools = tools;
