@@ -1,10 +1,7 @@
-using System;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Mapping;
 using FENRERA.Windows.Dialogs;
 using Ixbetor.TheraScribe.BLL;
@@ -65,26 +62,18 @@ namespace Ixbetor.TheraScribe.Dialogs
 			LayoutFieldCollection selected = _layoutPane.ScreenLayout.SelectedFields;
 			StringCollection originalFields = _layoutPane.OriginalFields ?? new StringCollection();
 
-			ClassMap classMap = null;
-			if (_layoutPane is BaseSessionPane)
-			{
-				classMap = ClassMap.GetClassMap(typeof(Session));
-			}
-			else if (_layoutPane is BaseEpisodePane)
-			{
-				classMap = ClassMap.GetClassMap(typeof(Episode));
-			}
+			ClassMap classMap = _layoutPane.FieldClassMap;
 			if (classMap != null)
 			{
 				foreach (PropertyMap property in classMap.PropertyMaps)
 				{
 					string column = property.Column;
-					if (property.IsCollection || string.IsNullOrEmpty(column) || property == classMap.PrimaryKeyMap || !HasEditor(property))
+					if (property.IsCollection || string.IsNullOrEmpty(column) || property == classMap.PrimaryKeyMap || !BaseLayoutPane.HasEditor(property))
 					{
 						continue;
 					}
 					// Columns ending in "ID" are bound without the suffix, as the layout loader does.
-					string bindingName = column.EndsWith("ID") ? column.Substring(0, column.Length - 2) : column;
+					string bindingName = BaseLayoutPane.WithoutIDSuffix(column);
 					// Only columns whose binding name is a property of the class can be shown.
 					if ((originalFields.Contains(bindingName) && !selected.ContainsName(column))
 						|| TypeDescriptor.GetProperties(classMap.Type)[bindingName] == null)
@@ -107,23 +96,10 @@ namespace Ixbetor.TheraScribe.Dialogs
 					field.IsCustom = true;
 					field.CustomID = customField.FieldID;
 					field.Description = customField.Name;
-					bool isSelected = false;
-					foreach (LayoutField selectedField in selected)
-					{
-						isSelected |= selectedField.IsCustom && selectedField.CustomID == customField.FieldID;
-					}
+					bool isSelected = selected.Exists(selectedField => selectedField.IsCustom && selectedField.CustomID == customField.FieldID);
 					_fieldList.Items.Add(new FieldEntry(field, customField.Name), isSelected);
 				}
 			}
-		}
-
-		/// <summary>Whether the layout loader has an editor for the column (see BaseLayoutPane.LoadLayoutControls).</summary>
-		private static bool HasEditor(PropertyMap property)
-		{
-			Type type = property.FieldInfo.FieldType;
-			return Attribute.GetCustomAttribute(property.FieldInfo, typeof(ControlTypeAttribute)) != null
-				|| type == typeof(string) || type == typeof(DateTime) || type == typeof(DateTime?)
-				|| type == typeof(bool) || type == typeof(bool?) || type == typeof(PickListValue) || type == typeof(Provider);
 		}
 
 		private class FieldEntry

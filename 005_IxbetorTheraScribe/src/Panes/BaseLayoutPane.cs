@@ -388,6 +388,73 @@ namespace Ixbetor.TheraScribe.Panes
             return null;
         }
 
+		/// <summary>The class whose mapped columns the pane can show: Session on a session pane,
+		/// Episode on an episode pane, otherwise null.</summary>
+		internal ClassMap FieldClassMap
+		{
+			get
+			{
+				if (this is BaseSessionPane)
+				{
+					return ClassMap.GetClassMap(typeof(Session));
+				}
+				if (this is BaseEpisodePane)
+				{
+					return ClassMap.GetClassMap(typeof(Episode));
+				}
+				return null;
+			}
+		}
+
+		/// <summary>A column name without a trailing "ID", the name its binding uses.</summary>
+		internal static string WithoutIDSuffix(string column)
+		{
+			return column.EndsWith("ID") ? column.Substring(0, column.Length - 2) : column;
+		}
+
+		/// <summary>
+		/// The editor LoadLayoutControls gives a mapped column. A ControlTypeAttribute on the mapped
+		/// field takes precedence over the editor inferred from the field's CLR type. Null when the
+		/// type has no such editor; a Provider column (see IsProvider) still gets a dropdown.
+		/// </summary>
+		internal static FieldType? EditorFieldType(PropertyMap property)
+		{
+			ControlTypeAttribute controlTypeAttribute = (ControlTypeAttribute)Attribute.GetCustomAttribute(property.FieldInfo, typeof(ControlTypeAttribute));
+			Type type = property.FieldInfo.FieldType;
+			if (controlTypeAttribute != null)
+			{
+				return controlTypeAttribute.FieldType;
+			}
+			if (type == typeof(string))
+			{
+				return FieldType.Text;
+			}
+			if (type == typeof(DateTime) || type == typeof(DateTime?))
+			{
+				return FieldType.Date;
+			}
+			if (type == typeof(bool) || type == typeof(bool?))
+			{
+				return FieldType.CheckBox;
+			}
+			if (type == typeof(PickListValue))
+			{
+				return FieldType.SelectList;
+			}
+			return null;
+		}
+
+		private static bool IsProvider(PropertyMap property)
+		{
+			return property.FieldInfo.FieldType == typeof(Provider);
+		}
+
+		/// <summary>Whether LoadLayoutControls has an editor for the mapped column.</summary>
+		internal static bool HasEditor(PropertyMap property)
+		{
+			return EditorFieldType(property) != null || IsProvider(property);
+		}
+
 		public void LoadLayoutControls()
 		{
 			if (_screenLayout != null)
@@ -402,9 +469,9 @@ namespace Ixbetor.TheraScribe.Panes
 					// Column names ending in "ID" are compared without the suffix, so "ProviderID"
 					// matches a binding on "Provider". Fields already bound on the designed pane
 					// are skipped so they are not added twice.
-					if (!field.IsCustom && field.FieldName.EndsWith("ID"))
+					if (!field.IsCustom)
 					{
-						columnName = field.FieldName.Substring(0, field.FieldName.Length - 2);
+						columnName = WithoutIDSuffix(field.FieldName);
 					}
 
 					if (!originalFields.Contains(columnName))
@@ -439,15 +506,7 @@ namespace Ixbetor.TheraScribe.Panes
 						}
 						else
 						{
-							ClassMap classMap = null;
-							if (this is BaseSessionPane)
-							{
-                                classMap = ClassMap.GetClassMap(typeof(Session));
-							}
-							else if(this is BaseEpisodePane)
-							{
-                                classMap = ClassMap.GetClassMap(typeof(Episode));
-							}
+							ClassMap classMap = FieldClassMap;
 
 							if (classMap != null)
 							{
@@ -455,41 +514,10 @@ namespace Ixbetor.TheraScribe.Panes
 
 								if (property != null)
 								{
-									if (field.FieldName.EndsWith("ID"))
-									{
-										bindingField = field.FieldName.Substring(0, field.FieldName.Length - 2);
-									}
-									else
-									{
-										bindingField = field.FieldName;
-									}
+									bindingField = WithoutIDSuffix(field.FieldName);
 
-									// A ControlTypeAttribute on the mapped field takes precedence
-									// over the editor inferred from the field's CLR type.
-									Attribute controlTypeAttribute = Attribute.GetCustomAttribute(property.FieldInfo, typeof(ControlTypeAttribute));
-									if (controlTypeAttribute != null)
-									{
-										fieldType = ((ControlTypeAttribute)controlTypeAttribute).FieldType;
-									}
-									else if (property.FieldInfo.FieldType == typeof(string))
-									{
-										fieldType = FieldType.Text;
-									}
-									else if (property.FieldInfo.FieldType == typeof(DateTime)
-										|| property.FieldInfo.FieldType == typeof(DateTime?))
-									{
-										fieldType = FieldType.Date;
-									}
-									else if (property.FieldInfo.FieldType == typeof(bool)
-										|| property.FieldInfo.FieldType == typeof(bool?))
-									{
-										fieldType = FieldType.CheckBox;
-									}
-									else if (property.FieldInfo.FieldType == typeof(PickListValue))
-									{
-										fieldType = FieldType.SelectList;
-									}
-									else if (property.FieldInfo.FieldType == typeof(Provider))
+									fieldType = EditorFieldType(property);
+									if (fieldType == null && IsProvider(property))
 									{
 										// Provider fields get a dedicated dropdown with no
 										// fieldType. They are added through the control overload
