@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.Data.Common;
 using System.Linq;
 
 namespace Ixbetor.TheraScribe.BLL
@@ -67,21 +65,6 @@ namespace Ixbetor.TheraScribe.BLL
 
     public abstract partial class PlannerLibraryTableAdapter<TTable>
     {
-        protected int Execute(string sql, params object[] values)
-        {
-            DbCommand command = CreateCommand(sql, values);
-            bool wasClosed = command.Connection.State == ConnectionState.Closed;
-            if (wasClosed) command.Connection.Open();
-            try
-            {
-                return command.ExecuteNonQuery();
-            }
-            finally
-            {
-                if (wasClosed) command.Connection.Close();
-            }
-        }
-
         /// <summary>
         /// Writes one row's change: an added row is inserted, a deleted one deleted and a changed
         /// one updated, each found by its original key (the first keyCount columns). The row's
@@ -172,8 +155,6 @@ namespace Ixbetor.TheraScribe.BLL
 
     public partial class InterventionTableAdapter
     {
-        private const string InterventionColumns = "SELECT GroupID, ProblemNumber, InterventionNumber, Description, ShortDescription, IsCustom, IsEvidenceBased FROM Intervention ";
-
         public PlannerLibrary.InterventionDataTable GetByProblem(short GroupID, short ProblemNumber)
         {
             return Select(InterventionColumns + "WHERE GroupID = @p0 AND ProblemNumber = @p1 ORDER BY InterventionNumber", GroupID, ProblemNumber);
@@ -181,18 +162,14 @@ namespace Ixbetor.TheraScribe.BLL
 
         /// <summary>
         /// The problem's interventions that the episode's plan holds (under any of its objectives
-        /// for the problem); a blank short description takes the description, as in GetByProblemConvertShort.
+        /// for the problem); a blank short description takes the description (see ConvertShort).
         /// </summary>
         public PlannerLibrary.InterventionDataTable GetByPlanProblemsConvertShort(short GroupID, short ProblemNumber, int EpisodeID)
         {
-            PlannerLibrary.InterventionDataTable table = Select(InterventionColumns + "WHERE GroupID = @p0 AND ProblemNumber = @p1 AND InterventionNumber IN " +
+            return ConvertShort(Select(InterventionColumns + "WHERE GroupID = @p0 AND ProblemNumber = @p1 AND InterventionNumber IN " +
                 "(SELECT PlanIntervention.InterventionNumber FROM (PlanIntervention INNER JOIN PlanObjective ON PlanIntervention.PlanObjectiveID = PlanObjective.PlanObjectiveID) " +
                 "INNER JOIN PlanProblem ON PlanObjective.PlanProblemID = PlanProblem.PlanProblemID WHERE PlanProblem.GroupID = @p2 AND PlanProblem.ProblemNumber = @p3 AND PlanProblem.EpisodeID = @p4) " +
-                "ORDER BY InterventionNumber", GroupID, ProblemNumber, GroupID, ProblemNumber, EpisodeID);
-            foreach (PlannerLibrary.InterventionRow row in table.Rows)
-                if (row.IsShortDescriptionNull() || row.ShortDescription.Trim().Length == 0) row.ShortDescription = row.Description;
-            table.AcceptChanges();
-            return table;
+                "ORDER BY InterventionNumber", GroupID, ProblemNumber, GroupID, ProblemNumber, EpisodeID));
         }
 
         public int Update(PlannerLibrary.InterventionRow row)

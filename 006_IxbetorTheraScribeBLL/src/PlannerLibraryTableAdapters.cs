@@ -30,6 +30,21 @@ namespace Ixbetor.TheraScribe.BLL
             return command;
         }
 
+        protected int Execute(string sql, params object[] values)
+        {
+            DbCommand command = CreateCommand(sql, values);
+            bool wasClosed = command.Connection.State == ConnectionState.Closed;
+            if (wasClosed) command.Connection.Open();
+            try
+            {
+                return command.ExecuteNonQuery();
+            }
+            finally
+            {
+                if (wasClosed) command.Connection.Close();
+            }
+        }
+
         protected TTable Select(string sql, params object[] values)
         {
             TTable table = new TTable();
@@ -80,14 +95,20 @@ namespace Ixbetor.TheraScribe.BLL
 
     public partial class InterventionTableAdapter : PlannerLibraryTableAdapter<PlannerLibrary.InterventionDataTable>
     {
+        private const string InterventionColumns = "SELECT GroupID, ProblemNumber, InterventionNumber, Description, ShortDescription, IsCustom, IsEvidenceBased FROM Intervention ";
+
         /// <summary>
         /// The interventions of a problem; where one has no short description, its description
         /// stands in for it.
         /// </summary>
         public PlannerLibrary.InterventionDataTable GetByProblemConvertShort(short GroupID, short ProblemNumber)
         {
-            PlannerLibrary.InterventionDataTable table = Select("SELECT GroupID, ProblemNumber, InterventionNumber, Description, ShortDescription, IsCustom, IsEvidenceBased FROM Intervention " +
-                "WHERE GroupID = @p0 AND ProblemNumber = @p1 ORDER BY InterventionNumber", GroupID, ProblemNumber);
+            return ConvertShort(GetByProblem(GroupID, ProblemNumber));
+        }
+
+        /// <summary>Gives each row with a blank short description its description instead, as unchanged data.</summary>
+        private static PlannerLibrary.InterventionDataTable ConvertShort(PlannerLibrary.InterventionDataTable table)
+        {
             foreach (DataRow row in table.Rows)
                 if (row.IsNull("ShortDescription") || ((string)row["ShortDescription"]).Trim().Length == 0) row["ShortDescription"] = row["Description"];
             table.AcceptChanges();
