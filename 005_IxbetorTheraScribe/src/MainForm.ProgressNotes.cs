@@ -25,9 +25,8 @@ namespace Ixbetor.TheraScribe
 			};
 			foreach (ToolStripItem item in plannerItems)
 			{
-				// The libraries are changed by the users who may edit them from a selection list:
-				// all but read-only ones, and everyone in the free edition.
-				item.Visible = BLL.Common.CurrentProviderSecurityLevel != SecurityLevel.ReadOnly || BLL.Common.EditionMode == EditionMode.Free;
+				// The libraries are changed by the users who may edit them from a selection list.
+				item.Visible = ListSelect.CanEditLibraries;
 				AddMenuItem("&Tools", item, false);
 			}
 		}

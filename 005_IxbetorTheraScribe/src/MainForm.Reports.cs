@@ -91,8 +91,7 @@ namespace Ixbetor.TheraScribe
         /// </summary>
         public static string WriteClinicalRecord(Report report, int episodeID)
         {
-            ClinicalRecordDocumentReport document = new ClinicalRecordDocumentReport(report.GetReportFile());
-            document.LoadDataSource(report.DataSource);
+            ClinicalRecordDocumentReport document = LoadDocumentReport(report);
             foreach (ParamTag param in document.Parameters)
             {
                 if (param.Name == "CurrentEpisodeID")
@@ -101,6 +100,14 @@ namespace Ixbetor.TheraScribe
             document.DataBind(BLL.Common.CurrentDataProvider);
             document.SaveDocument();
             return document.FileName;
+        }
+
+        /// <summary>The report's Word template with the report's stored data sources loaded.</summary>
+        private static ClinicalRecordDocumentReport LoadDocumentReport(Report report)
+        {
+            ClinicalRecordDocumentReport document = new ClinicalRecordDocumentReport(report.GetReportFile());
+            document.LoadDataSource(report.DataSource);
+            return document;
         }
 
         /// <summary>
@@ -171,9 +178,7 @@ namespace Ixbetor.TheraScribe
                 dialog.Report = report;
                 if (report.ReportType != ReportType.SqlDataReport)
                 {
-                    ClinicalRecordDocumentReport document = new ClinicalRecordDocumentReport(report.GetReportFile());
-                    document.LoadDataSource(report.DataSource);
-                    dialog.DocumentReport = document;
+                    dialog.DocumentReport = LoadDocumentReport(report);
                 }
                 dialog.AdministrativeWhereClause = Report.EpisodesByProviderFilter(BLL.Common.CurrentProvider);
                 dialog.GoIntoEdit = report.IsNew;

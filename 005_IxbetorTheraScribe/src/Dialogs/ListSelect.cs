@@ -213,13 +213,22 @@ namespace Ixbetor.TheraScribe.Dialogs
             LoadPlannerData(fields, fieldDescriptions);
         }
 
+        /// <summary>Whether the user may edit the planner libraries: unless the provider is
+        /// read-only, and always in the free edition.</summary>
+        internal static bool CanEditLibraries
+        {
+            get
+            {
+                return (Ixbetor.TheraScribe.BLL.Common.CurrentProviderSecurityLevel != SecurityLevel.ReadOnly) ||
+                    (Ixbetor.TheraScribe.BLL.Common.EditionMode == BLL.EditionMode.Free);
+            }
+        }
+
         // Based on the security level, show the library button
         private void ShowLibraryButton()
         {
-            // The button is shown unless the provider is read-only, and always in the free
-            // edition. Nothing here hides it again.
-            if ((Ixbetor.TheraScribe.BLL.Common.CurrentProviderSecurityLevel != SecurityLevel.ReadOnly) ||
-                (Ixbetor.TheraScribe.BLL.Common.EditionMode == BLL.EditionMode.Free))
+            // The button is shown to users who may edit the libraries. Nothing here hides it again.
+            if (CanEditLibraries)
                 libraryButton.Visible = true;
         }
 

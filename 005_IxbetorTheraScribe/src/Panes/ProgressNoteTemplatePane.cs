@@ -103,9 +103,8 @@ namespace Ixbetor.TheraScribe.Panes
         /// <summary>Opens a code entry dialog on the current template's problems.</summary>
         private void ShowCodeEntry(Func<Form> entry)
         {
-            if (this.CurrentSession == null)
+            if (!HasCurrentSession())
             {
-                MessageBox.Show("Select a session first");
                 return;
             }
             using (Form dialog = entry())
@@ -397,15 +396,22 @@ namespace Ixbetor.TheraScribe.Panes
             }
         }
 
+        /// <summary>Whether a template is selected; when none is, says so.</summary>
+        private bool HasCurrentSession()
+        {
+            if (this.CurrentSession == null)
+            {
+                MessageBox.Show("Select a session first");
+                return false;
+            }
+            return true;
+        }
+
         private void treeSelectButton_Click(object sender, EventArgs e)
         {
             // A template must be selected, because the dialog is loaded with that session's
             // problems.
-            if (this.CurrentSession == null)
-            {
-                MessageBox.Show("Select a session first");
-            }
-            else
+            if (HasCurrentSession())
             {
                 Dialogs.PresentationIntervetionSelect treeDialog = new Ixbetor.TheraScribe.Dialogs.PresentationIntervetionSelect();
                 treeDialog.LoadSelection(this.CurrentSession.SessionProblems, _episode);
