@@ -61,7 +61,7 @@ namespace DevExpress.XtraScheduler
         public object this[string name]
         {
             get { object value; return _values.TryGetValue(name, out value) ? value : null; }
-            set { Changing(); if (!_values.ContainsKey(name)) _names.Add(name); _values[name] = value; Changed(); }
+            set { Changing(); SetValue(name, value); Changed(); }
         }
         /// <summary>Sets a value without handing a change to the storage.</summary>
         internal void SetValue(string name, object value)
@@ -179,9 +179,11 @@ namespace DevExpress.XtraScheduler
             if (Owner != null) Owner.RaiseRedraw();
         }
 
+        /// <summary>A copy that belongs to no storage: its changes go nowhere.</summary>
         public Appointment Copy()
         {
             Appointment copy = (Appointment)MemberwiseClone();
+            copy.Owner = null;
             copy.SetCustomFields(CustomFields.Copy());
             copy._before = null;
             copy._updating = 0;
@@ -260,14 +262,7 @@ namespace DevExpress.XtraScheduler
             if (Storage != null) Storage.OnRedraw();
         }
 
-        IEnumerable List
-        {
-            get
-            {
-                IListSource source = _dataSource as IListSource;
-                return source != null ? source.GetList() : _dataSource as IEnumerable;
-            }
-        }
+        IEnumerable List { get { return ListBindingHelper.GetList(_dataSource) as IEnumerable; } }
 
         /// <summary>The appointments of the bound list.</summary>
         public AppointmentCollection Items
@@ -315,6 +310,7 @@ namespace DevExpress.XtraScheduler
             if (!_occurrences.TryGetValue(key, out occurrence))
             {
                 occurrence = pattern.Copy();
+                occurrence.Owner = this;
                 occurrence.Type = AppointmentType.Occurrence;
                 occurrence.RecurrencePattern = pattern;
                 occurrence.RecurrenceIndex = index;
@@ -357,7 +353,6 @@ namespace DevExpress.XtraScheduler
                 if (appointment.Type == AppointmentType.Pattern && appointment.RecurrenceInfo.Start != appointment.Start)
                 {
                     appointment.SetInterval(appointment.RecurrenceInfo.Start, appointment.RecurrenceInfo.Start + appointment.Duration);
-                    _occurrences.Clear();
                 }
                 Write(appointment);
             }
@@ -398,7 +393,7 @@ namespace DevExpress.XtraScheduler
         }
 
         /// <summary>Sets a writable member when its value differs.</summary>
-        static void Set(object row, string member, object value)
+        internal static void Set(object row, string member, object value)
         {
             if (string.IsNullOrEmpty(member)) return;
             PropertyDescriptor p = TypeDescriptor.GetProperties(row)[member];
@@ -472,7 +467,7 @@ namespace DevExpress.XtraScheduler
         public AppointmentBaseCollection GetAppointments(DateTime start, DateTime end)
         {
             AppointmentBaseCollection result = new AppointmentBaseCollection();
-            foreach (Appointment a in Appointments.Items.ToList())
+            foreach (Appointment a in Appointments.Items)
             {
                 if (a.Type == AppointmentType.Pattern)
                 {
@@ -785,8 +780,7 @@ namespace DevExpress.XtraScheduler.Outlook
             appointment.CustomFields.SetValue(ForeignIdFieldName, entryId);
             AppointmentCustomFieldMapping mapping = Storage.Appointments.CustomFieldMappings.FirstOrDefault(m => m.Name == ForeignIdFieldName);
             object row = appointment.GetSourceObject(Storage);
-            PropertyDescriptor p = mapping == null || row == null ? null : TypeDescriptor.GetProperties(row)[mapping.Member];
-            if (p != null && !p.IsReadOnly) p.SetValue(row, entryId);
+            if (mapping != null && row != null) AppointmentStorage.Set(row, mapping.Member, entryId);
         }
     }
 }

@@ -25,6 +25,8 @@ namespace DevExpress.Utils.Menu
         public bool BeginGroup { get; set; }
         public bool Checked { get; set; }
         public event EventHandler Click;
+        /// <summary>The items of the submenu the item opens, or null.</summary>
+        internal DXMenuItemCollection Items { get; set; }
 
         internal void OnClick() { if (Click != null) Click(this, EventArgs.Empty); }
     }
@@ -135,8 +137,7 @@ namespace DevExpress.XtraScheduler
             get
             {
                 List<Resource> items = new List<Resource>();
-                IListSource source = DataSource as IListSource;
-                IEnumerable list = source != null ? source.GetList() : DataSource as IEnumerable;
+                IEnumerable list = ListBindingHelper.GetList(DataSource) as IEnumerable;
                 if (list == null) return items;
                 foreach (object row in list)
                 {
@@ -602,14 +603,19 @@ namespace DevExpress.XtraScheduler
         DayView TimeView { get { return _viewType == SchedulerViewType.WorkWeek ? WorkWeekView : DayView; } }
         int SlotsPerDay { get { return Math.Max(1, (int)(TimeSpan.FromDays(1).Ticks / TimeView.TimeScale.Ticks)); } }
 
-        static DateTime WeekStart(DateTime day, DayOfWeek first)
+        internal static DateTime WeekStart(DateTime day, DayOfWeek first)
         {
             return day.Date.AddDays(-(((int)day.DayOfWeek - (int)first + 7) % 7));
         }
 
         internal void ScrollToTime(TimeSpan time)
         {
-            int slot = (int)(time.Ticks / TimeView.TimeScale.Ticks);
+            SetScrollSlot((int)(time.Ticks / TimeView.TimeScale.Ticks));
+        }
+
+        /// <summary>Scrolls the time view to that slot, kept within the scroll range.</summary>
+        void SetScrollSlot(int slot)
+        {
             _scroll.Value = Math.Max(_scroll.Minimum, Math.Min(Math.Max(_scroll.Minimum, _scroll.Maximum - _scroll.LargeChange + 1), slot));
             Invalidate();
         }
@@ -672,10 +678,15 @@ namespace DevExpress.XtraScheduler
             int days = VisibleDayCount, columns = days * resources.Count;
             int width = Math.Max(1, (area.Width - RulerWidth) / columns);
             int top = resources[0].Id != null ? HeaderHeight : 0;
+            // Each column's appointments, by resource and day; the all-day row is as high as the fullest column needs.
+            List<Appointment>[,] columnItems = new List<Appointment>[resources.Count, days];
             int allDayRows = 1;
             for (int r = 0; r < resources.Count; r++)
                 for (int d = 0; d < days; d++)
-                    allDayRows = Math.Max(allDayRows, AppointmentsOf(resources[r], first.AddDays(d), first.AddDays(d + 1), all).Count(a => a.AllDay || a.Duration >= TimeSpan.FromDays(1)));
+                {
+                    columnItems[r, d] = AppointmentsOf(resources[r], first.AddDays(d), first.AddDays(d + 1), all).ToList();
+                    allDayRows = Math.Max(allDayRows, columnItems[r, d].Count(InAllDayRow));
+                }
             int bodyTop = top + HeaderHeight + allDayRows * AllDayRowHeight + 2;
             _body = new Rectangle(RulerWidth, bodyTop, width * columns, Math.Max(0, area.Height - bodyTop));
             _ruler = new Rectangle(0, bodyTop, RulerWidth, _body.Height);
@@ -697,12 +708,12 @@ namespace DevExpress.XtraScheduler
                     _cells.Add(new Cell { Bounds = allDay, Interval = new TimeInterval(day, day.AddDays(1)), Resource = resources[r], AllDay = true });
                     for (int s = _scroll.Value; s < SlotsPerDay && (s - _scroll.Value) * RowHeight < _body.Height; s++)
                         _cells.Add(new Cell { Bounds = new Rectangle(x, bodyTop + (s - _scroll.Value) * RowHeight, width, RowHeight), Interval = new TimeInterval(day + TimeSpan.FromTicks(scale.Ticks * s), scale), Resource = resources[r] });
-                    List<Appointment> dayItems = AppointmentsOf(resources[r], day, day.AddDays(1), all).ToList();
+                    List<Appointment> dayItems = columnItems[r, d];
                     int row = 0;
-                    foreach (Appointment a in dayItems.Where(a => a.AllDay || a.Duration >= TimeSpan.FromDays(1)))
+                    foreach (Appointment a in dayItems.Where(InAllDayRow))
                         _items.Add(new Item { Appointment = a, Resource = resources[r], Bounds = new Rectangle(x + 2, allDay.Y + row++ * AllDayRowHeight + 1, width - 4, AllDayRowHeight - 2) });
                     // Timed appointments side by side in lanes where they overlap.
-                    List<Appointment> timed = dayItems.Where(a => !(a.AllDay || a.Duration >= TimeSpan.FromDays(1))).ToList();
+                    List<Appointment> timed = dayItems.Where(a => !InAllDayRow(a)).ToList();
                     List<DateTime> laneEnds = new List<DateTime>();
                     Dictionary<Appointment, int> lanes = new Dictionary<Appointment, int>();
                     foreach (Appointment a in timed)
@@ -721,6 +732,12 @@ namespace DevExpress.XtraScheduler
                     }
                 }
             }
+        }
+
+        /// <summary>All-day appointments and those of a day or more go to the all-day row of a time view.</summary>
+        static bool InAllDayRow(Appointment a)
+        {
+            return a.AllDay || a.Duration >= TimeSpan.FromDays(1);
         }
 
         void LayoutDayCells(Rectangle area, List<Resource> resources, DateTime first, AppointmentBaseCollection all)
@@ -766,10 +783,14 @@ namespace DevExpress.XtraScheduler
             CheckFetch();
             BuildLayout();
             Graphics g = e.Graphics;
-            Font bold = Appearance.HeaderCaption.Options.UseFont && Appearance.HeaderCaption.Font != null ? Appearance.HeaderCaption.Font : new Font(Font, FontStyle.Bold);
+            Resource selectedResource = SelectedResource;
+            TimeInterval selectedInterval = SelectedInterval;
+            bool captionFont = Appearance.HeaderCaption.Options.UseFont && Appearance.HeaderCaption.Font != null;
+            using (Font ownBold = captionFont ? null : new Font(Font, FontStyle.Bold))
             using (Pen grid = new Pen(Color.FromArgb(214, 214, 214)))
             using (Brush work = new SolidBrush(Color.FromArgb(255, 255, 236)), free = new SolidBrush(Color.FromArgb(246, 240, 208)), selected = new SolidBrush(Color.FromArgb(180, 205, 240)))
             {
+                Font bold = ownBold ?? Appearance.HeaderCaption.Font;
                 for (int i = 0; i < _headers.Count; i++)
                 {
                     g.FillRectangle(SystemBrushes.Control, _headers[i]);
@@ -779,8 +800,8 @@ namespace DevExpress.XtraScheduler
                 foreach (Cell cell in _cells)
                 {
                     bool inWork = cell.AllDay || (cell.Interval.Start.TimeOfDay >= TimeView.WorkTime.Start && cell.Interval.Start.TimeOfDay < TimeView.WorkTime.End);
-                    bool isSelected = SameResource(cell.Resource.Id, SelectedResource.Id) && cell.Interval.Start < SelectedInterval.End && cell.Interval.End > SelectedInterval.Start
-                        && (!cell.AllDay || !IsTimeView || SelectedInterval.Duration >= TimeSpan.FromDays(1));
+                    bool isSelected = SameResource(cell.Resource.Id, selectedResource.Id) && cell.Interval.Start < selectedInterval.End && cell.Interval.End > selectedInterval.Start
+                        && (!cell.AllDay || !IsTimeView || selectedInterval.Duration >= TimeSpan.FromDays(1));
                     g.FillRectangle(isSelected ? selected : inWork || !IsTimeView ? work : free, cell.Bounds);
                     g.DrawRectangle(grid, cell.Bounds);
                     if (!IsTimeView)
@@ -853,7 +874,7 @@ namespace DevExpress.XtraScheduler
 
         Cell CellAt(Point p)
         {
-            return _cells.FirstOrDefault(c => c.Bounds.Contains(p) && !(c.AllDay && IsTimeView && _cells.Any(o => !o.AllDay && o.Bounds.Contains(p))));
+            return _cells.FirstOrDefault(c => c.Bounds.Contains(p));
         }
 
         /// <summary>Custom asks the handler; None refuses; the other values allow.</summary>
@@ -940,7 +961,6 @@ namespace DevExpress.XtraScheduler
         {
             if (by == TimeSpan.Zero) return;
             Appointment edited = apt.Copy();
-            edited.Owner = null;
             edited.SetInterval(apt.Start + by, apt.End + by);
             AppointmentDragEventArgs args = new AppointmentDragEventArgs(apt, edited);
             if (AppointmentDrag != null) AppointmentDrag(this, args);
@@ -977,9 +997,7 @@ namespace DevExpress.XtraScheduler
         {
             base.OnMouseWheel(e);
             if (!IsTimeView) return;
-            int value = _scroll.Value - Math.Sign(e.Delta) * 3;
-            _scroll.Value = Math.Max(0, Math.Min(Math.Max(0, _scroll.Maximum - _scroll.LargeChange + 1), value));
-            Invalidate();
+            SetScrollSlot(_scroll.Value - Math.Sign(e.Delta) * 3);
         }
 
         protected override bool IsInputKey(Keys keyData)
@@ -1054,18 +1072,18 @@ namespace DevExpress.XtraScheduler
 
         SchedulerMenuItem SwitchViewMenu()
         {
-            SchedulerMenuItem switchMenu = new SchedulerMenuItem(SchedulerMenuItemId.SwitchViewMenu, "Change View To", null) { BeginGroup = true };
-            _switchItems = new DXMenuItemCollection
+            return new SchedulerMenuItem(SchedulerMenuItemId.SwitchViewMenu, "Change View To", null)
             {
-                new SchedulerMenuItem(SchedulerMenuItemId.SwitchToDayView, "&Day View", delegate { ActiveViewType = SchedulerViewType.Day; }),
-                new SchedulerMenuItem(SchedulerMenuItemId.SwitchToWorkWeekView, "&Work Week View", delegate { ActiveViewType = SchedulerViewType.WorkWeek; }),
-                new SchedulerMenuItem(SchedulerMenuItemId.SwitchToWeekView, "W&eek View", delegate { ActiveViewType = SchedulerViewType.Week; }),
-                new SchedulerMenuItem(SchedulerMenuItemId.SwitchToMonthView, "&Month View", delegate { ActiveViewType = SchedulerViewType.Month; }),
+                BeginGroup = true,
+                Items = new DXMenuItemCollection
+                {
+                    new SchedulerMenuItem(SchedulerMenuItemId.SwitchToDayView, "&Day View", delegate { ActiveViewType = SchedulerViewType.Day; }),
+                    new SchedulerMenuItem(SchedulerMenuItemId.SwitchToWorkWeekView, "&Work Week View", delegate { ActiveViewType = SchedulerViewType.WorkWeek; }),
+                    new SchedulerMenuItem(SchedulerMenuItemId.SwitchToWeekView, "W&eek View", delegate { ActiveViewType = SchedulerViewType.Week; }),
+                    new SchedulerMenuItem(SchedulerMenuItemId.SwitchToMonthView, "&Month View", delegate { ActiveViewType = SchedulerViewType.Month; }),
+                },
             };
-            return switchMenu;
         }
-
-        DXMenuItemCollection _switchItems;
 
         void AddToStrip(ToolStripItemCollection target, DXMenuItemCollection items)
         {
@@ -1074,8 +1092,7 @@ namespace DevExpress.XtraScheduler
                 if (item.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
                 DXMenuItem source = item;
                 ToolStripMenuItem menuItem = new ToolStripMenuItem(item.Caption) { Checked = item.Checked };
-                SchedulerMenuItem schedulerItem = item as SchedulerMenuItem;
-                if (schedulerItem != null && schedulerItem.Id == SchedulerMenuItemId.SwitchViewMenu && _switchItems != null) AddToStrip(menuItem.DropDownItems, _switchItems);
+                if (item.Items != null) AddToStrip(menuItem.DropDownItems, item.Items);
                 else menuItem.Click += delegate { source.OnClick(); };
                 target.Add(menuItem);
             }
@@ -1128,7 +1145,7 @@ namespace DevExpress.XtraScheduler
         }
 
         int CellWidth { get { return Math.Max(1, (ClientSize.Width - 4) / 7); } }
-        DateTime FirstDay { get { return _month.AddDays(-(((int)_month.DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7)); } }
+        DateTime FirstDay { get { return SchedulerControl.WeekStart(_month, CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek); } }
 
         protected override void OnPaint(PaintEventArgs e)
         {
