@@ -7,7 +7,7 @@ namespace Ixbetor.TheraScribe
 	{
 		partial void AddHistoryPane()
 		{
-			AddEpisodePane("Biopsychosocial History", "BiopsychosocialHistoryPane2", typeof(BiopsychosocialHistoryPane2));
+			AddPaneItem(EpisodeMenu, "Biopsychosocial History", "Window", "BiopsychosocialHistoryPane2", typeof(BiopsychosocialHistoryPane2));
 		}
 	}
 }

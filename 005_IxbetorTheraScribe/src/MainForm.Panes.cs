@@ -22,8 +22,8 @@ namespace Ixbetor.TheraScribe
 			// database has them when the main window opens (a provider keeps the fields it has read).
 			_sessionFields = ProvideCustomFields(_sessionFields, typeof(Session));
 			_episodeFields = ProvideCustomFields(_episodeFields, typeof(Episode));
-			AddEpisodePane("Session Details", "SessionDetailPane", typeof(SessionDetailPane));
-			AddEpisodePane("Outcome Measures", "OutcomeMeasuresPane", typeof(OutcomeMeasuresPane));
+			AddPaneItem(EpisodeMenu, "Session Details", "Window", "SessionDetailPane", typeof(SessionDetailPane));
+			AddPaneItem(EpisodeMenu, "Outcome Measures", "Window", "OutcomeMeasuresPane", typeof(OutcomeMeasuresPane));
 			HideNavigationMenu(null, EpisodeMenu);
 			_subject.DataChanged += delegate
 			{
@@ -47,16 +47,16 @@ namespace Ixbetor.TheraScribe
 		}
 
 		/// <summary>
-		/// Adds an item of the episode's group that shows the pane. Its link code is the pane's
-		/// Name, by which an episode pane finds the item it logs as visited.
+		/// Adds an item of the group that shows the pane. Its link code is the pane's Name, by which
+		/// an episode pane finds the item it logs as visited.
 		/// </summary>
-		private void AddEpisodePane(string name, string linkCode, Type paneType)
+		private void AddPaneItem(string group, string name, string imageName, string linkCode, Type paneType)
 		{
-			NavigationItem item = new NavigationItem(name, "Window");
+			NavigationItem item = new NavigationItem(name, imageName);
 			item.LinkCode = linkCode;
 			item.EventHandler = delegate(object sender, CancelEventArgs e) { ShowPane(paneType); };
 			_navigationItems.Add(item);
-			AddExplorerBarItem(EpisodeMenu, name, "Window", item, 2, null);
+			AddExplorerBarItem(group, name, imageName, item, 2, null);
 		}
 
 		/// <summary>Opens the layout editor on the current pane when it is a layout pane.</summary>

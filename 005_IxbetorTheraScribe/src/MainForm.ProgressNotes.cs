@@ -16,7 +16,7 @@ namespace Ixbetor.TheraScribe
 	{
 		partial void AddProgressNotes()
 		{
-			AddEpisodePane("Progress Notes", "ProgressNoteTemplatePane", typeof(ProgressNoteTemplatePane));
+			AddPaneItem(EpisodeMenu, "Progress Notes", "Window", "ProgressNoteTemplatePane", typeof(ProgressNoteTemplatePane));
 			ToolStripItem[] plannerItems = new ToolStripItem[]
 			{
 				new ToolStripMenuItem("Create Treatment Planner...", null, CreateTreatmentPlanner),

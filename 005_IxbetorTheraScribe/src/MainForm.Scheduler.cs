@@ -1,7 +1,4 @@
-using System;
-using System.ComponentModel;
 using Ixbetor.TheraScribe.Panes;
-using FENRERA.BLL;
 
 namespace Ixbetor.TheraScribe
 {
@@ -10,11 +7,7 @@ namespace Ixbetor.TheraScribe
 	{
 		partial void AddScheduler()
 		{
-			NavigationItem item = new NavigationItem("Scheduler", "Calendar");
-			item.LinkCode = "SchedulerPane";
-			item.EventHandler = delegate(object sender, CancelEventArgs e) { ShowPane(typeof(SchedulerPane)); };
-			_navigationItems.Add(item);
-			AddExplorerBarItem("Scheduler", "Scheduler", "Calendar", item, 2, null);
+			AddPaneItem("Scheduler", "Scheduler", "Calendar", "SchedulerPane", typeof(SchedulerPane));
 		}
 	}
 }

@@ -27,6 +27,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 
 		private static readonly string[] Headings = { "Provider", "Date", "Start", "End", "Event" };
 		private static readonly int[] Widths = { 150, 80, 70, 70, 280 };
+		private static readonly StringFormat CellFormat = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
 
 		public SchedulerReport()
 		{
@@ -150,7 +151,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 		{
 			for (int i = 0; i < cells.Length; i++)
 			{
-				g.DrawString(cells[i], font, Brushes.Black, new RectangleF(x, y, Widths[i] - 4, 18), new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter });
+				g.DrawString(cells[i], font, Brushes.Black, new RectangleF(x, y, Widths[i] - 4, 18), CellFormat);
 				x += Widths[i];
 			}
 		}

@@ -97,9 +97,13 @@ namespace Ixbetor.TheraScribe.Dialogs
 				{
 					chosen = Ixbetor.TheraScribe.BLL.Session.GetByID(value.EventID).SessionModalities.Select(m => m.Modality).ToList();
 				}
-				else if (Modality.GetDefault() != null)
+				else
 				{
-					chosen.Add(Modality.GetDefault().Description);
+					Modality defaultModality = Modality.GetDefault();
+					if (defaultModality != null)
+					{
+						chosen.Add(defaultModality.Description);
+					}
 				}
 				_modalities = Modality.GetAll().Cast<Modality>().ToList();
 				_modalityList.Items.Clear();

@@ -637,7 +637,8 @@ namespace Ixbetor.TheraScribe.Panes
             int? episodeID = Session.GetEpisodeID(sessionID);
             if (episodeID != null)
             {
-                if (((MainForm)BaseHostForm.Instance).CurrentEpisode == null || episodeID.Value != ((MainForm)BaseHostForm.Instance).CurrentEpisode.EpisodeID)
+                Episode currentEpisode = ((MainForm)BaseHostForm.Instance).CurrentEpisode;
+                if (currentEpisode == null || episodeID.Value != currentEpisode.EpisodeID)
                 {
                     ((MainForm)BaseHostForm.Instance).SelectEpisode(episodeID.Value);
                 }
