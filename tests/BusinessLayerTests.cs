@@ -38,20 +38,10 @@ namespace Tests
             return copy;
         }
 
-        private static Episode NewEpisode(string lastName)
-        {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = new Patient();
-            episode.FirstName = "Ann";
-            episode.LastName = lastName;
-            episode.TreatmentStartDate = new DateTime(2024, 3, 4);
-            return episode;
-        }
-
         [Fact]
         public void PatientEpisodeAndSessionAreSavedAndReadBack()
         {
-            Episode episode = NewEpisode("Lee");
+            Episode episode = TrialDatabase.NewEpisode("Lee", new DateTime(2024, 3, 4));
             Session session = new Session();
             session.StartDateTime = new DateTime(2024, 3, 5, 9, 0, 0);
             session.EndDateTime = new DateTime(2024, 3, 5, 9, 50, 0);
@@ -73,7 +63,7 @@ namespace Tests
         [Fact]
         public void SaveRefusesAnEpisodeWithoutItsRequiredLastName()
         {
-            Episode episode = NewEpisode("");
+            Episode episode = TrialDatabase.NewEpisode("", new DateTime(2024, 3, 4));
             Assert.False(episode.IsValid);
             Assert.NotNull(episode.BrokenRules["LastName"]);
             Assert.Throws<ValidationException>(() => episode.Save());

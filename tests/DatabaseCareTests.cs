@@ -65,10 +65,8 @@ namespace Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        // A message box draws its text, kept in a field of Mono's message box form.
-                        object message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
-                        texts.Add(message + string.Join("\n", AllControls(form).Select(c => c.Text)));
-                        TextBox box = AllControls(form).OfType<TextBox>().FirstOrDefault(t => !t.ReadOnly);
+                        texts.Add(Ui.MessageText(form) + string.Join("\n", Ui.AllControls(form).Select(c => c.Text)));
+                        TextBox box = Ui.AllControls(form).OfType<TextBox>().FirstOrDefault(t => !t.ReadOnly);
                         if (box != null && queue.Count > 0)
                         {
                             box.Text = queue.Dequeue();
@@ -86,18 +84,9 @@ namespace Tests
             return texts;
         }
 
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                yield return control;
-                foreach (Control child in AllControls(control)) yield return child;
-            }
-        }
-
         private static void ClickMenu(MainForm form, string menu, string item)
         {
-            MenuStrip strip = AllControls(form).OfType<MenuStrip>().First();
+            MenuStrip strip = Ui.AllControls(form).OfType<MenuStrip>().First();
             ToolStripMenuItem top = strip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == menu);
             top.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == item).PerformClick();
         }
@@ -212,7 +201,7 @@ namespace Tests
 
             using (AccessLogView view = new AccessLogView(episode))
             {
-                ListViewItem item = Assert.Single(AllControls(view).OfType<ListView>().First().Items.Cast<ListViewItem>());
+                ListViewItem item = Assert.Single(Ui.AllControls(view).OfType<ListView>().First().Items.Cast<ListViewItem>());
                 Assert.Equal("Administrator", item.SubItems[0].Text);
                 Assert.Equal("Demographics, Sessions", item.SubItems[2].Text);
             }

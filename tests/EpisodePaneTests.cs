@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Ixbetor.Common.Controls;
 using Ixbetor.TheraScribe.BLL;
@@ -73,40 +71,7 @@ namespace Tests
 
         private static GridContainer SessionGrid(BaseSessionPane pane)
         {
-            return (GridContainer)pane.Controls.Find("sessionGridContainer", true)[0];
-        }
-
-        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
-        {
-            return parent.Controls.Cast<Control>().Select(c => c as T != null && match((T)c) ? (T)c : Find(c, match)).FirstOrDefault(c => c != null);
-        }
-
-        /// <summary>Runs the action; the modal window it opens is handed to answer. Returns that window's message.</summary>
-        private static string WithDialog(Action action, Action<Form> answer)
-        {
-            string text = null;
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                text = message != null ? (string)message.GetValue(dialog) : dialog.Text;
-                answer(dialog);
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return text;
+            return Ui.Find<GridContainer>(pane, "sessionGridContainer");
         }
 
         [Fact]
@@ -123,28 +88,22 @@ namespace Tests
             Assert.Equal(Common.CurrentProvider.ProviderID, stored[1].Provider.ProviderID);
         }
 
-        [Fact]
-        public void DeleteRefusesALockedSession()
+        [Theory]
+        [InlineData(true, "You cannot delete a locked session.", 1)]
+        [InlineData(false, "Are you sure you want to delete this session?", 0)]
+        public void DeleteRefusesALockedSessionAndRemovesAnOtherOnceConfirmed(bool locked, string expectedMessage, int sessionsLeft)
         {
-            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), DateTime.Today);
+            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), locked ? DateTime.Today : (DateTime?)null);
             SessionDetailPane pane = OpenSessionDetails();
 
-            string message = WithDialog(() => SessionGrid(pane).deleteButton.PerformClick(), dialog => dialog.Close());
+            string message = Ui.WithDialog(() => SessionGrid(pane).deleteButton.PerformClick(), dialog =>
+            {
+                if (locked) dialog.Close();
+                else dialog.DialogResult = DialogResult.Yes;
+            });
 
-            Assert.Equal("You cannot delete a locked session.", message);
-            Assert.Equal(1, Episode.GetByID(_episode.EpisodeID).Sessions.Count);
-        }
-
-        [Fact]
-        public void DeleteRemovesASessionOnceConfirmed()
-        {
-            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), null);
-            SessionDetailPane pane = OpenSessionDetails();
-
-            string message = WithDialog(() => SessionGrid(pane).deleteButton.PerformClick(), dialog => dialog.DialogResult = DialogResult.Yes);
-
-            Assert.Equal("Are you sure you want to delete this session?", message);
-            Assert.Equal(0, Episode.GetByID(_episode.EpisodeID).Sessions.Count);
+            Assert.Equal(expectedMessage, message);
+            Assert.Equal(sessionsLeft, Episode.GetByID(_episode.EpisodeID).Sessions.Count);
         }
 
         [Fact]
@@ -156,7 +115,7 @@ namespace Tests
             session.EndDateTime = DateTime.Today.AddHours(9);
             try
             {
-                string message = WithDialog(() => Assert.False(_form.RunNavigationItem("Outcome Measures")), dialog => dialog.Close());
+                string message = Ui.WithDialog(() => Assert.False(_form.RunNavigationItem("Outcome Measures")), dialog => dialog.Close());
 
                 Assert.Equal("The Start Time cannot be after the End Time.", message);
                 Assert.Same(pane, _form.CurrentPane);
@@ -175,14 +134,14 @@ namespace Tests
             SessionDetailPane pane = OpenSessionDetails();
             _form.EditScreenLayout();
             LayoutCustomization editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
-            WithDialog(() => Find<Button>(editor, b => b.Text == "Fields").PerformClick(), dialog =>
+            Ui.WithDialog(() => Ui.AllControls(editor).OfType<Button>().First(b => b.Text == "Fields").PerformClick(), dialog =>
             {
-                CheckedListBox fields = Find<CheckedListBox>(dialog, l => true);
+                CheckedListBox fields = Ui.AllControls(dialog).OfType<CheckedListBox>().First();
                 fields.SetItemChecked(fields.Items.Cast<object>().ToList().FindIndex(f => f.ToString() == "Homework Notes"), true);
-                Find<Button>(dialog, b => b.Text == "OK").PerformClick();
+                Ui.AllControls(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
             });
             pane.LayoutControl.HiddenItems.Single().RestoreFromCustomization();
-            Find<Button>(editor, b => b.Text == "Save").PerformClick();
+            Ui.AllControls(editor).OfType<Button>().First(b => b.Text == "Save").PerformClick();
             TextBox notes = (TextBox)pane.LayoutControl.Controls.Find("CustomFieldControlF" + _customField.FieldID, false)[0].Controls[0];
             notes.Focus();
             notes.Text = "Read chapter 2";
@@ -205,12 +164,11 @@ namespace Tests
                 list.SetSelectionGrid(new[] { "Anxiety", "Grief", "Sleep" }, "Problem");
                 list.Show();
                 Application.DoEvents();
-                DataGridView grid = Find<DataGridView>(list, g => true);
-                MethodInfo click = typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                DataGridView grid = Ui.AllControls(list).OfType<DataGridView>().First();
                 foreach (int row in new[] { 0, 2 })
                 {
                     System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, row, false);
-                    click.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
+                    Ui.Mouse(grid, "OnMouseClick", new System.Drawing.Point(cell.X + 5, cell.Y + 5));
                 }
 
                 Assert.Equal(new[] { "Anxiety", "Sleep" }, list.SelectedItems.Cast<DataRow>().Select(r => (string)r["Value"]).ToArray());

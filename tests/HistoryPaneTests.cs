@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Ixbetor.Common.Controls;
@@ -45,11 +44,6 @@ namespace Tests
             return Assert.IsType<BiopsychosocialHistoryPane2>(_form.CurrentPane);
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return Assert.IsAssignableFrom<T>(parent.Controls.Find(name, true).Single());
-        }
-
         /// <summary>Sets a value as a user would: on the control's tab, with the focus on it while its value changes.</summary>
         private static void Enter(Control control, Action setValue)
         {
@@ -64,7 +58,7 @@ namespace Tests
 
         private static void AddRow(BiopsychosocialHistoryPane2 pane, string container, string field, string value)
         {
-            GridContainer gridContainer = Find<GridContainer>(pane, container);
+            GridContainer gridContainer = Ui.Find<GridContainer>(pane, container);
             Enter(gridContainer.addButton, gridContainer.addButton.PerformClick);
             GridView view = (GridView)gridContainer.Grid.MainView;
             view.SetRowCellValue(view.RowCount - 1, view.Columns[field], value);
@@ -76,16 +70,16 @@ namespace Tests
             BiopsychosocialHistoryPane2 pane = OpenHistory();
 
             // Emotional/Psychiatric tab: a Yes/No choice, a date and a memo.
-            RadioGroup priorOutpatient = Find<RadioGroup>(pane, "radioGroup1");
+            RadioGroup priorOutpatient = Ui.Find<RadioGroup>(pane, "radioGroup1");
             Enter(priorOutpatient, () => ((RadioButton)priorOutpatient.Controls[0].Controls[0]).Checked = true);
-            DateEdit inpatientEnd = Find<DateEdit>(pane, "dateEdit3");
+            DateEdit inpatientEnd = Ui.Find<DateEdit>(pane, "dateEdit3");
             Enter(inpatientEnd, () => inpatientEnd.EditValue = new DateTime(2020, 3, 1));
-            MemoEdit inpatientFamily = Find<MemoEdit>(pane, "priorInpatientFamilyDetailMemoEdit");
+            MemoEdit inpatientFamily = Ui.Find<MemoEdit>(pane, "priorInpatientFamilyDetailMemoEdit");
             Enter(inpatientFamily, () => inpatientFamily.EditValue = "Brother, 2015");
             // Socio-Economic tab: a check box and a text box.
-            CheckBox hobbies = Find<CheckBox>(pane, "hobbiesCheckBox");
+            CheckBox hobbies = Ui.Find<CheckBox>(pane, "hobbiesCheckBox");
             Enter(hobbies, () => hobbies.Checked = true);
-            TextBox timeServed = Find<TextBox>(pane, "totalTimeServedTextBox");
+            TextBox timeServed = Ui.Find<TextBox>(pane, "totalTimeServedTextBox");
             Enter(timeServed, () => timeServed.Text = "6 months");
             AddRow(pane, "priorOutpatientGridContainer", "Name", "Dr. Hale");
             AddRow(pane, "familyInHouseholdGridContainer", "Name", "Tom");
@@ -106,13 +100,13 @@ namespace Tests
         public void ChoosingPatientSelfReportSetsTheSectionFlags()
         {
             BiopsychosocialHistoryPane2 pane = OpenHistory();
-            CheckBox familyOther = Find<CheckBox>(pane, "sourcesFamilyOtherCheckBox");
+            CheckBox familyOther = Ui.Find<CheckBox>(pane, "sourcesFamilyOtherCheckBox");
             Enter(familyOther, () => familyOther.Checked = true);
 
-            RadioGroup dataSource = Find<RadioGroup>(pane, "dataSourceRadioGroup");
+            RadioGroup dataSource = Ui.Find<RadioGroup>(pane, "dataSourceRadioGroup");
             Enter(dataSource, () => ((RadioButton)dataSource.Controls[0].Controls[0]).Checked = true);
 
-            Assert.True(Find<CheckBox>(pane, "sourcesFamilyPatientSelfReportCheckBox").Checked);
+            Assert.True(Ui.Find<CheckBox>(pane, "sourcesFamilyPatientSelfReportCheckBox").Checked);
             Assert.False(familyOther.Checked);
             Assert.True(pane.CanChange());
             BiopsychosocialHistory history = BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID);

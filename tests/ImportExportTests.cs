@@ -1,9 +1,9 @@
 using System;
-using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using FENRERA.Data.DataProviders;
 using Ixbetor.TheraScribe.BLL;
 using Org.BouncyCastle.Crypto.Engines;
 using Org.BouncyCastle.Crypto.Parameters;
@@ -26,11 +26,7 @@ namespace Tests
 
         private static Episode AddClient(string lastName, int sessions)
         {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = new Patient();
-            episode.FirstName = "Ann";
-            episode.LastName = lastName;
-            episode.TreatmentStartDate = new DateTime(2024, 3, 4);
+            Episode episode = TrialDatabase.NewEpisode(lastName, new DateTime(2024, 3, 4));
             for (int i = 0; i < sessions; i++)
             {
                 Session session = new Session();
@@ -180,29 +176,17 @@ INSERT INTO Config (Item, ItemValue) VALUES ('AdminPwd', '{6}')";
             Jet.JetProviderFactory.CreateDatabase(connectionString);
             string key = (string)typeof(ImportPreviousVersion).GetField("TS4Key", BindingFlags.NonPublic | BindingFlags.Static).GetRawConstantValue();
             string rows = string.Format(Rows, Guid.NewGuid(), Encrypt("secret", key), Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid(), Encrypt("admin4", key));
-            using (DbConnection connection = Jet.JetProviderFactory.Instance.CreateConnection())
+            AccessDataProvider provider = new AccessDataProvider(connectionString);
+            foreach (string table in Schema.Split('\n'))
             {
-                connection.ConnectionString = connectionString;
-                connection.Open();
-                foreach (string table in Schema.Split('\n'))
-                {
-                    int open = table.IndexOf('(');
-                    string columns = string.Join(", ", table.Substring(open + 1).TrimEnd(')', '\r').Split(',').Select(c => c.Trim().Contains(" ") ? c : c + " TEXT(255)"));
-                    Execute(connection, "CREATE TABLE " + table.Substring(0, open) + " (" + columns + ")");
-                }
-                foreach (string sql in rows.Split('\n'))
-                    Execute(connection, sql);
+                int open = table.IndexOf('(');
+                string columns = string.Join(", ", table.Substring(open + 1).TrimEnd(')', '\r').Split(',').Select(c => c.Trim().Contains(" ") ? c : c + " TEXT(255)"));
+                provider.ExecuteCommand("CREATE TABLE " + table.Substring(0, open) + " (" + columns + ")");
             }
+            foreach (string sql in rows.Split('\n'))
+                provider.ExecuteCommand(sql);
+            provider.ConnectionString = "";
             return file;
-        }
-
-        private static void Execute(DbConnection connection, string sql)
-        {
-            using (DbCommand command = connection.CreateCommand())
-            {
-                command.CommandText = sql;
-                command.ExecuteNonQuery();
-            }
         }
 
         /// <summary>Blowfish (ECB) of the text padded with zero bytes to whole blocks, as hexadecimal digits.</summary>

@@ -1,10 +1,7 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
-using FENRERA.Configuration;
 using Ixbetor.TheraScribe.BLL;
 using Ixbetor.TheraScribe.Dialogs;
-using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 using MainForm = Ixbetor.TheraScribe.MainForm;
 
@@ -23,11 +20,6 @@ namespace Tests
             _database.Dispose();
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void ConnectToFileOpensAFreshTrialFileAsTryConnectingDoes()
         {
@@ -41,14 +33,14 @@ namespace Tests
             using (LoginForm form = new LoginForm())
             {
                 form.Show();
-                Find<TextBox>(form, "userNameText").Text = "trial";
-                Find<TextBox>(form, "passwordText").Text = "wrong";
-                Find<Button>(form, "okButton").PerformClick();
+                Ui.Find<TextBox>(form, "userNameText").Text = "trial";
+                Ui.Find<TextBox>(form, "passwordText").Text = "wrong";
+                Ui.Find<Button>(form, "okButton").PerformClick();
                 Assert.Equal(DialogResult.None, form.DialogResult);
-                Assert.NotEmpty(Find<Label>(form, "messageLabel").Text);
+                Assert.NotEmpty(Ui.Find<Label>(form, "messageLabel").Text);
 
-                Find<TextBox>(form, "passwordText").Text = "trial";
-                Find<Button>(form, "okButton").PerformClick();
+                Ui.Find<TextBox>(form, "passwordText").Text = "trial";
+                Ui.Find<Button>(form, "okButton").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("trial", Common.CurrentProvider.UserID);
             }

@@ -179,18 +179,11 @@ namespace Tests
 
             // Adding the next row checks the unknown code: its message is answered "No", which drops the row.
             bool refused = false;
-            Timer answer = new Timer { Interval = 50 };
-            answer.Tick += delegate
+            Ui.WithDialog(container.addButton.PerformClick, box =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                answer.Stop();
-                refused = true;
+                refused = box.GetType().Name == "MessageBoxForm";
                 box.DialogResult = DialogResult.No;
-            };
-            answer.Start();
-            container.addButton.PerformClick();
-            answer.Stop();
+            });
             ClickOk(entry);
 
             Assert.True(refused);
@@ -204,8 +197,7 @@ namespace Tests
             SessionPresentationNote note = episode.Sessions[0].SessionProblems[0].SessionPresentationNotes.AddNew();
             note.Description = "She reports worry.";
             episode.Save();
-            Ixbetor.TheraScribe.MainForm form = Shown(new Ixbetor.TheraScribe.MainForm());
-            form.SelectEpisode(episode.EpisodeID);
+            Ixbetor.TheraScribe.MainForm form = TrialDatabase.OpenInMainForm(episode);
             Assert.True(form.RunNavigationItem("Progress Notes"));
             Func<string, Ixbetor.Common.Controls.GridContainer> grid = name => (Ixbetor.Common.Controls.GridContainer)form.CurrentPane.Controls.Find(name, true)[0];
             Application.DoEvents();

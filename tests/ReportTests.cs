@@ -25,15 +25,10 @@ namespace Tests
             _db.Dispose();
         }
 
-        private static Episode NewEpisode(DateTime start)
-        {
-            return TrialDatabase.NewEpisode("Lee", start);
-        }
-
         [Fact]
         public void ClinicalRecordOfAnEpisodeWithTwoSessionsHoldsTheirDates()
         {
-            Episode episode = NewEpisode(new DateTime(2026, 3, 2));
+            Episode episode = TrialDatabase.NewEpisode("Lee", new DateTime(2026, 3, 2));
             DateTime[] dates = { new DateTime(2026, 3, 4, 10, 0, 0), new DateTime(2026, 3, 11, 15, 30, 0) };
             foreach (DateTime date in dates)
             {
@@ -56,7 +51,7 @@ namespace Tests
         [Fact]
         public void AdministrativeReportAsksForItsDateRangeAndFillsItsDataSet()
         {
-            Episode episode = NewEpisode(new DateTime(2026, 3, 2));
+            Episode episode = TrialDatabase.NewEpisode("Lee", new DateTime(2026, 3, 2));
             episode.Provider = Provider.GetAll(true).First();
             episode.Gender = "Female";
             PlanDiagnosis diagnosis = PlanDiagnosis.CreateNew();
@@ -85,7 +80,7 @@ namespace Tests
         [Fact]
         public void DesignerReportOnTheSelectedPatientGroupListsTheEpisodes()
         {
-            NewEpisode(new DateTime(2026, 3, 2)).Save();
+            TrialDatabase.NewEpisode("Lee", new DateTime(2026, 3, 2)).Save();
             Report report = Report.CreateNew();
             report.ReportType = ReportType.SqlDataReport;
             Assert.Equal("Selected Patient Group", report.DataSourceType);

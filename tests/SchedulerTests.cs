@@ -48,47 +48,24 @@ namespace Tests
             _db.Dispose();
         }
 
-        /// <summary>Runs the action on the first dialog of that type that shows, while the test waits for its own call.</summary>
-        private static void Answer<T>(Action<T> action) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    action(dialog);
-                }
-            };
-            timer.Start();
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         private void Click(string command)
         {
-            All(_form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == command).PerformClick();
+            Ui.AllControls(_form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == command).PerformClick();
             Application.DoEvents();
         }
 
         /// <summary>Adds a session for the open client at the selected time, repeated weekly when times is above one.</summary>
         private void AddSession(int times)
         {
-            Answer<SessionAddEdit>(dialog =>
+            Ui.WithDialog<SessionAddEdit>(() => Click("Add Session"), dialog =>
             {
                 if (times > 1)
                 {
-                    All(dialog).OfType<CheckBox>().First(c => c.Text == "&Repeat every").Checked = true;
-                    All(dialog).OfType<NumericUpDown>().First(n => n.Minimum == 2).Value = times;
+                    Ui.AllControls(dialog).OfType<CheckBox>().First(c => c.Text == "&Repeat every").Checked = true;
+                    Ui.AllControls(dialog).OfType<NumericUpDown>().First(n => n.Minimum == 2).Value = times;
                 }
                 dialog.AcceptButton.PerformClick();
             });
-            Click("Add Session");
         }
 
         private List<Event> Sessions()
@@ -148,22 +125,19 @@ namespace Tests
             scheduler.InitAppointmentImages -= find;
             Assert.NotEqual(Rectangle.Empty, bounds);
 
-            Answer<OptionPrompt>(prompt => All(prompt).OfType<Button>().First(b => b.Text == "All Future").PerformClick());
             Point from = new Point(bounds.X + 5, bounds.Y + 5), to = new Point(from.X, from.Y + 2 * bounds.Height);
-            Mouse(scheduler, "OnMouseDown", from);
-            Mouse(scheduler, "OnMouseMove", to);
-            Mouse(scheduler, "OnMouseUp", to);
-            Application.DoEvents();
+            Ui.WithDialog<OptionPrompt>(() =>
+            {
+                Ui.Mouse(scheduler, "OnMouseDown", from);
+                Ui.Mouse(scheduler, "OnMouseMove", to);
+                Ui.Mouse(scheduler, "OnMouseUp", to);
+                Application.DoEvents();
+            }, prompt => Ui.AllControls(prompt).OfType<Button>().First(b => b.Text == "All Future").PerformClick());
 
             List<Event> sessions = Sessions();
             Assert.NotEqual(8, sessions[0].Start.Hour);
             Assert.All(sessions, e => Assert.Equal(sessions[0].Start.TimeOfDay, e.Start.TimeOfDay));
             Assert.All(sessions, e => Assert.Equal(sessions[0].End.TimeOfDay, e.End.TimeOfDay));
-        }
-
-        private static void Mouse(Control control, string method, Point at)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
         }
 
         [Fact]

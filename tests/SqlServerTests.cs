@@ -56,12 +56,8 @@ namespace Tests
         /// <summary>A client "Ann" with an episode and one session of 5 March 2024, saved.</summary>
         private static Episode SaveEpisode(string lastName)
         {
-            Episode episode = Episode.CreateNew();
+            Episode episode = TrialDatabase.NewEpisode(lastName, new DateTime(2024, 3, 4));
             episode.Sessions.Add(new Session { StartDateTime = new DateTime(2024, 3, 5, 9, 0, 0), EndDateTime = new DateTime(2024, 3, 5, 9, 50, 0), PsychotherapyNotes = "First visit." });
-            episode.Patient = new Patient();
-            episode.TreatmentStartDate = new DateTime(2024, 3, 4);
-            episode.FirstName = "Ann";
-            episode.LastName = lastName;
             episode.Save();
             return episode;
         }

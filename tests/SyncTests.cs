@@ -17,8 +17,8 @@ namespace Tests
     {
         private readonly TrialDatabase _db = new TrialDatabase();
         private readonly string _partnerFile = Path.GetTempFileName();
-        private readonly Episode _lee = NewClient("Ann", "Lee");
-        private readonly Episode _cole = NewClient("Ben", "Cole");
+        private readonly Episode _lee = TrialDatabase.NewEpisode("Lee", new DateTime(2026, 10, 1));
+        private readonly Episode _cole = TrialDatabase.NewEpisode("Cole", new DateTime(2026, 10, 1));
 
         public SyncTests()
         {
@@ -26,6 +26,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("THERAPIST_HELPER_DATA", _partnerFile);
             _lee.Gender = "F";
             _lee.Save();
+            _cole.FirstName = "Ben";
             _cole.Save();
         }
 
@@ -34,16 +35,6 @@ namespace Tests
             Environment.SetEnvironmentVariable("THERAPIST_HELPER_DATA", null);
             File.Delete(_partnerFile);
             _db.Dispose();
-        }
-
-        private static Episode NewClient(string firstName, string lastName)
-        {
-            Episode episode = Episode.CreateNew();
-            episode.Patient = Patient.CreateNew();
-            episode.FirstName = firstName;
-            episode.LastName = lastName;
-            episode.TreatmentStartDate = new DateTime(2026, 10, 1);
-            return episode;
         }
 
         private static SyncProcess Analyze()

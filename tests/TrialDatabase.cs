@@ -27,6 +27,7 @@ namespace Tests
             DatabaseConnect.CloseConnection();
             string results;
             Assert.True(DatabaseConnect.ConnectToFile(File, DatabaseConnect.MDBPassword, out results), results);
+            Assert.Null(results);
         }
 
         /// <summary>An episode of a new client, Ann with the last name given, not yet saved.</summary>
