@@ -141,22 +141,6 @@ namespace DevExpress.XtraEditors.Repository
             if (CheckedChanged != null) CheckedChanged(sender, EventArgs.Empty);
         }
     }
-
-    /// <summary>Lookup settings as an editor owns them: a change of the list or display member reloads it.</summary>
-    public class LookUpEditProperties : RepositoryItemLookUpEdit
-    {
-        internal Action Changed = delegate { };
-        readonly EditorButtonCollection _buttons = new EditorButtonCollection();
-        object _dataSource;
-        string _displayMember = "";
-        bool _readOnly;
-
-        public new object DataSource { get { return _dataSource; } set { _dataSource = value; base.DataSource = value; Changed(); } }
-        public new string DisplayMember { get { return _displayMember; } set { _displayMember = value ?? ""; base.DisplayMember = value; Changed(); } }
-        public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; Changed(); } }
-        public DefaultBoolean AllowNullInput { get; set; }
-        public EditorButtonCollection Buttons { get { return _buttons; } }
-    }
 }
 
 namespace DevExpress.XtraEditors
@@ -435,8 +419,7 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : BaseEdit
     {
         readonly ComboBox _comboBox = new ComboBox();
-        readonly LookUpEditProperties _properties = new LookUpEditProperties();
-        object _shownSource;
+        readonly RepositoryItemLookUpEdit _properties = new RepositoryItemLookUpEdit();
         bool _loading;
 
         public LookUpEdit()
@@ -453,7 +436,7 @@ namespace DevExpress.XtraEditors
         protected override Control Inner { get { return _comboBox; } }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public LookUpEditProperties Properties { get { return _properties; } }
+        public RepositoryItemLookUpEdit Properties { get { return _properties; } }
 
         /// <summary>The index of the chosen row, -1 for none; setting it chooses that row.</summary>
         public int ItemIndex
@@ -469,7 +452,11 @@ namespace DevExpress.XtraEditors
 
         object ValueOf(int index)
         {
-            IList rows = Rows;
+            return ValueOf(Rows, index);
+        }
+
+        object ValueOf(IList rows, int index)
+        {
             if (index < 0 || index >= rows.Count) return null;
             object row = rows[index];
             if (row == null || string.IsNullOrEmpty(_properties.ValueMember)) return row;
@@ -485,13 +472,11 @@ namespace DevExpress.XtraEditors
             return value == null ? "" : value.ToString();
         }
 
-        int IndexOf(object value)
+        int IndexOf(IList rows, object value)
         {
-            IList rows = Rows;
             for (int i = 0; i < rows.Count; i++)
             {
-                object rowValue = ValueOf(i);
-                if (Equals(rowValue, value)) return i;
+                if (Equals(ValueOf(rows, i), value)) return i;
             }
             return -1;
         }
@@ -504,9 +489,9 @@ namespace DevExpress.XtraEditors
                 _comboBox.Enabled = !_properties.ReadOnly;
                 _comboBox.MaxDropDownItems = Math.Max(1, Math.Min(100, _properties.DropDownRows));
                 _comboBox.Items.Clear();
-                foreach (object row in Rows) _comboBox.Items.Add(TextOf(row));
-                _shownSource = _properties.DataSource;
-                _comboBox.SelectedIndex = IndexOf(EditValue);
+                IList rows = Rows;
+                foreach (object row in rows) _comboBox.Items.Add(TextOf(row));
+                _comboBox.SelectedIndex = IndexOf(rows, EditValue);
             }
             finally
             {
@@ -516,11 +501,10 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
-            if (_shownSource != _properties.DataSource) LoadList();
             _loading = true;
             try
             {
-                _comboBox.SelectedIndex = IndexOf(EditValue);
+                _comboBox.SelectedIndex = IndexOf(Rows, EditValue);
             }
             finally
             {

@@ -1,5 +1,6 @@
-// Stand-in for the DevExpress suite (no package registry serves it): the look-and-feel component,
-// editors, repository items and grid members the project calls, on plain WinForms controls.
+// Stand-in for the DevExpress suite (no package registry serves it): the look-and-feel component, the
+// combo box editor and the repository items (editor settings) the project calls, on plain WinForms
+// controls.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -154,16 +155,19 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemLookUpEdit : RepositoryItem
+    /// <summary>Lookup settings; for a LookUpEdit a change of the list or display member reloads it.</summary>
+    public class RepositoryItemLookUpEdit : RepositoryItemBaseEdit
     {
         readonly LookUpColumnInfoCollection _columns = new LookUpColumnInfoCollection();
+        object _dataSource;
+        string _displayMember = "";
 
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
         public string NullText { get; set; } = "";
-        public string DisplayMember { get; set; } = "";
+        public string DisplayMember { get { return _displayMember; } set { _displayMember = value ?? ""; Changed(); } }
         public string ValueMember { get; set; } = "";
-        public object DataSource { get; set; }
+        public object DataSource { get { return _dataSource; } set { _dataSource = value; Changed(); } }
         public LookUpColumnInfoCollection Columns { get { return _columns; } }
         public int PopupWidth { get; set; }
         public int DropDownRows { get; set; } = 7;

@@ -1,10 +1,7 @@
-// Stand-in for the DevExpress suite (see Editors.cs): the XtraReports members the reports call, and the
-// lookup editor of ReportProperties. A report keeps its layout as the .repx XML it loads and saves (its
-// name, font, margins and bands; what else the file holds is written back as it came). A report engine
-// is a renderer, so the designer and the print preview are plain: they show the bands and the rows and
-// columns of the report's data.
-using System;
-using System.Collections;
+// Stand-in for the DevExpress suite (see Editors.cs): the XtraReports members the reports call. A
+// report keeps its layout as the .repx XML it loads and saves (its name, font, margins and bands; what
+// else the file holds is written back as it came). A report engine is a renderer, so the designer and
+// the print preview are plain: they show the bands and the rows and columns of the report's data.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
@@ -15,8 +12,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
 
 namespace DevExpress.XtraReports.UI
