@@ -72,17 +72,15 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDataEventArgs : EventArgs
     {
-        internal CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGetData)
+        internal CustomColumnDataEventArgs(GridColumn column, object row, object value, bool isGetData)
         {
             Column = column;
-            ListSourceRowIndex = listSourceRowIndex;
             Row = row;
             Value = value;
             IsGetData = isGetData;
         }
 
         public GridColumn Column { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
         public object Row { get; private set; }
         public object Value { get; set; }
         public bool IsGetData { get; private set; }
@@ -108,11 +106,19 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>Above zero between BeginInit and EndInit: the columns are built at EndInit.</summary>
+        internal int InitCount { get; private set; }
+
         internal virtual void Attach(GridControl grid) { }
         internal virtual void SyncColumns() { }
 
-        public void BeginInit() { }
-        public void EndInit() { SyncColumns(); }
+        public void BeginInit() { InitCount++; }
+
+        public void EndInit()
+        {
+            if (InitCount > 0) InitCount--;
+            SyncColumns();
+        }
     }
 }
 
@@ -136,7 +142,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowColumnMoving { get { return _allowColumnMoving; } set { _allowColumnMoving = value; Changed(); } }
         public bool AllowFilter { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
     }
 
     public class GridOptionsFilter
@@ -268,9 +273,36 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             grid.DataBindingComplete += delegate { if (_rowHeight > 0) RowHeight = _rowHeight; };
+            // The grid binds a column as it is added; once the bound list is reset to items of another
+            // kind, the columns are added again so that they bind to the new items' fields.
+            IBindingList boundList = null;
+            Type itemType = null;
+            ListChangedEventHandler rebind = delegate(object sender, ListChangedEventArgs e)
+            {
+                if (e.ListChangedType != ListChangedType.Reset) return;
+                Type resetType = ItemType(grid);
+                if (resetType == itemType) return;
+                itemType = resetType;
+                SyncColumns();
+            };
+            EventHandler follow = delegate
+            {
+                if (boundList != null) boundList.ListChanged -= rebind;
+                boundList = grid.DataSource as IBindingList;
+                if (boundList != null) boundList.ListChanged += rebind;
+            };
+            grid.DataSourceChanged += follow;
+            follow(grid, EventArgs.Empty);
             AttachRowEvents(grid);
             ApplyOptions();
             SyncColumns();
+        }
+
+        /// <summary>The type whose fields the grid's list shows, or null while it shows none.</summary>
+        static Type ItemType(GridControl grid)
+        {
+            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.DataMember));
+            return fields.Count == 0 ? null : fields[0].ComponentType;
         }
 
         GridColumn ColumnOf(DataGridViewColumn gridColumn)
@@ -297,7 +329,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void SyncColumns()
         {
             GridControl grid = GridControl;
-            if (grid == null || _syncing) return;
+            if (grid == null || _syncing || InitCount > 0) return;
             _syncing = true;
             try
             {
@@ -344,6 +376,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return null;
         }
 
+        /// <summary>The manager of the bound list, or null while the grid shows none.</summary>
+        CurrencyManager Manager
+        {
+            get { return GridControl == null || GridControl.DataSource == null ? null : (CurrencyManager)GridControl.BindingContext[GridControl.DataSource, GridControl.DataMember]; }
+        }
+
         IList List
         {
             get
@@ -360,21 +398,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rowHandle >= 0 && rowHandle < list.Count ? list[rowHandle] : null;
         }
 
-        public object GetFocusedRow()
-        {
-            return GetRow(FocusedRowHandle);
-        }
-
         object GetUnboundValue(int rowHandle, GridColumn column)
         {
-            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowHandle, GetRow(rowHandle), null, true);
+            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, GetRow(rowHandle), null, true);
             if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, args);
             return args.Value;
         }
 
         void SetUnboundValue(int rowHandle, GridColumn column, object value)
         {
-            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowHandle, GetRow(rowHandle), value, false);
+            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, GetRow(rowHandle), value, false);
             if (CustomUnboundColumnData != null) CustomUnboundColumnData(this, args);
         }
 
@@ -384,11 +417,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             object row = GetRow(rowHandle);
             PropertyDescriptor property = row == null ? null : TypeDescriptor.GetProperties(row)[column.FieldName];
             return property == null ? null : property.GetValue(row);
-        }
-
-        public object GetRowCellValue(int rowHandle, string fieldName)
-        {
-            return GetRowCellValue(rowHandle, _columns[fieldName]);
         }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -422,8 +450,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Removes the selected rows' items from the bound list.</summary>
         public void DeleteSelectedRows()
         {
-            if (GridControl == null || GridControl.DataSource == null) return;
-            CurrencyManager manager = (CurrencyManager)GridControl.BindingContext[GridControl.DataSource, GridControl.DataMember];
+            CurrencyManager manager = Manager;
+            if (manager == null) return;
             int[] rows = GetSelectedRows();
             for (int i = rows.Length - 1; i >= 0; i--)
             {
@@ -503,31 +531,10 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get { return !_allowEdit; } set { AllowEdit = !value; } }
     }
 
-    /// <summary>The caption appearance of a column header (alignment only).</summary>
-    public class AppearanceHeader
-    {
-        readonly TextOptions _textOptions = new TextOptions();
-        readonly AppearanceHeaderOptions _options = new AppearanceHeaderOptions();
-
-        public TextOptions TextOptions { get { return _textOptions; } }
-        public AppearanceHeaderOptions Options { get { return _options; } }
-    }
-
-    public class TextOptions
-    {
-        public HorzAlignment HAlignment { get; set; }
-    }
-
-    public class AppearanceHeaderOptions
-    {
-        public bool UseTextOptions { get; set; }
-    }
-
     public class GridColumn : Component
     {
         readonly FormatInfo _displayFormat = new FormatInfo();
         readonly OptionsColumn _optionsColumn = new OptionsColumn();
-        readonly AppearanceHeader _appearanceHeader = new AppearanceHeader();
         string _fieldName = "", _caption, _name;
         bool _visible;
         int _visibleIndex = -1, _width, _minWidth = 20;
@@ -555,7 +562,8 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.Data.UnboundColumnType UnboundType { get { return _unboundType; } set { _unboundType = value; Changed(); } }
         public FormatInfo DisplayFormat { get { return _displayFormat; } }
         public OptionsColumn OptionsColumn { get { return _optionsColumn; } }
-        public AppearanceHeader AppearanceHeader { get { return _appearanceHeader; } }
+        /// <summary>The header's appearance, kept only: the DataGridView draws its headers its own way.</summary>
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject(null);
 
         internal bool IsUnbound { get { return _unboundType != DevExpress.Data.UnboundColumnType.Bound; } }
 
@@ -610,15 +618,6 @@ namespace DevExpress.XtraGrid.Columns
                 }
                 return null;
             }
-        }
-
-        public GridColumn ColumnByName(string name)
-        {
-            foreach (GridColumn column in this)
-            {
-                if (column.Name == name) return column;
-            }
-            return null;
         }
 
         public void AddRange(GridColumn[] columns)

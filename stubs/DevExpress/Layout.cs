@@ -405,20 +405,13 @@ namespace DevExpress.XtraLayout
         /// <summary>Adds a new item for the control in a row of its own at the bottom.</summary>
         public LayoutControlItem AddItem(string text, Control control)
         {
-            LayoutControlItem item = new LayoutControlItem();
-            item.Text = text ?? "";
-            item.Control = control;
-            AddAtBottom(item);
-            return item;
+            return AddItem(text, control, null, InsertType.Bottom);
         }
 
-        public BaseLayoutItem AddItem(BaseLayoutItem item)
-        {
-            AddAtBottom(item);
-            return item;
-        }
-
-        /// <summary>Adds a new item for the control beside the base item: above, below, left or right of it.</summary>
+        /// <summary>
+        /// Adds a new item for the control beside the base item: above, below, left or right of it;
+        /// without a base item of this group, in a row of its own at the bottom.
+        /// </summary>
         public LayoutControlItem AddItem(string text, Control control, BaseLayoutItem baseItem, InsertType insertType)
         {
             LayoutControlItem item = new LayoutControlItem();
@@ -541,16 +534,24 @@ namespace DevExpress.XtraLayout
             return result;
         }
 
+        /// <summary>The height of each row: its tallest item's, each item sharing the width equally.</summary>
+        static List<int> RowHeights(List<List<BaseLayoutItem>> rows, int width)
+        {
+            List<int> heights = new List<int>();
+            foreach (List<BaseLayoutItem> row in rows)
+            {
+                int rowHeight = 0;
+                foreach (BaseLayoutItem item in row) rowHeight = Math.Max(rowHeight, item.PreferredHeight(width / row.Count));
+                heights.Add(rowHeight);
+            }
+            return heights;
+        }
+
         internal override int PreferredHeight(int width)
         {
             Rectangle content = ContentOf(new Rectangle(0, 0, width, 1000));
             int height = 1000 - content.Height;
-            foreach (List<BaseLayoutItem> row in Rows())
-            {
-                int rowHeight = 0;
-                foreach (BaseLayoutItem item in row) rowHeight = Math.Max(rowHeight, item.PreferredHeight(content.Width / row.Count));
-                height += rowHeight;
-            }
+            foreach (int rowHeight in RowHeights(Rows(), content.Width)) height += rowHeight;
             return height;
         }
 
@@ -574,15 +575,9 @@ namespace DevExpress.XtraLayout
             bool align = owner == null || owner.OptionsItemText.TextAlignMode != DevExpress.XtraLayout.TextAlignMode.AutoSize;
             int groupTextWidth = TextWidth(font);
             List<List<BaseLayoutItem>> rows = Rows();
-            List<int> heights = new List<int>();
+            List<int> heights = RowHeights(rows, content.Width);
             int total = 0;
-            foreach (List<BaseLayoutItem> row in rows)
-            {
-                int rowHeight = 0;
-                foreach (BaseLayoutItem item in row) rowHeight = Math.Max(rowHeight, item.PreferredHeight(content.Width / row.Count));
-                heights.Add(rowHeight);
-                total += rowHeight;
-            }
+            foreach (int rowHeight in heights) total += rowHeight;
             // The height left over goes to the last row.
             if (heights.Count > 0 && total < content.Height) heights[heights.Count - 1] += content.Height - total;
             int y = content.Y;
@@ -791,11 +786,6 @@ namespace DevExpress.XtraLayout
                 if (HideCustomization != null) HideCustomization(this, EventArgs.Empty);
             };
             form.Show(FindForm());
-        }
-
-        public void HideCustomizationForm()
-        {
-            if (_customizationForm != null && _customizationForm.Visible) _customizationForm.Close();
         }
 
         /// <summary>Keeps the current layout, for RestoreDefaultLayout.</summary>

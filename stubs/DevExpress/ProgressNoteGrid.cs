@@ -75,30 +75,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event InitNewRowEventHandler InitNewRow;
         public event ValidateRowEventHandler ValidateRow;
+        /// <summary>Never raised: its arguments carry no style, so a handler could change no cell.</summary>
         public event RowCellStyleEventHandler RowCellStyle;
 
-        partial void AttachRowEvents(GridControl grid);
-
-        partial void AttachRowEvents(GridControl grid)
+        /// <summary>Follows the user's edits so that a row is checked when the focus leaves it.</summary>
+        void AttachRowEvents(GridControl grid)
         {
-            // The grid binds a column as it is added; once the bound list is reset to items of another
-            // kind, the columns are added again so that they bind to the new items' fields.
-            IBindingList boundList = null;
-            Type itemType = null;
-            ListChangedEventHandler rebind = delegate(object sender, ListChangedEventArgs e)
-            {
-                if (e.ListChangedType != ListChangedType.Reset || ItemType(grid) == itemType) return;
-                itemType = ItemType(grid);
-                SyncColumns();
-            };
-            EventHandler follow = delegate
-            {
-                if (boundList != null) boundList.ListChanged -= rebind;
-                boundList = grid.DataSource as IBindingList;
-                if (boundList != null) boundList.ListChanged += rebind;
-            };
-            grid.DataSourceChanged += follow;
-            follow(grid, EventArgs.Empty);
             grid.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e) { if (e.RowIndex >= 0) _modifiedRow = e.RowIndex; };
             // Leaving the edited row, or the grid, checks the row; one kept for correction gets the focus back.
             grid.CurrentCellChanged += delegate
@@ -108,22 +90,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.BeginInvoke((MethodInvoker)delegate { FocusedRowHandle = left; });
             };
             grid.Validating += delegate(object sender, CancelEventArgs e) { e.Cancel = !ValidateModifiedRow(FocusedRowHandle); };
-            grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
-            {
-                if (RowCellStyle != null && e.RowIndex >= 0 && e.ColumnIndex >= 0) RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, ColumnOf(grid.Columns[e.ColumnIndex])));
-            };
-        }
-
-        /// <summary>The type whose fields the grid's list shows, or null while it shows none.</summary>
-        static Type ItemType(GridControl grid)
-        {
-            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(grid.DataSource, grid.DataMember));
-            return fields.Count == 0 ? null : fields[0].ComponentType;
-        }
-
-        CurrencyManager Manager
-        {
-            get { return GridControl == null || GridControl.DataSource == null ? null : (CurrencyManager)GridControl.BindingContext[GridControl.DataSource, GridControl.DataMember]; }
         }
 
         /// <summary>
