@@ -84,6 +84,9 @@ namespace Tests
         public void MismatchIsResolvedAsTheSettingSays()
         {
             new FENRERA.Configuration.Setting("Setting").SetValue("TheraSync", "PatientMismatchAction", (int)UpdateLocation.Therascribe);
+            XElement partner = PartnerPatient("Lee");
+            partner.Element("Session").Remove(); // else the new session marks the client changed
+            partner.Document.Save(_partnerFile);
 
             SyncProcess sync = Analyze();
             PropertyMismatch gender = sync.Episodes.FindBy("EpisodeID", _lee.EpisodeID).SyncLink.PropertyMismatches.Single(m => m.FieldName == "Gender");
@@ -93,6 +96,17 @@ namespace Tests
 
             Assert.Equal("Female", Episode.GetByID(_lee.EpisodeID).Gender);
             Assert.Equal("Female", (string)PartnerPatient("Lee").Attribute("Gender"));
+        }
+
+        [Fact]
+        public void BadPartnerBirthdayGivesTheCodesMessage()
+        {
+            XElement lee = PartnerPatient("Lee");
+            lee.SetAttributeValue("BirthDay", "1700-01-01");
+            lee.Document.Save(_partnerFile);
+
+            Assert.Contains("is an invalid birthday.  Please correct it in Therapist Helper for patient Ann Lee",
+                Assert.Throws<ApplicationException>(() => Analyze()).Message);
         }
     }
 }

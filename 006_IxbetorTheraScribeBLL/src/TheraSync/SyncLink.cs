@@ -200,6 +200,7 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 			{
 				if (mis.UpdateLocation == UpdateLocation.Therascribe)
 				{
+					this.TherascribeItem.MarkDirty();
 					PropertyInfo info = typeof(T).GetProperty(mis.FieldName);
 					// An empty external value is written as null, because converting empty text to
 					// a non-string type fails.
@@ -249,6 +250,7 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 			{
 				ExternalIDCheck(ExternalItem.ExternalID);
 				TherascribeItem.ExternalID = this.ExternalItem.ExternalID;
+				TherascribeItem.MarkDirty();
 			}
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Xml;
 using FENRERA.Data.BusinessObjects;
 using FENRERA.Data.BusinessObjects.Mapping;
@@ -51,10 +52,18 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 						if (provider != null && provider.PropertyType == typeof(ProviderSync)) info = provider;
 					}
 					if (info == null || !info.CanWrite || info.DeclaringType != GetType()) continue;
-					if (info.PropertyType == typeof(ProviderSync))
-						info.SetValue(this, providerList == null ? null : (providerList.ExternalObjects ?? providerList).FindByExternalID(value), null);
-					else
-						info.SetValue(this, value.Length == 0 ? null : General.ConvertValue(info.PropertyType, value), null);
+					try
+					{
+						if (info.PropertyType == typeof(ProviderSync))
+							info.SetValue(this, providerList == null ? null : (providerList.ExternalObjects ?? providerList).FindByExternalID(value), null);
+						else
+							info.SetValue(this, value.Length == 0 ? null : General.ConvertValue(info.PropertyType, value), null);
+					}
+					catch (TargetInvocationException e)
+					{
+						// A setter's own message (an invalid birthday, say) is what the user sees.
+						ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+					}
 				}
 			}
 			reader.MoveToElement();
