@@ -107,6 +107,23 @@ namespace Tests
         }
 
         [Fact]
+        public void DeleteAfterOutcomeMeasuresRemovesTheNewSessionAndKeepsTheOthers()
+        {
+            DateTime[] starts = { DateTime.Today.AddDays(-2).AddHours(9), DateTime.Today.AddDays(-1).AddHours(9) };
+            foreach (DateTime start in starts) AddStoredSession(start, null);
+            OpenSessionDetails();
+            Assert.True(_form.RunNavigationItem("Outcome Measures"));
+            SessionDetailPane pane = OpenSessionDetails();
+            SessionGrid(pane).addButton.PerformClick();
+
+            string message = Ui.WithDialog(() => SessionGrid(pane).deleteButton.PerformClick(), dialog => dialog.DialogResult = DialogResult.Yes);
+            _form.RunNavigationItem("Home");
+
+            Assert.Equal("Are you sure you want to delete this session?", message);
+            Assert.Equal(starts, Episode.GetByID(_episode.EpisodeID).Sessions.Cast<Session>().Select(s => s.StartDateTime).OrderBy(d => d));
+        }
+
+        [Fact]
         public void LeavingWithASessionThatBreaksARuleShowsTheRuleAndStays()
         {
             AddStoredSession(DateTime.Today.AddHours(10), null);

@@ -58,6 +58,13 @@ namespace DevExpress.XtraGrid
         {
             if (_mainView != null) _mainView.SyncColumns();
         }
+
+        /// <summary>Lets go of the bound list: Mono's DataGridView keeps following its changes once disposed, with no rows to change.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) DataSource = null;
+            base.Dispose(disposing);
+        }
     }
 
     public class ViewCollection : Collection<BaseView>
