@@ -28,6 +28,8 @@ namespace Tests
 
         public SchedulerTests()
         {
+            // As the program starts: the splash first, on a thread of its own, then the login and the main window.
+            FENRERA.Windows.Forms.SplashForm.Show(new Bitmap(200, 100));
             Provider provider;
             Assert.True(DatabaseConnect.Login("trial", "trial", out provider));
             EventCollection.TS5Application = DatabaseConnect.TS5Application;
@@ -90,16 +92,17 @@ namespace Tests
         [Fact]
         public void GoToSessionOpensSessionDetailsOnThatSession()
         {
-            AddSession(1);
-            AddSession(1);
-            Event second = Sessions().Last();
+            AddSession(2);
+            // The earlier session, the second row: the sessions are listed newest first.
+            Event earlier = Sessions().First();
             typeof(SchedulerPane).GetMethod("GoToSession", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null)
-                .Invoke(_pane, new object[] { second.EventID });
-            Application.DoEvents();
+                .Invoke(_pane, new object[] { earlier.EventID });
+            // The pane selects the row after a delay of 800 ms.
+            for (DateTime until = DateTime.Now.AddSeconds(1.5); DateTime.Now < until; System.Threading.Thread.Sleep(50)) Application.DoEvents();
 
             BaseSessionPane sessionPane = Assert.IsAssignableFrom<BaseSessionPane>(_form.CurrentPane);
             Session current = (Session)typeof(BaseSessionPane).GetProperty("CurrentSession", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sessionPane);
-            Assert.Equal(second.EventID, current.SessionID);
+            Assert.Equal(earlier.EventID, current.SessionID);
         }
 
         [Fact]

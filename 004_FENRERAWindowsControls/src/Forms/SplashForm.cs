@@ -17,6 +17,12 @@ namespace FENRERA.Windows.Forms
         public static void Show(Image image)
         {
             Stop();
+            // Mono posts every worker's completion to the thread that made the first window; that must be
+            // this thread, not the splash's, whose posts are lost once the splash ends.
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            }
             Image picture = (Image)image.Clone();
             ManualResetEvent shown = new ManualResetEvent(false);
             Thread thread = new Thread(delegate()
