@@ -160,5 +160,99 @@ namespace Tests
                 Assert.Equal("Session with Ann Lee", item.Subject);
             }
         }
+
+        /// <summary>Opens the session of the day shown in its dialog, as a double-click does.</summary>
+        private void OpenSession()
+        {
+            _pane.scheduler.ShowEditAppointmentForm(_pane.schedulerStorage.GetAppointments(_day, _day.AddDays(1)).Single());
+            Application.DoEvents();
+        }
+
+        private static void Press(Form dialog, string button)
+        {
+            Ui.AllControls(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
+        }
+
+        /// <summary>Adds a new client, Ann Kim, to the day's session with Add Member.</summary>
+        private Episode AddMember()
+        {
+            Episode other = TrialDatabase.NewEpisode("Kim", DateTime.Today);
+            other.Save();
+            Ui.WithDialog<SessionAddEdit>(OpenSession, dialog => Ui.WithDialog<ClientSelect>(() => Press(dialog, "&Add Member..."), pick =>
+            {
+                Ui.Find<ListView>(pick, "episodesList").Items.Cast<ListViewItem>().First(i => ((EpisodeInfo)i.Tag).EpisodeID == other.EpisodeID).Selected = true;
+                pick.AcceptButton.PerformClick();
+            }));
+            return other;
+        }
+
+        [Fact]
+        public void AddedMemberMakesAGroupSessionAndRemovingOneKeepsTheOther()
+        {
+            AddSession(1);
+            Episode other = AddMember();
+
+            Assert.Equal("Group Session", _pane.schedulerStorage.GetAppointments(_day, _day.AddDays(1)).Single().Subject);
+            Assert.Equal(_day.AddHours(8), Session.GetByEpisodeID(other.EpisodeID).Cast<Session>().Single().StartDateTime);
+            Ui.WithDialog<GroupSessionEdit>(OpenSession, dialog =>
+            {
+                ListBox members = Ui.AllControls(dialog).OfType<ListBox>().Single();
+                Assert.Equal(new[] { _episode.EpisodeID, other.EpisodeID }, members.Items.Cast<EpisodeInfo>().Select(m => m.EpisodeID).OrderBy(id => id));
+                members.SelectedItem = members.Items.Cast<EpisodeInfo>().First(m => m.EpisodeID == other.EpisodeID);
+                Press(dialog, "Remo&ve Member");
+                dialog.AcceptButton.PerformClick();
+            });
+
+            Assert.Equal(new[] { "Session with Ann Kim", "Session with Ann Lee" }, Sessions().Select(e => e.Subject).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void CoProvidersTickedForAGroupSessionAreAddedAndUntickedRemoved()
+        {
+            Provider coProvider = Provider.CreateNew();
+            coProvider.FirstName = "Bo";
+            coProvider.LastName = "Co";
+            coProvider.UserID = coProvider.Password = "co";
+            coProvider.IsActive = true;
+            coProvider.Save();
+            Provider.ResetCache();
+            AddSession(1);
+            AddMember();
+            Func<bool, int> tick = check =>
+            {
+                Ui.WithDialog<GroupSessionEdit>(OpenSession, dialog =>
+                {
+                    Ui.WithDialog<ProviderSelect>(() => Press(dialog, "Co-&Providers..."), select =>
+                    {
+                        CheckedListBox list = Ui.AllControls(select).OfType<CheckedListBox>().Single();
+                        list.SetItemChecked(list.Items.Cast<Provider>().ToList().FindIndex(p => p.ProviderID == coProvider.ProviderID), check);
+                        select.AcceptButton.PerformClick();
+                    });
+                    dialog.CancelButton.PerformClick();
+                });
+                return Session.GetByID(Sessions().Single().EventID).SessionProviders.Count(p => p.ProviderID == coProvider.ProviderID);
+            };
+
+            Assert.Equal(1, tick(true));
+            Assert.Equal(0, tick(false));
+        }
+
+        [Fact]
+        public void RepeatedGroupSessionIsAGroupSessionEveryWeek()
+        {
+            AddSession(1);
+            Episode other = AddMember();
+            Ui.WithDialog<GroupSessionEdit>(OpenSession, dialog =>
+            {
+                Ui.AllControls(dialog).OfType<CheckBox>().First(c => c.Text == "&Repeat every").Checked = true;
+                Ui.AllControls(dialog).OfType<NumericUpDown>().First(n => n.Minimum == 2).Value = 3;
+                dialog.AcceptButton.PerformClick();
+            });
+
+            List<Event> sessions = Sessions();
+            Assert.Equal(new[] { _day, _day.AddDays(7), _day.AddDays(14) }, sessions.Select(e => e.Start.Date));
+            Assert.All(sessions, e => Assert.Equal("Group Session", e.Subject));
+            Assert.Equal(3, Session.GetByEpisodeID(other.EpisodeID).Count);
+        }
     }
 }

@@ -11,7 +11,8 @@ namespace Ixbetor.TheraScribe.Dialogs
 	/// Adds or edits a session event of the scheduler: client, date, start and end, provider,
 	/// billable contact, modalities and, for a new session, a weekly recurrence (Session.Recurrences,
 	/// which the event's Save turns into sessions of their own). OK writes the fields to Session.
-	/// SaveModalities stores the checked modalities once the session is saved.
+	/// SaveModalities stores the checked modalities once the session is saved. Add Member makes a
+	/// saved session a group session.
 	/// </summary>
 	public class SessionAddEdit : SessionTimesDialog
 	{
@@ -20,10 +21,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 		private ComboBox _providerCombo = new ComboBox();
 		private CheckBox _billableCheck = new CheckBox();
 		private CheckedListBox _modalityList = new CheckedListBox();
-		private CheckBox _recurCheck = new CheckBox();
-		private NumericUpDown _everyWeeks = new NumericUpDown();
-		private NumericUpDown _occurrences = new NumericUpDown();
-		private Label _occurrencesLabel = new Label { Text = "week(s), times:", Bounds = new Rectangle(162, 285, 95, 20) };
+		private Button _addMemberButton = new Button { Text = "&Add Member..." };
 		private Event _session;
 		private EpisodeInfo _episode;
 		private List<Modality> _modalities;
@@ -37,14 +35,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			_providerCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 			_providerCombo.DisplayMember = "FullName";
 			_billableCheck.Text = "&Billable contact";
-			_recurCheck.Text = "&Repeat every";
-			_everyWeeks.Minimum = 1;
-			_everyWeeks.Maximum = 52;
-			_occurrences.Minimum = 2;
-			_occurrences.Maximum = 104;
-			_occurrences.Value = 10;
-			_recurCheck.CheckedChanged += delegate { _everyWeeks.Enabled = _occurrences.Enabled = _recurCheck.Checked; };
-			_everyWeeks.Enabled = _occurrences.Enabled = false;
+			_addMemberButton.Click += AddMember;
 
 			_clientLabel.SetBounds(100, 15, 210, 20);
 			_clientButton.SetBounds(320, 11, 88, 23);
@@ -56,7 +47,9 @@ namespace Ixbetor.TheraScribe.Dialogs
 			_modalityList.SetBounds(100, 160, 308, 110);
 			_recurCheck.SetBounds(12, 282, 100, 20);
 			_everyWeeks.SetBounds(112, 282, 45, 20);
+			_occurrencesLabel.SetBounds(162, 285, 95, 20);
 			_occurrences.SetBounds(262, 282, 50, 20);
+			_addMemberButton.SetBounds(12, 282, 100, 23);
 			_deleteButton.SetBounds(12, 365, 75, 23);
 			_gotoButton.SetBounds(93, 365, 100, 23);
 			_okButton.Location = new Point(252, 365);
@@ -64,7 +57,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			Controls.AddRange(new Control[] { Caption("Client:", 15), _clientLabel, _clientButton, Caption("Date:", 45), _datePicker,
 				Caption("Start:", 75), _startPicker, new Label { Text = "End:", Bounds = new Rectangle(210, 78, 38, 20) }, _endPicker,
 				Caption("Provider:", 108), _providerCombo, _billableCheck, Caption("Modalities:", 160), _modalityList,
-				_recurCheck, _everyWeeks, _occurrencesLabel, _occurrences,
+				_recurCheck, _everyWeeks, _occurrencesLabel, _occurrences, _addMemberButton,
 				_deleteButton, _gotoButton });
 		}
 
@@ -112,20 +105,34 @@ namespace Ixbetor.TheraScribe.Dialogs
 					_modalityList.Items.Add(m.Description, chosen.Contains(m.Description));
 				}
 				_recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = _occurrencesLabel.Visible = IsNew;
-				_deleteButton.Visible = _gotoButton.Visible = !IsNew;
+				_deleteButton.Visible = _gotoButton.Visible = _addMemberButton.Visible = !IsNew;
 				Text = IsNew ? "New Session" : "Edit Session";
 			}
 		}
 
 		private void SelectClient(object sender, EventArgs e)
 		{
-			using (ClientSelect dialog = new ClientSelect())
+			EpisodeInfo client = PickClient();
+			if (client != null)
 			{
-				if (dialog.ShowDialog(this) == DialogResult.OK && dialog.SelectedEpisodeID.HasValue)
-				{
-					_episode = EpisodeInfo.GetByID(dialog.SelectedEpisodeID.Value);
-					_clientLabel.Text = _episode.FirstName + " " + _episode.LastName;
-				}
+				_episode = client;
+				_clientLabel.Text = _episode.FirstName + " " + _episode.LastName;
+			}
+		}
+
+		/// <summary>
+		/// Saves the fields as OK would, adds the picked client to the session's group and closes, so
+		/// the scheduler shows the group session.
+		/// </summary>
+		private void AddMember(object sender, EventArgs e)
+		{
+			EpisodeInfo client = PickClient();
+			if (client != null && client.EpisodeID != _episode.EpisodeID && Apply())
+			{
+				_session.Save();
+				SaveModalities();
+				AddToGroup(Ixbetor.TheraScribe.BLL.Session.GetByID(_session.EventID), client);
+				DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -160,14 +167,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			_session.Start = start;
 			_session.End = end;
 			_session.IsBillableContact = _billableCheck.Checked;
-			if (IsNew && _recurCheck.Checked)
-			{
-				_session.Recurrences = new List<DateTime>();
-				for (int i = 0; i < (int)_occurrences.Value; i++)
-				{
-					_session.Recurrences.Add(start.AddDays(7 * (int)_everyWeeks.Value * i));
-				}
-			}
+			_session.Recurrences = Recurrences();
 			return true;
 		}
 

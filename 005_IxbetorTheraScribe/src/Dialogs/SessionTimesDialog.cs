@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using FENRERA.Windows.Dialogs;
+using Ixbetor.TheraScribe.BLL;
 
 namespace Ixbetor.TheraScribe.Dialogs
 {
 	/// <summary>
-	/// What the session dialogs of the scheduler share: the date, start and end of a session, Delete
-	/// (which answers Abort) and Go to Session (which applies the fields, sets GotoSessionID and
-	/// answers OK). OK applies the fields and keeps the dialog open when they don't do.
+	/// What the session dialogs of the scheduler share: the date, start and end of a session, a weekly
+	/// repeat, Delete (which answers Abort), Go to Session (which applies the fields, sets GotoSessionID
+	/// and answers OK) and adding a client to a group. OK applies the fields and keeps the dialog open
+	/// when they don't do.
 	/// </summary>
 	public abstract class SessionTimesDialog : OkCancelDialog
 	{
@@ -17,9 +20,21 @@ namespace Ixbetor.TheraScribe.Dialogs
 		protected DateTimePicker _endPicker = new DateTimePicker();
 		protected Button _deleteButton = new Button();
 		protected Button _gotoButton = new Button();
+		protected CheckBox _recurCheck = new CheckBox();
+		protected NumericUpDown _everyWeeks = new NumericUpDown();
+		protected NumericUpDown _occurrences = new NumericUpDown();
+		protected Label _occurrencesLabel = new Label { Text = "week(s), times:" };
 
 		protected SessionTimesDialog()
 		{
+			_recurCheck.Text = "&Repeat every";
+			_everyWeeks.Minimum = 1;
+			_everyWeeks.Maximum = 52;
+			_occurrences.Minimum = 2;
+			_occurrences.Maximum = 104;
+			_occurrences.Value = 10;
+			_recurCheck.CheckedChanged += delegate { _everyWeeks.Enabled = _occurrences.Enabled = _recurCheck.Checked; };
+			_everyWeeks.Enabled = _occurrences.Enabled = false;
 			_datePicker.Format = DateTimePickerFormat.Short;
 			_startPicker.Format = _endPicker.Format = DateTimePickerFormat.Time;
 			_startPicker.ShowUpDown = _endPicker.ShowUpDown = true;
@@ -64,6 +79,44 @@ namespace Ixbetor.TheraScribe.Dialogs
 
 		/// <summary>The session Go to Session opens, or null for none.</summary>
 		protected abstract int? GotoTarget();
+
+		/// <summary>The starts of the weekly repeat asked for, this session's first; null when Repeat is not ticked.</summary>
+		protected List<DateTime> Recurrences()
+		{
+			if (!_recurCheck.Checked)
+			{
+				return null;
+			}
+			List<DateTime> starts = new List<DateTime>();
+			for (int i = 0; i < (int)_occurrences.Value; i++)
+			{
+				starts.Add(Start.AddDays(7 * (int)_everyWeeks.Value * i));
+			}
+			return starts;
+		}
+
+		/// <summary>The client picked in ClientSelect; null when none was.</summary>
+		protected EpisodeInfo PickClient()
+		{
+			using (ClientSelect dialog = new ClientSelect())
+			{
+				return dialog.ShowDialog(this) == DialogResult.OK && dialog.SelectedEpisodeID.HasValue ? EpisodeInfo.GetByID(dialog.SelectedEpisodeID.Value) : null;
+			}
+		}
+
+		/// <summary>
+		/// Gives the client a session of their own in the saved session's group, as AddGroupSession
+		/// does. A session with no group yet heads one under its own ID, as SetGroupSessionID makes it;
+		/// AddGroupSession checks the member list that only reading GroupMembers loads.
+		/// </summary>
+		protected static void AddToGroup(Session session, EpisodeInfo client)
+		{
+			session.GroupSessionID = session.GroupSessionID ?? session.SessionID;
+			if (session.GroupMembers != null)
+			{
+				session.AddGroupSession(client);
+			}
+		}
 
 		protected static Label Caption(string text, int top)
 		{
