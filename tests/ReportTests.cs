@@ -2,12 +2,14 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
 using Ixbetor.Common.MailMerge;
 using Ixbetor.TheraScribe.BLL;
 using Ixbetor.TheraScribe.Dialogs;
+using Ixbetor.TheraScribe.Panes;
 using Xunit;
 using MainForm = Ixbetor.TheraScribe.MainForm;
 
@@ -112,6 +114,24 @@ namespace Tests
                 Assert.Equal("Episode", ((SourceTag)sources.EditValue).SourceName);
                 Assert.Equal("SELECT * FROM Episode WHERE EpisodeID = @CurrentEpisodeID", dialog.Controls["dataSourceText"].Text);
             }
+        }
+
+        [Fact]
+        public void ClinicalRecordWithAnUnsavedSessionBreakingARuleShowsTheRuleAndNoRecord()
+        {
+            Episode episode = TrialDatabase.NewEpisode("Lee", new DateTime(2026, 3, 2));
+            episode.Sessions.Add(new Session { StartDateTime = new DateTime(2026, 3, 4, 10, 0, 0), EndDateTime = new DateTime(2026, 3, 4, 11, 0, 0) });
+            episode.Save();
+            MainForm form = TrialDatabase.OpenInMainForm(episode);
+            Assert.True(form.RunNavigationItem("Session Details"));
+            Session session = (Session)((BaseLayoutPane)form.CurrentPane).PaneBindingSource.Current;
+            session.EndDateTime = new DateTime(2026, 3, 4, 9, 0, 0);
+            MethodInfo run = typeof(MainForm).GetMethod("RunClinicalRecord", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            string message = Ui.WithDialog(() => run.Invoke(form, new object[] { Report.GetByName("Lightly Formatted") }), box => box.Close());
+            Assert.Equal("The Start Time cannot be after the End Time.", message);
+            session.EndDateTime = new DateTime(2026, 3, 4, 11, 0, 0);
+            form.Close();
         }
     }
 }

@@ -68,6 +68,9 @@ namespace Ixbetor.TheraScribe
                 MessageBox.Show(this, "Open a client before printing a clinical record.", Application.ProductName);
                 return;
             }
+            // The open pane saves first, so the record holds what is on screen; a broken rule is shown and stops it.
+            if (!CurrentPane.CanChange())
+                return;
             if (!Common.ConfirmInfoRelease(true, "Clinical record: " + report.Name))
                 return;
             Cursor = Cursors.WaitCursor;
@@ -126,9 +129,11 @@ namespace Ixbetor.TheraScribe
             }
         }
 
-        /// <summary>Asks for the report's parameters, if it has any, then previews it over its data.</summary>
+        /// <summary>Lets the open pane save, asks for the report's parameters, if it has any, then previews it over its data.</summary>
         private void RunAdministrativeReport(Report report)
         {
+            if (!CurrentPane.CanChange())
+                return;
             if (report.HasParameters(CurrentEpisode))
             {
                 using (ParameterEntry entry = new ParameterEntry())
