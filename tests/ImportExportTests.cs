@@ -1,13 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using FENRERA.Data.DataProviders;
 using Ixbetor.TheraScribe.BLL;
 using Org.BouncyCastle.Crypto.Engines;
 using Org.BouncyCastle.Crypto.Parameters;
 using Xunit;
+using MainForm = Ixbetor.TheraScribe.MainForm;
 
 namespace Tests
 {
@@ -114,6 +117,46 @@ namespace Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ImportWithItsClientOpenLeavesEachClientOnceAndTheWindowOnTheImport()
+        {
+            using (TrialDatabase target = new TrialDatabase())
+            {
+                Episode lee = AddClient("Lee", 1);
+                new FileImportExport().ExportData(EpisodeInfo.GetAll(false, false, null), _exportFile);
+                MainForm form = TrialDatabase.OpenInMainForm(lee);
+                Assert.True(form.RunNavigationItem("Session Details"));
+                // The file dialog gets the file, the prompt OK, the closing message is closed.
+                Queue<Action<Form>> answers = new Queue<Action<Form>>(new Action<Form>[]
+                {
+                    files =>
+                    {
+                        Ui.AllControls(files).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = _exportFile;
+                        Ui.AllControls(files).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    },
+                    prompt => ((Button)prompt.AcceptButton).PerformClick(),
+                    done => done.Close()
+                });
+                Form answered = null;
+                using (Timer timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += delegate
+                    {
+                        Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != answered);
+                        if (modal != null && answers.Count > 0) answers.Dequeue()(answered = modal);
+                    };
+                    timer.Start();
+                    ToolStripMenuItem file = Ui.AllControls(form).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&File");
+                    file.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == "&Import Clients...").PerformClick();
+                }
+
+                Assert.Empty(answers);
+                Assert.Equal(Episode.GetActiveEpisodeID(lee.EpisodeID), form.CurrentEpisode.EpisodeID);
+                form.Close();
+                Assert.Equal(1, EpisodeInfo.GetAll(false, false, null).Count);
             }
         }
     }

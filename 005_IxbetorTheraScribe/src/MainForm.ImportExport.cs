@@ -85,13 +85,29 @@ namespace Ixbetor.TheraScribe
                         return;
                     }
                 }
+                // The open client is saved and closed first and opened again afterwards from its active row:
+                // the import replaces an episode's row, and the closed copy has nothing to save back over it.
+                Episode open = CurrentEpisode;
+                if (open != null)
+                {
+                    if (!CurrentPane.CanChange())
+                    {
+                        return;
+                    }
+                    open.MarkAsClosed();
+                }
                 MethodInvoker import = delegate
                 {
                     // A file that is no XML at all is told apart as ImportData tells a wrong XML file.
                     try { new FileImportExport().ImportData(dialog.FileName); }
                     catch (XmlException exc) { throw new ApplicationException("An Invalid file format was selected.", exc); }
                 };
-                if (RunWithWaitCursor(import, "import"))
+                bool imported = RunWithWaitCursor(import, "import");
+                if (open != null)
+                {
+                    SelectEpisode(Episode.GetActiveEpisodeID(open.EpisodeID) ?? open.EpisodeID);
+                }
+                if (imported)
                 {
                     MessageBox.Show(this, "The clients were imported.", Application.ProductName);
                 }
