@@ -1,9 +1,12 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using FENRERA.Configuration;
 using FENRERA.Data.DataProviders;
 using Ixbetor.TheraScribe.BLL;
+using Ixbetor.TheraScribe.Dialogs;
 using Microsoft.VisualBasic.ApplicationServices;
 using Xunit;
 
@@ -106,6 +109,31 @@ namespace Tests
             Assert.Equal(0, Common.CurrentDataProvider.ExecuteScalar("SELECT COUNT(*) FROM Episode"));
             SQLServerDatabaseTools.BackupItem backup = Assert.Single(_tools.PreviousBackups(Database));
             Assert.Equal(new[] { "Before Lee", file }, new[] { backup.BackupName, backup.FileName });
+        }
+
+        [Fact]
+        public void DatabaseConnectionWhileConnectedTellsWhyTheTypedDatabaseFailsAndKeepsTheOpenOne()
+        {
+            string error, message = null;
+            Assert.True(DatabaseConnect.ConnectToServer(_serverName, Database, Login, Password, out error), error);
+            SaveEpisode("Lee");
+            foreach (string[] entry in new[] { new[] { "ServerName", _serverName }, new[] { "DatabaseName", Database }, new[] { "SQLLoginAccount", Login }, new[] { "SQLLoginPassword", Password } })
+                ConfigurationManager.LocalSettingsProfile.SetValue("Database", entry[0], entry[1]);
+            using (Ixbetor.TheraScribe.MainForm form = new Ixbetor.TheraScribe.MainForm())
+            {
+                form.Show();
+                ToolStripMenuItem file = Ui.AllControls(form).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&File");
+                Ui.WithDialog<DatabaseConnectionSQLServer>(() => file.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == "&Database Connection...").PerformClick(), dialog =>
+                {
+                    Ui.Find<TextBox>(dialog, "databaseText").Text = "Nowhere";
+                    message = Ui.WithDialog(((Button)dialog.AcceptButton).PerformClick, box => box.Close());
+                    dialog.Close();
+                });
+                form.Close();
+            }
+            Assert.StartsWith("Database 'Nowhere' does not exist.", message);
+            Assert.Equal(Database, ConfigurationManager.LocalSettingsProfile.GetValue("Database", "DatabaseName", ""));
+            Assert.Equal(1, Common.CurrentDataProvider.ExecuteScalar("SELECT COUNT(*) FROM Episode"));
         }
     }
 }
