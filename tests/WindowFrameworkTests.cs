@@ -139,5 +139,19 @@ namespace Tests
                 Assert.Equal(2, dialog.Clicks);
             }
         }
+
+        [Fact]
+        public void DatabaseLoginShowsItsOkAndCancelWhole()
+        {
+            using (Ixbetor.TheraScribe.Dialogs.DatabaseLogin dialog = new Ixbetor.TheraScribe.Dialogs.DatabaseLogin())
+            {
+                dialog.Show();
+                foreach (Button button in new[] { dialog.AcceptButton, dialog.CancelButton })
+                {
+                    Assert.True(dialog.ClientRectangle.Contains(button.Bounds), button.Text + " at " + button.Bounds + " in " + dialog.ClientSize);
+                    Assert.Same(button, dialog.GetChildAtPoint(button.Location + new Size(button.Width / 2, button.Height / 2)));
+                }
+            }
+        }
     }
 }

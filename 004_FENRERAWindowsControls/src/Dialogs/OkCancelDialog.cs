@@ -13,6 +13,7 @@ namespace FENRERA.Windows.Dialogs
     {
         protected Button _okButton;
         protected Button _cancelButton;
+        private static readonly Point OkAt = new Point(124, 138), CancelAt = new Point(205, 138);
         private bool _resultSet;
 
         public OkCancelDialog()
@@ -22,8 +23,8 @@ namespace FENRERA.Windows.Dialogs
             // No auto-scaling here: a derived dialog's own AutoScaleDimensions scales the buttons once, with the rest.
             SuspendLayout();
             ClientSize = new Size(292, 173);
-            _okButton.Location = new Point(124, 138);
-            _cancelButton.Location = new Point(205, 138);
+            _okButton.Location = OkAt;
+            _cancelButton.Location = CancelAt;
             Controls.Add(_okButton);
             Controls.Add(_cancelButton);
             AcceptButton = _okButton;
@@ -34,6 +35,21 @@ namespace FENRERA.Windows.Dialogs
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// A derived dialog sizes itself with its layout suspended, where Mono moves no anchored control;
+        /// so buttons it leaves where this base puts them follow the bottom-right corner here.
+        /// </summary>
+        protected override void SetClientSizeCore(int x, int y)
+        {
+            Size change = new Size(x, y) - ClientSize;
+            base.SetClientSizeCore(x, y);
+            if (_okButton.Location == OkAt && _cancelButton.Location == CancelAt)
+            {
+                _okButton.Location += change;
+                _cancelButton.Location += change;
+            }
         }
 
         protected override void OnLoad(EventArgs e)
