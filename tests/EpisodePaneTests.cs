@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using Infragistics.Win.UltraWinExplorerBar;
 using Ixbetor.Common.Controls;
 using Ixbetor.TheraScribe.BLL;
 using Ixbetor.TheraScribe.Dialogs;
@@ -115,10 +117,12 @@ namespace Tests
             session.EndDateTime = DateTime.Today.AddHours(9);
             try
             {
-                string message = Ui.WithDialog(() => Assert.False(_form.RunNavigationItem("Outcome Measures")), dialog => dialog.Close());
+                UltraExplorerBar bar = Ui.AllControls(_form).OfType<UltraExplorerBar>().Single();
+                string message = Ui.WithDialog(() => Ui.AllControls(bar).OfType<Button>().Single(b => b.Text == "Outcome Measures").PerformClick(), dialog => dialog.Close());
 
                 Assert.Equal("The Start Time cannot be after the End Time.", message);
                 Assert.Same(pane, _form.CurrentPane);
+                Assert.Equal("Session Details", bar.ActiveItem.Text);
             }
             finally
             {
@@ -127,21 +131,27 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void ALayoutSavedInTheLayoutEditorIsRestoredOnTheNextOpening()
+        /// <summary>Shows the field in the pane as a user does in the layout editor: Fields, tick it, OK, bring it in, Save.</summary>
+        private void ShowField(SessionDetailPane pane, string field)
         {
-            AddStoredSession(DateTime.Today.AddHours(9), null);
-            SessionDetailPane pane = OpenSessionDetails();
             _form.EditScreenLayout();
             LayoutCustomization editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
             Ui.WithDialog(() => Ui.AllControls(editor).OfType<Button>().First(b => b.Text == "Fields").PerformClick(), dialog =>
             {
                 CheckedListBox fields = Ui.AllControls(dialog).OfType<CheckedListBox>().First();
-                fields.SetItemChecked(fields.Items.Cast<object>().ToList().FindIndex(f => f.ToString() == "Homework Notes"), true);
+                fields.SetItemChecked(fields.Items.Cast<object>().ToList().FindIndex(f => f.ToString() == field), true);
                 Ui.AllControls(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
             });
             pane.LayoutControl.HiddenItems.Single().RestoreFromCustomization();
             Ui.AllControls(editor).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
+        [Fact]
+        public void ALayoutSavedInTheLayoutEditorIsRestoredOnTheNextOpening()
+        {
+            AddStoredSession(DateTime.Today.AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Homework Notes");
             TextBox notes = (TextBox)pane.LayoutControl.Controls.Find("CustomFieldControlF" + _customField.FieldID, false)[0].Controls[0];
             notes.Focus();
             notes.Text = "Read chapter 2";
@@ -154,6 +164,38 @@ namespace Tests
             Assert.Equal("Read chapter 2", ((LayoutControlItem)item).Control.Text);
             Session stored = Episode.GetByID(_episode.EpisodeID).Sessions[0];
             Assert.Equal("Read chapter 2", TypeDescriptor.GetProperties(stored)["Homework Notes"].GetValue(stored));
+        }
+
+        [Fact]
+        public void ARatingPickedInAPickListFieldLetsTheFocusGoAndIsSaved()
+        {
+            AddStoredSession(DateTime.Today.AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Progress Rating");
+            PickListCombo rating = Ui.AllControls(pane.LayoutControl).OfType<PickListCombo>().Single();
+            rating.Focus();
+            rating.SelectedIndex = rating.FindStringExact("Some Progress");
+
+            SessionGrid(pane).Grid.Focus();
+
+            Assert.False(rating.Focused);
+            _form.RunNavigationItem("Home");
+            Assert.Equal("Some Progress", Episode.GetByID(_episode.EpisodeID).Sessions[0].ProgressRating.DisplayText);
+        }
+
+        [Fact]
+        public void EditingASessionsDateKeepsItsTimeOfDay()
+        {
+            AddStoredSession(DateTime.Today.AddDays(-7).AddHours(14).AddMinutes(30), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Start Date Time");
+            TextBox start = (TextBox)Ui.Find<DateEdit>(pane, "CustomFieldControlStartDateTime").Controls[0];
+            start.Focus();
+            start.Text = DateTime.Today.AddDays(-8).ToString("d");
+
+            _form.RunNavigationItem("Home");
+
+            Assert.Equal(DateTime.Today.AddDays(-8).AddHours(14).AddMinutes(30), Episode.GetByID(_episode.EpisodeID).Sessions[0].StartDateTime);
         }
 
         [Fact]

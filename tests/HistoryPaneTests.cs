@@ -116,6 +116,21 @@ namespace Tests
         }
 
         [Fact]
+        public void TheYesNoGroupsOfTheEmotionalPsychiatricTabHaveRoomForTheirChoices()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            RadioGroup first = Ui.Find<RadioGroup>(pane, "radioGroup1");
+            Enter(first, delegate { });
+
+            foreach (RadioGroup group in Ui.AllControls(first.Parent).OfType<RadioGroup>())
+            {
+                // Each choice needs its text and about 16 pixels for the round glyph beside it.
+                int needed = group.Properties.Items.Sum(item => TextRenderer.MeasureText(item.Description, group.Font).Width + 16);
+                Assert.True(group.Width >= needed, group.Name + " is " + group.Width + " wide, its choices need " + needed);
+            }
+        }
+
+        [Fact]
         public void PresentingProblemsAreSavedWithTheEpisodeTheFirstAsPrimary()
         {
             BiopsychosocialHistoryPane2 pane = OpenHistory();

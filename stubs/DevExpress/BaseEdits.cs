@@ -304,11 +304,14 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>A format that shows no time of day, as "d", leaves the value's time as it was.</summary>
         protected override object ParseText(string text)
         {
             DateTime date;
             if (text.Trim() == "") return null;
-            return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? (object)date : EditValue;
+            if (!DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)) return EditValue;
+            DateTime? old = EditValue as DateTime?;
+            return old != null && FormatValue(old) == FormatValue(old.Value.Date) ? date.Date + old.Value.TimeOfDay : date;
         }
 
         protected override string FormatValue(object value)

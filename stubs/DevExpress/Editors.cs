@@ -182,19 +182,27 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ComboBox
     {
         readonly RepositoryItemComboBox _properties;
+        object _editValue;
 
         public ComboBoxEdit()
         {
             _properties = new RepositoryItemComboBox(this);
-            TextChanged += delegate { if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty); };
+            // A pick in a list-only combo raises SelectedIndexChanged alone under Mono.
+            EventHandler changed = delegate
+            {
+                if (Text != GetItemText(_editValue)) _editValue = SelectedIndex >= 0 ? SelectedItem : Text;
+                if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+            };
+            TextChanged += changed;
+            SelectedIndexChanged += changed;
         }
 
-        /// <summary>The text chosen or typed; bound as EditValue by the layout panes.</summary>
+        /// <summary>The value set, or else the item chosen (the text typed); bound by the layout panes.</summary>
         [Bindable(true)]
         public object EditValue
         {
-            get { return Text; }
-            set { Text = value == null ? "" : value.ToString(); }
+            get { return _editValue; }
+            set { _editValue = value; Text = GetItemText(value); }
         }
 
         public event EventHandler EditValueChanged;

@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress suite (see Editors.cs): the layout control. A LayoutControl places the
 // controls of its items in rows: items of a group with the same Location.Y share a row, side by side
-// by Location.X, with widths in the ratio of their Size.Width; a row is as high as its highest item
-// and the last row takes the height left. Item captions are painted beside (or above) the controls.
+// by Location.X, with widths in the ratio of their Size.Width but none below its MinSize.Width (plus
+// what its caption measures wider than designed); a row is as high as its highest item and the last
+// row takes the height left. Item captions are painted beside (or above) the controls.
 // Hidden items wait in the customization form's list. A layout is saved to a stream as XML (each
 // item's group, place, size and caption) and restored by item name; items it does not name are hidden.
 using System;
@@ -214,6 +215,8 @@ namespace DevExpress.XtraLayout
 
         internal virtual int PreferredHeight(int width) { return Math.Max(MinSize.Height, 10); }
 
+        internal virtual int MinWidth(Font font) { return MinSize.Width; }
+
         internal virtual bool Stretches { get { return false; } }
 
         internal virtual void Arrange(Rectangle bounds) { Bounds = bounds; }
@@ -315,6 +318,12 @@ namespace DevExpress.XtraLayout
         }
 
         internal int AlignedTextWidth { get; set; }
+
+        /// <summary>A set MinSize, widened by as much as the caption measures wider here than its designed TextSize.</summary>
+        internal override int MinWidth(Font font)
+        {
+            return MinSize.Width == 0 ? 0 : MinSize.Width + Math.Max(0, TextWidth(font) - TextSize.Width);
+        }
 
         internal override void Arrange(Rectangle bounds)
         {
@@ -584,13 +593,25 @@ namespace DevExpress.XtraLayout
             for (int r = 0; r < rows.Count; r++)
             {
                 List<BaseLayoutItem> row = rows[r];
-                int weights = 0;
-                foreach (BaseLayoutItem item in row) weights += Math.Max(1, item.Size.Width);
+                // Items whose share would be narrower than their MinWidth get that width; the others share the rest.
+                List<BaseLayoutItem> atMin = new List<BaseLayoutItem>();
+                int weights, rest;
+                bool more;
+                do
+                {
+                    weights = 0;
+                    rest = content.Width;
+                    foreach (BaseLayoutItem item in row)
+                        if (atMin.Contains(item)) rest -= item.MinWidth(font); else weights += Math.Max(1, item.Size.Width);
+                    more = false;
+                    foreach (BaseLayoutItem item in row)
+                        if (!atMin.Contains(item) && rest * Math.Max(1, item.Size.Width) / weights < item.MinWidth(font)) { atMin.Add(item); more = true; }
+                } while (more);
                 int x = content.X;
                 for (int i = 0; i < row.Count; i++)
                 {
                     BaseLayoutItem item = row[i];
-                    int width = i == row.Count - 1 ? content.Right - x : content.Width * Math.Max(1, item.Size.Width) / weights;
+                    int width = atMin.Contains(item) ? item.MinWidth(font) : i == row.Count - 1 ? content.Right - x : rest * Math.Max(1, item.Size.Width) / weights;
                     LayoutControlItem controlItem = item as LayoutControlItem;
                     if (controlItem != null) controlItem.AlignedTextWidth = align && row.Count == 1 ? groupTextWidth : controlItem.TextWidth(font);
                     item.Arrange(new Rectangle(x, y, Math.Max(0, width), heights[r]));

@@ -15,7 +15,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
     /// and the other groups become small buttons in the overflow strip at the bottom, whose UI elements
     /// pass through CreationFilter. ExplorerBar style: each header is followed by its items while the
     /// group is Expanded. Clicking a header raises GroupClick (and GroupExpanded when it expands an
-    /// ExplorerBar group); clicking an item makes it the ActiveItem and raises ItemClick.
+    /// ExplorerBar group); clicking an item raises ItemClick, and the item becomes the ActiveItem when
+    /// the handler brings it into view, as the main window does once it shows the item's pane.
     /// </summary>
     public class UltraExplorerBar : Control, ISupportInitialize
     {
@@ -33,7 +34,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
         private readonly Font _boldFont;
         private IUIElementCreationFilter _creationFilter;
         private UltraExplorerBarGroup _selectedGroup;
-        private UltraExplorerBarItem _activeItem;
+        private UltraExplorerBarItem _activeItem, _clickedItem;
         private UltraExplorerBarStyle _style;
         private int _maxGroupHeaders = -1;
 
@@ -213,6 +214,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
             {
                 item.Group.ItemPanel.ScrollControlIntoView(item.Button);
             }
+            if (item == _clickedItem)
+            {
+                ActiveItem = item;
+            }
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
@@ -349,11 +354,12 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
         private void OnItemClick(UltraExplorerBarItem item)
         {
-            ActiveItem = item;
+            _clickedItem = item;
             if (ItemClick != null)
             {
                 ItemClick(this, new ItemEventArgs(item));
             }
+            _clickedItem = null;
         }
 
         private void ShowItemMenu(UltraExplorerBarItem item, Point location)

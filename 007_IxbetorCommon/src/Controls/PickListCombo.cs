@@ -40,7 +40,7 @@ namespace Ixbetor.Common.Controls
 
                 foreach (PickListValue ctlPickListValue in ctlPickList.Values)
                 {
-                    this.Properties.Items.Add(ctlPickListValue.DisplayText);
+                    this.Properties.Items.Add(ctlPickListValue);
                 }
 
                 // The blank is inserted after the values are added, so index 0 places it first.
