@@ -174,5 +174,35 @@ namespace Tests
                 Assert.Equal(new[] { "Anxiety", "Sleep" }, list.SelectedItems.Cast<DataRow>().Select(r => (string)r["Value"]).ToArray());
             }
         }
+
+        [Fact]
+        public void LeavingTheSessionPaneLocksTheProvidersPastSessions()
+        {
+            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), null);
+            OpenSessionDetails();
+
+            Assert.True(_form.RunNavigationItem("Outcome Measures"));
+
+            Assert.Equal(DateTime.Today, Episode.GetByID(_episode.EpisodeID).Sessions[0].LockDate);
+        }
+
+        [Fact]
+        public void AddEpisodeCopiesTheSelectedEpisodesDetailsAsAPreviousTreatment()
+        {
+            Episode episode = Episode.GetByID(_episode.EpisodeID);
+            episode.City = "Leeds";
+            episode.Save();
+            using (ClientSelect select = new ClientSelect())
+            {
+                select.Show();
+                Ui.Find<ListView>(select, "episodesList").Items[0].Selected = true;
+                Ui.Find<Button>(select, "AddEpisode").PerformClick();
+
+                Episode added = Episode.GetByID(select.SelectedEpisodeID.Value, false);
+                Assert.NotEqual(_episode.EpisodeID, added.EpisodeID);
+                Assert.Equal("Leeds", added.City);
+                Assert.True(added.HadPreviousTreatment);
+            }
+        }
     }
 }

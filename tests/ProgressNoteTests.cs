@@ -209,5 +209,29 @@ namespace Tests
             Assert.Equal(2, Episode.GetByID(episode.EpisodeID, false).Sessions.Count);
             form.Close();
         }
+
+        [Fact]
+        public void TheToolsMenuDeletesTheProgressNoteAndHomeworkPlannersAndThenTheTreatmentPlanner()
+        {
+            ImportLibraries();
+            Common.CurrentDataProvider.ExecuteCommand("INSERT INTO Planner (PlannerNumber, Type, GroupID, Description) VALUES (80, 'hmw', 7, 'Adult Homework')");
+            Ixbetor.TheraScribe.MainForm form = Shown(new Ixbetor.TheraScribe.MainForm());
+            ToolStripMenuItem tools = Ui.AllControls(form).OfType<MenuStrip>().First().Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&Tools");
+            foreach (string planner in new[] { "Progress Note Planner", "Homework Planner", "Treatment Planner" })
+            {
+                string message = Ui.WithDialog(() => tools.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Delete " + planner + "...").PerformClick(), list =>
+                {
+                    DataGridView grid = Ui.AllControls(list).OfType<DataGridView>().First();
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+                    Ui.Mouse(grid, "OnMouseClick", new System.Drawing.Point(cell.X + 5, cell.Y + 5));
+                    ClickOk(list);
+                });
+                Assert.Equal("Delete " + planner, message);
+            }
+            form.Close();
+
+            PlannerMaintenance planners = new PlannerMaintenance();
+            Assert.Equal(0, planners.GetProgressNotePlanners().Rows.Count + planners.GetHomeworkPlanners().Rows.Count + planners.GetTreatmentPlanners().Rows.Count);
+        }
     }
 }

@@ -160,5 +160,33 @@ namespace Tests
                 Assert.Equal("Session with Ann Lee", item.Subject);
             }
         }
+
+        [Fact]
+        public void ProvidersTickedInSelectProvidersShowTheirEventsAtOnce()
+        {
+            Provider other = Provider.CreateNew();
+            other.FirstName = other.LastName = other.UserID = other.Password = "Moore";
+            other.Save();
+            Provider.ResetCache();
+            Event meeting = Event.CreateNew();
+            meeting.EventType = EventType.Appointment;
+            meeting.Provider = other;
+            meeting.Start = _day.AddHours(10);
+            meeting.End = _day.AddHours(11);
+            meeting.Save();
+
+            // Ticked, then unticked again, which also leaves the pane's shared provider list as it was.
+            foreach (bool tick in new[] { true, false })
+            {
+                Ui.WithDialog<ProviderSelect>(() => Click("Select Providers"), dialog =>
+                {
+                    CheckedListBox list = Ui.AllControls(dialog).OfType<CheckedListBox>().Single();
+                    for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, tick || ((Provider)list.Items[i]).ProviderID != other.ProviderID);
+                    dialog.AcceptButton.PerformClick();
+                });
+
+                Assert.Equal(tick, _pane.schedulerStorage.GetAppointments(_day, _day.AddDays(1)).Any(a => a.Start == meeting.Start));
+            }
+        }
     }
 }

@@ -10,18 +10,25 @@ namespace Ixbetor.TheraScribe
 {
 	/// <summary>
 	/// Progress notes and the treatment-planner libraries: the progress-note pane, shown once an
-	/// episode is open, and the menu items that create, import and delete treatment planners.
+	/// episode is open, and the menu items that create and import treatment planners and delete
+	/// treatment, progress-note and homework planners.
 	/// </summary>
 	public partial class MainForm
 	{
 		partial void AddProgressNotes()
 		{
 			AddPaneItem(EpisodeMenu, "Progress Notes", "Window", "ProgressNoteTemplatePane", typeof(ProgressNoteTemplatePane));
+			PlannerMaintenance planners = new PlannerMaintenance();
 			ToolStripItem[] plannerItems = new ToolStripItem[]
 			{
 				new ToolStripMenuItem("Create Treatment Planner...", null, CreateTreatmentPlanner),
 				new ToolStripMenuItem("Import Planner Library...", null, ImportPlannerLibrary),
-				new ToolStripMenuItem("Delete Treatment Planner...", null, DeleteTreatmentPlanner)
+				new ToolStripMenuItem("Delete Treatment Planner...", null,
+					delegate { DeletePlanner("Treatment Planner", planners.GetTreatmentPlanners, "GroupID", planners.DeleteTreatmentPlanner); }),
+				new ToolStripMenuItem("Delete Progress Note Planner...", null,
+					delegate { DeletePlanner("Progress Note Planner", planners.GetProgressNotePlanners, "GroupID", planners.DeleteProgressNotePlanner); }),
+				new ToolStripMenuItem("Delete Homework Planner...", null,
+					delegate { DeletePlanner("Homework Planner", planners.GetHomeworkPlanners, "PlannerNumber", planners.DeleteHomeworkPlanner); })
 			};
 			foreach (ToolStripItem item in plannerItems)
 			{
@@ -70,17 +77,18 @@ namespace Ixbetor.TheraScribe
 			}
 		}
 
-		private void DeleteTreatmentPlanner(object sender, EventArgs e)
+		/// <summary>The planner of that kind picked from the list is deleted by its key column.</summary>
+		private void DeletePlanner(string kind, Func<DataTable> list, string keyColumn, Action<short> delete)
 		{
 			using (ListSelect dialog = new ListSelect())
 			{
-				dialog.Text = "Delete Treatment Planner";
+				dialog.Text = "Delete " + kind;
 				dialog.SingleSelection = true;
-				dialog.SetSelectionGrid(new PlannerMaintenance().GetTreatmentPlanners(), "Description", "Treatment Planner");
+				dialog.SetSelectionGrid(list(), "Description", kind);
 				if (dialog.ShowDialog(this) == DialogResult.OK && dialog.SelectedItems[0] is DataRow)
 				{
 					DataRow planner = (DataRow)dialog.SelectedItems[0];
-					RunPlannerMaintenance(delegate { new PlannerMaintenance().DeleteTreatmentPlanner(Convert.ToInt16(planner["GroupID"])); });
+					RunPlannerMaintenance(delegate { delete(Convert.ToInt16(planner[keyColumn])); });
 				}
 			}
 		}

@@ -107,8 +107,25 @@ namespace Ixbetor.TheraScribe
             Episode episode = Episode.GetByID(episodeID);
             episode.CurrentUser = BLL.Common.CurrentProvider == null ? -1 : BLL.Common.CurrentProvider.ProviderID;
             episode.Save();
+            LockSessions(SessionLockingOption.LockWhenLeavingEpisode);
+            if (CurrentPane is Panes.BaseSessionPane)
+            {
+                LockSessions(SessionLockingOption.LockWhenLeavingNote);
+            }
             EpisodeSubject.CurrentEpisode = episode;
             PatientName = episode.FullName;
+        }
+
+        /// <summary>
+        /// Locks the current provider's past sessions of the open episode when Session.LockingOption
+        /// locks on leaving what is being left: a session pane or the episode.
+        /// </summary>
+        public void LockSessions(SessionLockingOption leaving)
+        {
+            if (CurrentEpisode != null && Session.LockingOption == leaving && CurrentEpisode.Sessions.HasUnlockedSessions(BLL.Common.CurrentProvider))
+            {
+                CurrentEpisode.Sessions.LockSessions(BLL.Common.CurrentProvider);
+            }
         }
 
         /// <summary>The name of the client being worked on, shown in the title and the menu bar.</summary>
@@ -139,12 +156,16 @@ namespace Ixbetor.TheraScribe
             e.Cancel = true;
         }
 
-        /// <summary>Releases the current episode, then makes the automatic backup when one is due.</summary>
+        /// <summary>
+        /// Releases the current episode, locking its sessions when they are locked on leaving it, then
+        /// makes the automatic backup when one is due.
+        /// </summary>
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
             if (CurrentEpisode != null)
             {
+                LockSessions(SessionLockingOption.LockWhenLeavingEpisode);
                 CurrentEpisode.MarkAsClosed();
             }
             if (DatabaseBackup.TimeForAutomaticBackup)

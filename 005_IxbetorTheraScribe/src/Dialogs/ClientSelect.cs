@@ -108,7 +108,7 @@ namespace Ixbetor.TheraScribe.Dialogs
             SaveNewEpisode(episode);
         }
 
-        /// <summary>A new episode for the selected client, with the name of its latest one.</summary>
+        /// <summary>A new episode for the selected client, copied from the selected one as a previous treatment.</summary>
         private void AddEpisode(object sender, EventArgs e)
         {
             if (SelectedEpisodeID == null)
@@ -117,12 +117,7 @@ namespace Ixbetor.TheraScribe.Dialogs
                 return;
             }
             Episode previous = Episode.GetByID(SelectedEpisodeID.Value, false);
-            Episode episode = Episode.CreateNew();
-            episode.Patient = previous.Patient;
-            episode.FirstName = previous.FirstName;
-            episode.LastName = previous.LastName;
-            episode.IDNumber = previous.IDNumber;
-            SaveNewEpisode(episode);
+            SaveNewEpisode(previous.CopyEpisode(BLL.Common.CurrentProvider));
         }
 
         private void SaveNewEpisode(Episode episode)

@@ -321,6 +321,7 @@ namespace Ixbetor.TheraScribe.Panes
 		public override bool Close()
 		{
 			base.Close();
+			((MainForm)BaseHostForm.Instance).LockSessions(SessionLockingOption.LockWhenLeavingNote);
 			// Saves the position only when a row is current, so an empty list keeps the last saved
 			// one.
 			if (sessionsBindingSource.Position != -1)

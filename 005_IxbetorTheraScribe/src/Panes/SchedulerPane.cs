@@ -272,7 +272,13 @@ namespace Ixbetor.TheraScribe.Panes
             scheduler.BeginUpdate();
             ProviderSelect form = new ProviderSelect();
             form.SelectedProviders = _providers;
-            form.ShowDialog();
+            // The cached events are those of the old providers, so the range is refetched for the
+            // chosen ones once pending edits are saved.
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                _events.Save();
+                ReloadData();
+            }
             scheduler.EndUpdate();
         }
 
