@@ -129,6 +129,8 @@ namespace Tests
                 new FileImportExport().ExportData(EpisodeInfo.GetAll(false, false, null), _exportFile);
                 MainForm form = TrialDatabase.OpenInMainForm(lee);
                 Assert.True(form.RunNavigationItem("Session Details"));
+                // Mono's file dialog opens on the Desktop folder and first reports it missing, if it is.
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                 // The file dialog gets the file, the prompt OK, the closing message is closed.
                 Queue<Action<Form>> answers = new Queue<Action<Form>>(new Action<Form>[]
                 {
