@@ -153,14 +153,14 @@ namespace Tests
         {
             _form.EditScreenLayout();
             LayoutCustomization editor = (LayoutCustomization)pane.LayoutControl.CustomizationForm;
-            Ui.WithDialog(() => Ui.AllControls(editor).OfType<Button>().First(b => b.Text == "Fields").PerformClick(), dialog =>
+            Ui.WithDialog(() => Ui.Press(editor, "Fields"), dialog =>
             {
                 CheckedListBox fields = Ui.AllControls(dialog).OfType<CheckedListBox>().First();
                 fields.SetItemChecked(fields.Items.Cast<object>().ToList().FindIndex(f => f.ToString() == field), true);
-                Ui.AllControls(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                Ui.Press(dialog, "OK");
             });
             pane.LayoutControl.HiddenItems.Single().RestoreFromCustomization();
-            Ui.AllControls(editor).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            Ui.Press(editor, "Save");
         }
 
         [Fact]

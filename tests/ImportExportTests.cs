@@ -137,7 +137,7 @@ namespace Tests
                     files =>
                     {
                         Ui.AllControls(files).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = _exportFile;
-                        Ui.AllControls(files).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                        Ui.Press(files, "Open");
                     },
                     prompt => ((Button)prompt.AcceptButton).PerformClick(),
                     done => done.Close()

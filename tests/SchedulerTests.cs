@@ -135,7 +135,7 @@ namespace Tests
                 Ui.Mouse(scheduler, "OnMouseMove", to);
                 Ui.Mouse(scheduler, "OnMouseUp", to);
                 Application.DoEvents();
-            }, prompt => Ui.AllControls(prompt).OfType<Button>().First(b => b.Text == "All Future").PerformClick());
+            }, prompt => Ui.Press(prompt, "All Future"));
 
             List<Event> sessions = Sessions();
             Assert.NotEqual(8, sessions[0].Start.Hour);
@@ -171,9 +171,15 @@ namespace Tests
             Application.DoEvents();
         }
 
-        private static void Press(Form dialog, string button)
+        /// <summary>An active provider saved under that name, user ID and password.</summary>
+        private static Provider NewProvider(string name)
         {
-            Ui.AllControls(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
+            Provider provider = Provider.CreateNew();
+            provider.FirstName = provider.LastName = provider.UserID = provider.Password = name;
+            provider.IsActive = true;
+            provider.Save();
+            Provider.ResetCache();
+            return provider;
         }
 
         /// <summary>Adds a new client, Ann Kim, to the day's session with Add Member.</summary>
@@ -181,7 +187,7 @@ namespace Tests
         {
             Episode other = TrialDatabase.NewEpisode("Kim", DateTime.Today);
             other.Save();
-            Ui.WithDialog<SessionAddEdit>(OpenSession, dialog => Ui.WithDialog<ClientSelect>(() => Press(dialog, "&Add Member..."), pick =>
+            Ui.WithDialog<SessionAddEdit>(OpenSession, dialog => Ui.WithDialog<ClientSelect>(() => Ui.Press(dialog, "&Add Member..."), pick =>
             {
                 Ui.Find<ListView>(pick, "episodesList").Items.Cast<ListViewItem>().First(i => ((EpisodeInfo)i.Tag).EpisodeID == other.EpisodeID).Selected = true;
                 pick.AcceptButton.PerformClick();
@@ -202,7 +208,7 @@ namespace Tests
                 ListBox members = Ui.AllControls(dialog).OfType<ListBox>().Single();
                 Assert.Equal(new[] { _episode.EpisodeID, other.EpisodeID }, members.Items.Cast<EpisodeInfo>().Select(m => m.EpisodeID).OrderBy(id => id));
                 members.SelectedItem = members.Items.Cast<EpisodeInfo>().First(m => m.EpisodeID == other.EpisodeID);
-                Press(dialog, "Remo&ve Member");
+                Ui.Press(dialog, "Remo&ve Member");
                 dialog.AcceptButton.PerformClick();
             });
 
@@ -212,20 +218,14 @@ namespace Tests
         [Fact]
         public void CoProvidersTickedForAGroupSessionAreAddedAndUntickedRemoved()
         {
-            Provider coProvider = Provider.CreateNew();
-            coProvider.FirstName = "Bo";
-            coProvider.LastName = "Co";
-            coProvider.UserID = coProvider.Password = "co";
-            coProvider.IsActive = true;
-            coProvider.Save();
-            Provider.ResetCache();
+            Provider coProvider = NewProvider("Co");
             AddSession(1);
             AddMember();
             Func<bool, int> tick = check =>
             {
                 Ui.WithDialog<GroupSessionEdit>(OpenSession, dialog =>
                 {
-                    Ui.WithDialog<ProviderSelect>(() => Press(dialog, "Co-&Providers..."), select =>
+                    Ui.WithDialog<ProviderSelect>(() => Ui.Press(dialog, "Co-&Providers..."), select =>
                     {
                         CheckedListBox list = Ui.AllControls(select).OfType<CheckedListBox>().Single();
                         list.SetItemChecked(list.Items.Cast<Provider>().ToList().FindIndex(p => p.ProviderID == coProvider.ProviderID), check);
@@ -261,10 +261,7 @@ namespace Tests
         [Fact]
         public void ProvidersTickedInSelectProvidersShowTheirEventsAtOnce()
         {
-            Provider other = Provider.CreateNew();
-            other.FirstName = other.LastName = other.UserID = other.Password = "Moore";
-            other.Save();
-            Provider.ResetCache();
+            Provider other = NewProvider("Moore");
             Event meeting = Event.CreateNew();
             meeting.EventType = EventType.Appointment;
             meeting.Provider = other;

@@ -27,6 +27,12 @@ namespace Tests
             return Assert.IsAssignableFrom<T>(parent.Controls.Find(name, true).Single());
         }
 
+        /// <summary>Clicks the first button inside parent that shows that text.</summary>
+        public static void Press(Control parent, string text)
+        {
+            AllControls(parent).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
         /// <summary>Calls the control's mouse handler of that name (OnMouseDown, OnMouseClick, ...) with the left button at the point.</summary>
         public static void Mouse(Control control, string method, Point at)
         {

@@ -68,7 +68,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 				_startPicker.Value = first.StartDateTime;
 				_endPicker.Value = first.EndDateTime;
 				// A group repeated already is not repeated again.
-				_recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = _occurrencesLabel.Visible = first.RecurrenceID == null;
+				RepeatVisible = first.RecurrenceID == null;
 			}
 		}
 

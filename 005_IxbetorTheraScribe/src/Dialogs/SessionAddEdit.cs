@@ -104,7 +104,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 				{
 					_modalityList.Items.Add(m.Description, chosen.Contains(m.Description));
 				}
-				_recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = _occurrencesLabel.Visible = IsNew;
+				RepeatVisible = IsNew;
 				_deleteButton.Visible = _gotoButton.Visible = _addMemberButton.Visible = !IsNew;
 				Text = IsNew ? "New Session" : "Edit Session";
 			}

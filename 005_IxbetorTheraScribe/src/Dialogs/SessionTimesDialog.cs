@@ -80,6 +80,12 @@ namespace Ixbetor.TheraScribe.Dialogs
 		/// <summary>The session Go to Session opens, or null for none.</summary>
 		protected abstract int? GotoTarget();
 
+		/// <summary>Shows or hides the weekly repeat's controls.</summary>
+		protected bool RepeatVisible
+		{
+			set { _recurCheck.Visible = _everyWeeks.Visible = _occurrences.Visible = _occurrencesLabel.Visible = value; }
+		}
+
 		/// <summary>The starts of the weekly repeat asked for, this session's first; null when Repeat is not ticked.</summary>
 		protected List<DateTime> Recurrences()
 		{
