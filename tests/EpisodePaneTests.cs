@@ -215,6 +215,20 @@ namespace Tests
             Assert.Equal(DateTime.Today.AddDays(-8).AddHours(14).AddMinutes(30), Episode.GetByID(_episode.EpisodeID).Sessions[0].StartDateTime);
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ALockedSessionsFieldsAreReadOnlyAndAnUnlockedOnesAreNot(bool locked)
+        {
+            AddStoredSession(DateTime.Today.AddDays(1).AddHours(9), locked ? DateTime.Today : (DateTime?)null);
+            ShowField(OpenSessionDetails(), "Start Date Time");
+            _form.RunNavigationItem("Home");
+
+            TextBox start = (TextBox)Ui.Find<DateEdit>(OpenSessionDetails(), "CustomFieldControlStartDateTime").Controls[0];
+
+            Assert.Equal(locked, start.ReadOnly);
+        }
+
         [Fact]
         public void ListSelectReturnsTheRowsTicked()
         {

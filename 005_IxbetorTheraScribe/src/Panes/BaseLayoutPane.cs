@@ -340,6 +340,10 @@ namespace Ixbetor.TheraScribe.Panes
                         {
                             ((PickListLookup)ctl).Properties.ReadOnly = !_allowEdit;
                         }
+                        else if (ctl is ProviderDropdown)
+                        {
+                            ((ProviderDropdown)ctl).Properties.ReadOnly = !_allowEdit;
+                        }
                         else if (ctl is RichTextBoxExtended)
                         {
                             ((RichTextBoxExtended)ctl).ReadOnly = !_allowEdit;
@@ -652,6 +656,12 @@ namespace Ixbetor.TheraScribe.Panes
 			else
 			{
 				item = _layoutControl.AddItem(text, control);
+			}
+			// An editor added while editing is off is switched read-only with the others.
+			if (!_allowEdit)
+			{
+				_allowEdit = true;
+				AllowEdit = false;
 			}
 
 

@@ -23,6 +23,11 @@ namespace Ixbetor.TheraScribe.Panes
 			LayoutControl = layoutControl;
 		}
 
+		protected override void ChangeEditableState(bool canEdit)
+		{
+			AllowEdit = canEdit;
+		}
+
 		#region Designer Code
 		private void button_Click(object sender, EventArgs e)
 		{

@@ -24,6 +24,11 @@ namespace Ixbetor.TheraScribe.Panes
 			AllowLayoutCustomizing = true;
 		}
 
+		protected override void ChangeEditableState(bool canEdit)
+		{
+			AllowEdit = canEdit;
+		}
+
 		#region Designer Code
 		protected override void Dispose(bool disposing)
 		{
