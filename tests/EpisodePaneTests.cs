@@ -259,6 +259,31 @@ namespace Tests
             Assert.Equal(DateTime.Today, Episode.GetByID(_episode.EpisodeID).Sessions[0].LockDate);
         }
 
+        [Theory]
+        [InlineData(0, false)]
+        [InlineData(2, true)]
+        public void TheLockingChosenInSystemSettingsLocksAPastSessionOnlyWhenAnotherClientIsOpened(int option, bool locks)
+        {
+            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), null);
+            using (SystemSettings settings = new SystemSettings())
+            {
+                settings.Show();
+                Ui.Find<ComboBox>(settings, "lockingOptionCombo").SelectedIndex = option;
+                Ui.Find<CheckBox>(settings, "limitAccessCheck").Checked = false;
+                Ui.Press(settings, "OK");
+            }
+            Assert.Equal(locks, ((DevExpress.XtraGrid.Views.Grid.GridView)SessionGrid(OpenSessionDetails()).Grid.MainView).Columns["LockDate"].Visible);
+            Assert.True(_form.RunNavigationItem("Outcome Measures"));
+            Assert.Null(Episode.GetByID(_episode.EpisodeID).Sessions[0].LockDate);
+
+            Episode other = TrialDatabase.NewEpisode("Kim", DateTime.Today);
+            other.Save();
+            _form.SelectEpisode(other.EpisodeID);
+
+            Assert.Equal(locks, Episode.GetByID(_episode.EpisodeID).Sessions[0].LockDate == DateTime.Today);
+            Assert.False(new FENRERA.Configuration.Setting("Setting").GetValue("HIPAA", "Limit Progress Note Access", true));
+        }
+
         [Fact]
         public void AddEpisodeCopiesTheSelectedEpisodesDetailsAsAPreviousTreatment()
         {
