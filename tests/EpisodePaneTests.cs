@@ -216,6 +216,40 @@ namespace Tests
         }
 
         [Fact]
+        public void OpeningAClientWithFewerSessionsShowsARowItHas()
+        {
+            AddStoredSession(DateTime.Today.AddDays(-2).AddHours(9), null);
+            AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            pane.PaneBindingSource.Position = 1;
+            Episode other = TrialDatabase.NewEpisode("Moss", DateTime.Today);
+            Session session = Session.CreateNew();
+            session.StartDateTime = session.EndDateTime = DateTime.Today.AddHours(9);
+            session.Provider = Common.CurrentProvider;
+            other.Sessions.Add(session);
+            other.Save();
+
+            _form.SelectEpisode(other.EpisodeID);
+
+            Assert.Equal(0, pane.PaneBindingSource.Position);
+            Assert.True(pane.CanChange());
+        }
+
+        [Fact]
+        public void OpeningAClientWithNoSessionsShowsNoSessionDate()
+        {
+            AddStoredSession(DateTime.Today.AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Start Date Time");
+            Episode other = TrialDatabase.NewEpisode("Moss", DateTime.Today);
+            other.Save();
+
+            _form.SelectEpisode(other.EpisodeID);
+
+            Assert.Equal("", Ui.Find<DateEdit>(pane, "CustomFieldControlStartDateTime").Text);
+        }
+
+        [Fact]
         public void ListSelectReturnsTheRowsTicked()
         {
             using (ListSelect list = new ListSelect())

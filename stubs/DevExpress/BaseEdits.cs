@@ -159,6 +159,24 @@ namespace DevExpress.XtraEditors
         protected BaseEdit()
         {
             SetStyle(ControlStyles.Selectable, true);
+            BindingContextChanged += delegate { FollowBoundLists(); };
+            DataBindings.CollectionChanged += delegate { FollowBoundLists(); };
+        }
+
+        /// <summary>An emptied bound list shows no value, as .NET's binding does; Mono's leaves the last row's value.</summary>
+        void FollowBoundLists()
+        {
+            foreach (Binding binding in DataBindings)
+            {
+                if (binding.BindingManagerBase == null) continue;
+                binding.BindingManagerBase.PositionChanged -= ShowNoValueWhenEmpty;
+                binding.BindingManagerBase.PositionChanged += ShowNoValueWhenEmpty;
+            }
+        }
+
+        void ShowNoValueWhenEmpty(object sender, EventArgs e)
+        {
+            if (((BindingManagerBase)sender).Count == 0) EditValue = null;
         }
 
         protected abstract Control Inner { get; }

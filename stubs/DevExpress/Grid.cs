@@ -292,11 +292,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 itemType = resetType;
                 SyncColumns();
             };
+            // Mono's grid moves to the old row as a source's list is swapped for another (a new parent
+            // row), before the position is brought within the new list: it is brought within first.
+            EventHandler keepRow = delegate(object sender, EventArgs e)
+            {
+                CurrencyManager manager = (CurrencyManager)sender;
+                if (manager.Position >= manager.Count) manager.Refresh();
+            };
             EventHandler follow = delegate
             {
                 if (boundList != null) boundList.ListChanged -= rebind;
+                if (boundList is ICurrencyManagerProvider) ((ICurrencyManagerProvider)boundList).CurrencyManager.MetaDataChanged -= keepRow;
                 boundList = grid.DataSource as IBindingList;
                 if (boundList != null) boundList.ListChanged += rebind;
+                if (boundList is ICurrencyManagerProvider) ((ICurrencyManagerProvider)boundList).CurrencyManager.MetaDataChanged += keepRow;
             };
             grid.DataSourceChanged += follow;
             follow(grid, EventArgs.Empty);
