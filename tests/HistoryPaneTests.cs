@@ -131,6 +131,20 @@ namespace Tests
         }
 
         [Fact]
+        public void FileExitAfterAYesNoChoiceSavesItAndCloses()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            RadioGroup priorOutpatient = Ui.Find<RadioGroup>(pane, "radioGroup1");
+            Enter(priorOutpatient, () => ((RadioButton)priorOutpatient.Controls[0].Controls[0]).Checked = true);
+
+            ToolStripMenuItem file = _form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&File");
+            file.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == "E&xit").PerformClick();
+
+            Assert.True(_form.IsDisposed);
+            Assert.True(BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID).PriorOutpatientPsychotherapy);
+        }
+
+        [Fact]
         public void PresentingProblemsAreSavedWithTheEpisodeTheFirstAsPrimary()
         {
             BiopsychosocialHistoryPane2 pane = OpenHistory();

@@ -159,6 +159,20 @@ namespace DevExpress.XtraEditors
         protected BaseEdit()
         {
             SetStyle(ControlStyles.Selectable, true);
+            ParseDBNullAsNull(this);
+        }
+
+        /// <summary>
+        /// Mono's binding gives an editor an empty value as DBNull and hands it back so, which a DateTime? or string property
+        /// refuses: the editor fails validation, and a form's close, which validates every editor, is silently held. .NET's
+        /// binding stores null; so do the editor's bindings.
+        /// </summary>
+        internal static void ParseDBNullAsNull(Control editor)
+        {
+            editor.DataBindings.CollectionChanged += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += delegate(object b, ConvertEventArgs a) { if (a.Value == DBNull.Value) a.Value = null; };
+            };
         }
 
         protected abstract Control Inner { get; }

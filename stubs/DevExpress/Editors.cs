@@ -187,6 +187,7 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit()
         {
             _properties = new RepositoryItemComboBox(this);
+            BaseEdit.ParseDBNullAsNull(this);
             // A pick in a list-only combo raises SelectedIndexChanged alone under Mono.
             EventHandler changed = delegate
             {
