@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using Ixbetor.Common.Controls;
 using Ixbetor.TheraScribe.BLL;
@@ -142,6 +144,31 @@ namespace Tests
 
             Assert.True(_form.IsDisposed);
             Assert.True(BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID).PriorOutpatientPsychotherapy);
+        }
+
+        [Fact]
+        public void ScrollingTheEmotionalPsychiatricTabMovesTheLabelsWithTheirControls()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            RadioGroup first = Ui.Find<RadioGroup>(pane, "radioGroup1");
+            Enter(first, delegate { });
+            LayoutControl layout = (LayoutControl)first.Parent;
+            RadioGroup group = layout.Controls.OfType<RadioGroup>().OrderBy(g => g.Top).First(g => g.Top > 200);
+            // The question's label, drawn left of its Yes/No group.
+            Func<Bitmap> label = delegate
+            {
+                Bitmap all = new Bitmap(layout.Width, layout.Height);
+                layout.DrawToBitmap(all, new Rectangle(Point.Empty, layout.Size));
+                return all.Clone(new Rectangle(0, group.Top, group.Left, group.Height), all.PixelFormat);
+            };
+            Bitmap before = label();
+
+            layout.VerticalScroll.Value = 130;
+            Application.DoEvents();
+
+            Bitmap after = label();
+            for (int x = 0; x < before.Width; x++)
+                for (int y = 0; y < before.Height; y++) Assert.Equal(before.GetPixel(x, y), after.GetPixel(x, y));
         }
 
         [Fact]

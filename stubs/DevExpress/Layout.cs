@@ -665,6 +665,7 @@ namespace DevExpress.XtraLayout
         CustomizationForm _customizationForm;
         byte[] _defaultLayout;
         int _initCount;
+        Point _arrangedAt;
 
         public LayoutControl()
         {
@@ -774,12 +775,15 @@ namespace DevExpress.XtraLayout
             int width = ClientSize.Width;
             int height = _root.PreferredHeight(width);
             if (AutoScrollMinSize.Height != height) AutoScrollMinSize = new Size(0, height);
+            _arrangedAt = AutoScrollPosition;
             _root.Arrange(new Rectangle(AutoScrollPosition.X, AutoScrollPosition.Y, width, Math.Max(height, ClientSize.Height)));
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            // Scrolling moves the controls but arranges nothing, so the captions are drawn as far moved as the controls.
+            e.Graphics.TranslateTransform(AutoScrollPosition.X - _arrangedAt.X, AutoScrollPosition.Y - _arrangedAt.Y);
             if (_root != null) _root.Paint(e.Graphics, Font);
         }
 
