@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 using Ixbetor.Common.Controls;
 using Ixbetor.TheraScribe.BLL;
@@ -128,6 +130,45 @@ namespace Tests
                 int needed = group.Properties.Items.Sum(item => TextRenderer.MeasureText(item.Description, group.Font).Width + 16);
                 Assert.True(group.Width >= needed, group.Name + " is " + group.Width + " wide, its choices need " + needed);
             }
+        }
+
+        [Fact]
+        public void FileExitAfterAYesNoChoiceSavesItAndCloses()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            RadioGroup priorOutpatient = Ui.Find<RadioGroup>(pane, "radioGroup1");
+            Enter(priorOutpatient, () => ((RadioButton)priorOutpatient.Controls[0].Controls[0]).Checked = true);
+
+            ToolStripMenuItem file = _form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&File");
+            file.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == "E&xit").PerformClick();
+
+            Assert.True(_form.IsDisposed);
+            Assert.True(BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID).PriorOutpatientPsychotherapy);
+        }
+
+        [Fact]
+        public void ScrollingTheEmotionalPsychiatricTabMovesTheLabelsWithTheirControls()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            RadioGroup first = Ui.Find<RadioGroup>(pane, "radioGroup1");
+            Enter(first, delegate { });
+            LayoutControl layout = (LayoutControl)first.Parent;
+            RadioGroup group = layout.Controls.OfType<RadioGroup>().OrderBy(g => g.Top).First(g => g.Top > 200);
+            // The question's label, drawn left of its Yes/No group.
+            Func<Bitmap> label = delegate
+            {
+                Bitmap all = new Bitmap(layout.Width, layout.Height);
+                layout.DrawToBitmap(all, new Rectangle(Point.Empty, layout.Size));
+                return all.Clone(new Rectangle(0, group.Top, group.Left, group.Height), all.PixelFormat);
+            };
+            Bitmap before = label();
+
+            layout.VerticalScroll.Value = 130;
+            Application.DoEvents();
+
+            Bitmap after = label();
+            for (int x = 0; x < before.Width; x++)
+                for (int y = 0; y < before.Height; y++) Assert.Equal(before.GetPixel(x, y), after.GetPixel(x, y));
         }
 
         [Fact]

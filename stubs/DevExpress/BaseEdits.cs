@@ -161,6 +161,7 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, true);
             BindingContextChanged += delegate { FollowBoundLists(); };
             DataBindings.CollectionChanged += delegate { FollowBoundLists(); };
+            ParseDBNullAsNull(this);
         }
 
         /// <summary>An emptied bound list shows no value, as .NET's binding does; Mono's leaves the last row's value.</summary>
@@ -177,6 +178,19 @@ namespace DevExpress.XtraEditors
         void ShowNoValueWhenEmpty(object sender, EventArgs e)
         {
             if (((BindingManagerBase)sender).Count == 0) EditValue = null;
+        }
+
+        /// <summary>
+        /// Mono's binding gives an editor an empty value as DBNull and hands it back so, which a DateTime? or string property
+        /// refuses: the editor fails validation, and a form's close, which validates every editor, is silently held. .NET's
+        /// binding stores null; so do the editor's bindings.
+        /// </summary>
+        internal static void ParseDBNullAsNull(Control editor)
+        {
+            editor.DataBindings.CollectionChanged += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += delegate(object b, ConvertEventArgs a) { if (a.Value == DBNull.Value) a.Value = null; };
+            };
         }
 
         protected abstract Control Inner { get; }
