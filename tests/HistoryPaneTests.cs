@@ -138,6 +138,8 @@ namespace Tests
             BiopsychosocialHistoryPane2 pane = OpenHistory();
             RadioGroup priorOutpatient = Ui.Find<RadioGroup>(pane, "radioGroup1");
             Enter(priorOutpatient, () => ((RadioButton)priorOutpatient.Controls[0].Controls[0]).Checked = true);
+            // The Medical tab shown too: its check boxes bound to a bool? are validated on closing as well.
+            Enter(Ui.Find<CheckBox>(pane, "medicalHistoryOtherCheckBox"), delegate { });
 
             ToolStripMenuItem file = _form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&File");
             file.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == "E&xit").PerformClick();

@@ -9,8 +9,8 @@ namespace Ixbetor.TheraScribe.Panes
 
 		/// <summary>
 		/// The check boxes bind their CheckState to bool properties of the history objects. Under Mono a
-		/// binding does not turn a bool into a CheckState (the .NET one does), so before the bindings
-		/// first show their values each CheckState binding formats the bool itself.
+		/// binding does not turn a bool into a CheckState and back (the .NET one does), so before the bindings
+		/// first show their values each CheckState binding formats the bool and parses the CheckState itself.
 		/// </summary>
 		protected override void OnBindingContextChanged(EventArgs e)
 		{
@@ -35,6 +35,13 @@ namespace Ixbetor.TheraScribe.Panes
 							if (e.Value is bool)
 							{
 								e.Value = (bool)e.Value ? CheckState.Checked : CheckState.Unchecked;
+							}
+						};
+						binding.Parse += delegate(object sender, ConvertEventArgs e)
+						{
+							if (e.Value is CheckState)
+							{
+								e.Value = (CheckState)e.Value == CheckState.Indeterminate ? (object)null : (CheckState)e.Value == CheckState.Checked;
 							}
 						};
 					}
