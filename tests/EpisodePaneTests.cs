@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
@@ -208,11 +209,58 @@ namespace Tests
             ShowField(pane, "Start Date Time");
             TextBox start = (TextBox)Ui.Find<DateEdit>(pane, "CustomFieldControlStartDateTime").Controls[0];
             start.Focus();
+            start.Text = "";
             start.Text = DateTime.Today.AddDays(-8).ToString("d");
 
             _form.RunNavigationItem("Home");
 
             Assert.Equal(DateTime.Today.AddDays(-8).AddHours(14).AddMinutes(30), Episode.GetByID(_episode.EpisodeID).Sessions[0].StartDateTime);
+        }
+
+        [Fact]
+        public void AnEmptyFieldLetsTheFocusGoAndIsStoredEmpty()
+        {
+            AddStoredSession(DateTime.Today.AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Modality");
+            TextBox modality = (TextBox)Ui.Find<TextEdit>(pane, "CustomFieldControlModality").Controls[0];
+            modality.Focus();
+            SessionGrid(pane).Grid.Focus();
+            Assert.False(modality.Focused);
+            modality.Focus();
+            modality.Text = "Individual";
+            modality.Text = "";
+
+            SessionGrid(pane).Grid.Focus();
+
+            Assert.False(modality.Focused);
+            _form.RunNavigationItem("Home");
+            Assert.Equal("", Episode.GetByID(_episode.EpisodeID).Sessions[0].Modality);
+        }
+
+        [Fact]
+        public void AClinicalRecordChecksTheTextStillBeingTyped()
+        {
+            AddStoredSession(DateTime.Today.AddHours(9), null);
+            SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Modality");
+            TextEdit modality = Ui.Find<TextEdit>(pane, "CustomFieldControlModality");
+            modality.Controls[0].Focus();
+            modality.Controls[0].Text = new string('x', 220);
+            MethodInfo run = typeof(MainForm).GetMethod("RunClinicalRecord", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            string message;
+            try
+            {
+                message = Ui.WithDialog(() => run.Invoke(_form, new object[] { Report.GetByName("Lightly Formatted") }), box => box.DialogResult = DialogResult.Cancel);
+            }
+            finally
+            {
+                // Mended, so that the main window can close.
+                modality.EditValue = ((Session)pane.PaneBindingSource.Current).Modality = "";
+            }
+
+            Assert.Equal("Modality can not exceed 200 characters", message);
         }
 
         [Fact]

@@ -159,6 +159,13 @@ namespace DevExpress.XtraEditors
         protected BaseEdit()
         {
             SetStyle(ControlStyles.Selectable, true);
+            // Mono's binding hands an empty value on as DBNull, which a text or nullable property refuses, so the
+            // focus could not leave; it is handed on as null, as .NET's binding does.
+            DataBindings.CollectionChanging += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                if (e.Action != CollectionChangeAction.Add) return;
+                ((Binding)e.Element).Parse += delegate(object s, ConvertEventArgs value) { if (value.Value == DBNull.Value) value.Value = null; };
+            };
         }
 
         protected abstract Control Inner { get; }
@@ -261,10 +268,10 @@ namespace DevExpress.XtraEditors
             _textBox.MaxLength = _properties.MaxLength > 0 ? _properties.MaxLength : 32767;
         }
 
-        /// <summary>Turns the typed text into the value; an empty text is no value.</summary>
+        /// <summary>Turns the typed text into the value; an empty text is an empty value, as in DevExpress.</summary>
         protected virtual object ParseText(string text)
         {
-            return text == "" ? null : text;
+            return text;
         }
 
         protected virtual string FormatValue(object value)
@@ -304,14 +311,27 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        /// <summary>A format that shows no time of day, as "d", leaves the value's time as it was.</summary>
+        /// <summary>The date held when the user cleared the text, until a value is shown again.</summary>
+        DateTime? _cleared;
+
+        /// <summary>A format that shows no time of day, as "d", leaves the value's time as it was, also when the text was cleared first.</summary>
         protected override object ParseText(string text)
         {
             DateTime date;
-            if (text.Trim() == "") return null;
+            DateTime? old = EditValue as DateTime? ?? _cleared;
+            if (text.Trim() == "")
+            {
+                _cleared = old;
+                return null;
+            }
             if (!DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)) return EditValue;
-            DateTime? old = EditValue as DateTime?;
             return old != null && FormatValue(old) == FormatValue(old.Value.Date) ? date.Date + old.Value.TimeOfDay : date;
+        }
+
+        protected override void ShowValue()
+        {
+            _cleared = null;
+            base.ShowValue();
         }
 
         protected override string FormatValue(object value)

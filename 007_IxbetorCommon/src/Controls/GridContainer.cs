@@ -91,6 +91,8 @@ namespace Ixbetor.Common.Controls
             CurrencyManager list = List;
             if (!ValidateData || list == null || list.Count == 0)
                 return true;
+            // .NET's EndCurrentEdit first takes the bound editors' values, an edit not yet left included; Mono's does not.
+            foreach (Binding binding in list.Bindings) binding.WriteValue();
             list.EndCurrentEdit();
             IDataErrorInfo row = list.Current as IDataErrorInfo;
             if (row == null || String.IsNullOrEmpty(row.Error))
