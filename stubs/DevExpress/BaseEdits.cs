@@ -182,7 +182,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// Mono's binding gives an editor an empty value as DBNull and hands it back so, which a DateTime? or string property
-        /// refuses: the editor fails validation, and a form's close, which validates every editor, is silently held. .NET's
+        /// refuses: the editor fails validation, so the focus can't leave it and a form's close, which validates every editor,
+        /// is silently held. .NET's
         /// binding stores null; so do the editor's bindings.
         /// </summary>
         internal static void ParseDBNullAsNull(Control editor)
@@ -293,10 +294,10 @@ namespace DevExpress.XtraEditors
             _textBox.MaxLength = _properties.MaxLength > 0 ? _properties.MaxLength : 32767;
         }
 
-        /// <summary>Turns the typed text into the value; an empty text is no value.</summary>
+        /// <summary>Turns the typed text into the value; an empty text is an empty value, as in DevExpress.</summary>
         protected virtual object ParseText(string text)
         {
-            return text == "" ? null : text;
+            return text;
         }
 
         protected virtual string FormatValue(object value)
@@ -336,14 +337,27 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        /// <summary>A format that shows no time of day, as "d", leaves the value's time as it was.</summary>
+        /// <summary>The date held when the user cleared the text, until a value is shown again.</summary>
+        DateTime? _cleared;
+
+        /// <summary>A format that shows no time of day, as "d", leaves the value's time as it was, also when the text was cleared first.</summary>
         protected override object ParseText(string text)
         {
             DateTime date;
-            if (text.Trim() == "") return null;
+            DateTime? old = EditValue as DateTime? ?? _cleared;
+            if (text.Trim() == "")
+            {
+                _cleared = old;
+                return null;
+            }
             if (!DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)) return EditValue;
-            DateTime? old = EditValue as DateTime?;
             return old != null && FormatValue(old) == FormatValue(old.Value.Date) ? date.Date + old.Value.TimeOfDay : date;
+        }
+
+        protected override void ShowValue()
+        {
+            _cleared = null;
+            base.ShowValue();
         }
 
         protected override string FormatValue(object value)
