@@ -159,18 +159,21 @@ namespace Tests
             // The question's label, drawn left of its Yes/No group.
             Func<Bitmap> label = delegate
             {
-                Bitmap all = new Bitmap(layout.Width, layout.Height);
-                layout.DrawToBitmap(all, new Rectangle(Point.Empty, layout.Size));
-                return all.Clone(new Rectangle(0, group.Top, group.Left, group.Height), all.PixelFormat);
+                using (Bitmap all = new Bitmap(layout.Width, layout.Height))
+                {
+                    layout.DrawToBitmap(all, new Rectangle(Point.Empty, layout.Size));
+                    return all.Clone(new Rectangle(0, group.Top, group.Left, group.Height), all.PixelFormat);
+                }
             };
             Bitmap before = label();
 
             layout.VerticalScroll.Value = 130;
             Application.DoEvents();
 
-            Bitmap after = label();
-            for (int x = 0; x < before.Width; x++)
-                for (int y = 0; y < before.Height; y++) Assert.Equal(before.GetPixel(x, y), after.GetPixel(x, y));
+            using (before)
+            using (Bitmap after = label())
+                for (int x = 0; x < before.Width; x++)
+                    for (int y = 0; y < before.Height; y++) Assert.Equal(before.GetPixel(x, y), after.GetPixel(x, y));
         }
 
         [Fact]
