@@ -183,8 +183,7 @@ namespace DevExpress.XtraEditors
         /// <summary>
         /// Mono's binding gives an editor an empty value as DBNull and hands it back so, which a DateTime? or string property
         /// refuses: the editor fails validation, so the focus can't leave it and a form's close, which validates every editor,
-        /// is silently held. .NET's
-        /// binding stores null; so do the editor's bindings.
+        /// is silently held. .NET's binding stores null; so do the editor's bindings.
         /// </summary>
         internal static void ParseDBNullAsNull(Control editor)
         {
