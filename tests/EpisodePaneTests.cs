@@ -237,10 +237,11 @@ namespace Tests
             AddStoredSession(DateTime.Today.AddDays(-2).AddHours(9), null);
             AddStoredSession(DateTime.Today.AddDays(-1).AddHours(9), null);
             SessionDetailPane pane = OpenSessionDetails();
+            ShowField(pane, "Start Date Time");
             pane.PaneBindingSource.Position = 1;
             Episode other = TrialDatabase.NewEpisode("Moss", DateTime.Today);
             Session session = Session.CreateNew();
-            session.StartDateTime = session.EndDateTime = DateTime.Today.AddHours(9);
+            session.StartDateTime = session.EndDateTime = DateTime.Today.AddDays(-5).AddHours(9);
             session.Provider = Common.CurrentProvider;
             other.Sessions.Add(session);
             other.Save();
@@ -248,6 +249,7 @@ namespace Tests
             _form.SelectEpisode(other.EpisodeID);
 
             Assert.Equal(0, pane.PaneBindingSource.Position);
+            Assert.Equal(DateTime.Today.AddDays(-5).AddHours(9), Ui.Find<DateEdit>(pane, "CustomFieldControlStartDateTime").EditValue);
             Assert.True(pane.CanChange());
         }
 

@@ -149,6 +149,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FileExitRightAfterTickingABoxSavesTheTick()
+        {
+            BiopsychosocialHistoryPane2 pane = OpenHistory();
+            TextBox father = Ui.Find<TextBox>(pane, "familyHistoryFatherFullNameTextBox");
+            Enter(father, () => father.Text = "Bob");
+            // Closing takes every field's value; an untouched one taken as empty text changes the row, which shows its stored values in every field.
+            CheckBox married = Ui.Find<CheckBox>(pane, "familyHistoryParentsMarriedToEachOtherCheckBox");
+            Enter(married, () => married.Checked = true);
+
+            ToolStripMenuItem file = _form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(m => m.Text == "&File");
+            file.DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == "E&xit").PerformClick();
+
+            Assert.True(_form.IsDisposed);
+            Assert.True(BiopsychosocialHistory.GetByEpisodeID(_episode.EpisodeID).FamilyHistoryParentsMarriedToEachOther);
+        }
+
+        [Fact]
         public void ScrollingTheEmotionalPsychiatricTabMovesTheLabelsWithTheirControls()
         {
             BiopsychosocialHistoryPane2 pane = OpenHistory();

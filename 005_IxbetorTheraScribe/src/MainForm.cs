@@ -157,6 +157,21 @@ namespace Ixbetor.TheraScribe
         }
 
         /// <summary>
+        /// Mono's close validates every control in turn, where .NET's takes the value being edited: a value taken
+        /// before it pushes the row's stored values into every editor, over the one being edited. It is taken first.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            Control editing = ActiveControl;
+            while (editing is ContainerControl) editing = ((ContainerControl)editing).ActiveControl;
+            for (; editing != null; editing = editing.Parent)
+            {
+                foreach (Binding binding in editing.DataBindings) binding.WriteValue();
+            }
+            return base.ValidateChildren();
+        }
+
+        /// <summary>
         /// Releases the current episode, locking its sessions when they are locked on leaving it, then
         /// makes the automatic backup when one is due.
         /// </summary>

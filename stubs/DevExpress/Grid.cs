@@ -293,11 +293,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 SyncColumns();
             };
             // Mono's grid moves to the old row as a source's list is swapped for another (a new parent
-            // row), before the position is brought within the new list: it is brought within first.
+            // row), before the position is brought within the new list: it is brought within first,
+            // with the bound editors held until then so that none is pushed a row the list lacks.
             EventHandler keepRow = delegate(object sender, EventArgs e)
             {
                 CurrencyManager manager = (CurrencyManager)sender;
-                if (manager.Position >= manager.Count) manager.Refresh();
+                if (manager.Position < manager.Count) return;
+                manager.SuspendBinding();
+                manager.Refresh();
+                manager.ResumeBinding();
             };
             EventHandler follow = delegate
             {
