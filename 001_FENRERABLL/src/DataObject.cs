@@ -136,9 +136,6 @@ namespace FENRERA.BLL
           // Null is sent as DBNull so the column becomes NULL instead of the parameter being left
           // unset.
           updateCommand.Parameters.AddWithValue(parameterName, dataObjectField.Value ?? DBNull.Value);
-          // Marked clean before the command runs, so a failed update leaves these values looking
-          // saved.
-          dataObjectField.MarkClean();
         }
 
       if (!string.IsNullOrEmpty(setStatement))
@@ -146,6 +143,11 @@ namespace FENRERA.BLL
         string updateSql = "UPDATE [" + typeof(T).Name + "] SET " + setStatement + " WHERE " + ClassMap.PrimaryKeyMap.Column + " = " + this.PrimaryKey;
         updateCommand.CommandText = updateSql;
         DataProvider.CurrentDataProvider.ExecuteCommand(updateCommand);
+
+        // Marked clean only after the command has run, so a failed update keeps these values dirty.
+        foreach (DataObjectField dataObjectField in Fields)
+          if (dataObjectField.Field.IsCustom && dataObjectField.Field.Table.Name == typeof(T).Name && dataObjectField.IsDirty)
+            dataObjectField.MarkClean();
       }
     }
 
