@@ -98,6 +98,7 @@ namespace FENRERA.BLL
           case FieldType.Boolean:
             return typeof(bool);
           case FieldType.Date:
+          case FieldType.DateTime:
             return typeof(DateTime);
           case FieldType.PickList:
             return typeof(int);
@@ -268,6 +269,7 @@ namespace FENRERA.BLL
           addFieldSql = alterPrefix + " bit NULL";
           break;
         case FieldType.Date:
+        case FieldType.DateTime:
           addFieldSql = alterPrefix + " datetime NULL";
           break;
         case FieldType.Double:
