@@ -63,7 +63,11 @@ namespace FENRERA.BLL
 			get { return _layoutItemType; }
 			set
 			{
-				_layoutItemType = value;
+				if (value != _layoutItemType)
+				{
+					_layoutItemType = value;
+					MarkDirty();
+				}
 			}
 		}
 
@@ -72,7 +76,11 @@ namespace FENRERA.BLL
 			get { return _field; }
 			set
 			{
-				_field = value;
+				if (value != _field)
+				{
+					_field = value;
+					MarkDirty();
+				}
 			}
 		}
 
