@@ -145,13 +145,15 @@ namespace FENRERA.Data.BusinessObjects
                             object val = field.GetValue(this);
                             // Children accept their own latest snapshot; plain fields need no work
                             // because their current values simply stay.
-                            if (field.FieldType.GetInterface("IBusinessCollection")!= null)
+                            if ((field.FieldType.GetInterface("IBusinessCollection") != null) ||
+                                 ((val != null) && (val.GetType().GetInterface("IBusinessCollection") != null)))
                             {
                                 if (val != null)
                                     ((IBusinessCollection)val).AcceptChanges();
                             }
                             // handle child objects
-                            else if (field.FieldType.IsSubclassOf(typeof(BaseBusinessObject)))
+                            else if ((field.FieldType.IsSubclassOf(typeof(BaseBusinessObject))) ||
+                                ((val != null) && (val.GetType().IsSubclassOf(typeof(BaseBusinessObject)))))
                             {
                                 if (val != null)
                                 ((BaseBusinessObject)val).AcceptChanges();
@@ -191,18 +193,21 @@ namespace FENRERA.Data.BusinessObjects
                         foreach (FieldInfo field in fields)
                         {
                             if ((field.DeclaringType == curType) &&
-                                (!NotUndoableField(field)))
+                                (!NotUndoableField(field)) &&
+                                (field.FieldType != typeof(PropertyDescriptor)))
                             {
                                 // handle collections
                                 object val = field.GetValue(this);
-                                if (field.FieldType.GetInterface("IBusinessCollection")!= null)
+                                if ((field.FieldType.GetInterface("IBusinessCollection") != null) ||
+                                     ((val != null) && (val.GetType().GetInterface("IBusinessCollection") != null)))
                                 {
                                     if (val != null)
                                     ((IBusinessCollection)val).UndoChanges();
                                 }
                                 else
                                     // handle child objects
-                                    if (field.FieldType.IsSubclassOf(typeof(BaseBusinessObject)))
+                                    if ((field.FieldType.IsSubclassOf(typeof(BaseBusinessObject))) ||
+                                        ((val != null) && (val.GetType().IsSubclassOf(typeof(BaseBusinessObject)))))
                                     {
                                         if (val != null)
                                         ((BaseBusinessObject)val).UndoChanges();
