@@ -64,7 +64,7 @@ namespace FENRERA.Data.BusinessObjects
         [Browsable(false)]
         public bool IsChild
         {
-            get { return _parent == null; }
+            get { return _parent != null; }
         }
 
         [Browsable(false)]
@@ -367,8 +367,8 @@ namespace FENRERA.Data.BusinessObjects
         /// </summary>
         public void ApplyEdit()
         {
-            // IsChild returns true when Parent is null. That means these edit methods throw for a
-            // list that has no parent.
+            // IsChild returns true when Parent is set. That means these edit methods throw for a
+            // list that has a parent.
             if (this.IsChild)
                 throw new NotSupportedException("NoApplyEditChildException");
             this.AcceptChanges();
