@@ -67,7 +67,7 @@ namespace FENRERA.Data.BusinessObjects
 		/// <returns>Returns Type of an instance,additionally of an instance is primary key is key is set, returns like Customer:10</returns>
 		public override string ToString()
 		{
-			return this.GetType().Name + ":" + this.PrimaryKey.ToString();
+			return this.PrimaryKey == null ? this.GetType().Name : this.GetType().Name + ":" + this.PrimaryKey.ToString();
 		}
 
 		/// <summary>
