@@ -233,6 +233,13 @@ namespace FENRERA.Data.BusinessObjects
                 property.SetValue(target, Enum.Parse(propertyType, value.ToString()), null);
                 return;
             }
+
+            //The assignment types are different - Value is a number, Property is an enum
+            if (propertyType.IsEnum)
+            {
+                property.SetValue(target, Enum.ToObject(propertyType, value), null);
+                return;
+            }
             //The assignment types are different - value type is a string (e.g. "Some value") and 
             //property type is an int/bool/etc
             property.SetValue(target, Convert.ChangeType(value, propertyType), null);
