@@ -50,6 +50,7 @@ namespace FENRERA.Data.DataProviders
 				string commandText = "SELECT * FROM [" + table + "]";
 				IDataReader dr = ExecuteReader(CommandType.Text, commandText);
 				theList.Fill(dr);
+				dr.Close();
 			}
 			return theList;
 		}
@@ -111,7 +112,7 @@ namespace FENRERA.Data.DataProviders
 				// A parent key is added only when no mapped column already contains its bracketed
 				// name. This is a substring test on the column list.
 				if (	(parentObject != null)
-					&& (!(columns.Contains(parentMap.PrimaryKeyMap.BracketedColumn))))
+					&& (!(columns.Contains(currentMap.ParentColumn == null ? parentMap.PrimaryKeyMap.BracketedColumn : "[" + currentMap.ParentColumn + "]"))))
 				{
 					if (currentMap.ParentColumn == null)
 					{
