@@ -259,8 +259,8 @@ namespace FENRERA.Data.DataProviders
 					&& (!propertyMap.IsCollection)
 					&& (propertyMap.BracketedColumn != parentColumn))
 				{
-					// If every map in a batch is skipped, parameters stays empty and the statement
-					// becomes "UPDATE [t] SET  WHERE ...".
+					// If every map in a batch is skipped, parameters stays empty and that batch
+					// is not run.
 					if (parameters != "")
 					{ parameters = parameters + ", "; }
 					parameters = parameters + propertyMap.BracketedColumn + " = " + propertyMap.ParameterName;
@@ -270,6 +270,8 @@ namespace FENRERA.Data.DataProviders
 			#endregion
 			
 			#region Assemble command text
+			if (parameters == "")
+			{ return; }
 			commandText = commandText + parameters;
 			commandText = commandText + " WHERE " + primaryKeyColumn + " = " + classMap.PrimaryKeyMap.ParameterName;
 			// The key parameter is added last because its placeholder comes last in the text.
@@ -543,7 +545,9 @@ namespace FENRERA.Data.DataProviders
 		public int ExecuteNonQuery(DbTransaction transaction, CommandType commandType, string commandText, DbParameter[] parameters)
 		{
 			DbCommand command = _dbFactory.CreateCommand();
+			command.Connection = (transaction != null) ? transaction.Connection : GetConnection();
 			command.Transaction = transaction;
+			command.CommandType = commandType;
 			command.CommandText = commandText;
 			AttachParameters(command, parameters);
 			return command.ExecuteNonQuery();
@@ -552,6 +556,7 @@ namespace FENRERA.Data.DataProviders
 		public DbDataReader ExecuteReader(DbTransaction transaction, CommandType commandType, string commandText, DbParameter[] parameters)
 		{
 			DbCommand command = _dbFactory.CreateCommand();
+			command.Connection = (transaction != null) ? transaction.Connection : GetConnection();
 			command.Transaction = transaction;
 			command.CommandType = commandType;
 			command.CommandText = commandText;
