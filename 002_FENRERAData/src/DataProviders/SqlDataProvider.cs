@@ -52,6 +52,7 @@ namespace FENRERA.Data.DataProviders
                 string commandText = "SELECT * FROM [" + tableName + "]";
                 IDataReader reader = ExecuteReader(CommandType.Text, commandText);
                 ((IBusinessComponent)collection).Fill(reader);
+                reader.Close();
             }
             
 
@@ -129,7 +130,7 @@ namespace FENRERA.Data.DataProviders
                 {
                     // The parent key is added only when no mapped property already writes that
                     // column, which would otherwise name the same column twice in one INSERT.
-                    if(!columnNames.Contains(parentClassMap.PrimaryKeyMap.BracketedColumn))
+                    if(!columnNames.Contains(map.ParentColumn == null ? parentClassMap.PrimaryKeyMap.BracketedColumn : "[" + map.ParentColumn + "]"))
                     {
                         // Without an explicit parent column the child table is assumed to reuse
                         // the parent's key column name; otherwise the column and parameter are
