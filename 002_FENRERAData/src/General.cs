@@ -95,7 +95,7 @@ namespace FENRERA.Data
             {
                 foreach (System.Data.DataColumn col in table.Columns)
                 {
-                    result.Append("\"" + table.Rows[i][col.ColumnName] + "\",");
+                    result.Append("\"" + Convert.ToString(table.Rows[i][col.ColumnName]).Replace("\"", "\"\"") + "\",");
                 }
                 result = result.Remove(result.Length - 1, 1);
                 result.Append("\r\n");
