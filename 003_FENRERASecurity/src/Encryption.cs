@@ -14,7 +14,7 @@ namespace FENRERA.Security
             cp.Mode = CipherMode.ECB;
 
             ICryptoTransform ct = cp.CreateEncryptor();
-            byte[] arrayIn = Encoding.ASCII.GetBytes(Plaintext);
+            byte[] arrayIn = Encoding.UTF8.GetBytes(Plaintext);
             byte[] arrayOut = ct.TransformFinalBlock(arrayIn, 0, arrayIn.Length);
             return System.Convert.ToBase64String(arrayOut);
         }
@@ -30,7 +30,7 @@ namespace FENRERA.Security
             ICryptoTransform ct = cp.CreateDecryptor();
             byte[] arrayIn = System.Convert.FromBase64String(base64Text);
             byte[] arrayOut = ct.TransformFinalBlock(arrayIn, 0, arrayIn.Length);
-            return Encoding.ASCII.GetString(arrayOut);
+            return Encoding.UTF8.GetString(arrayOut);
         }
     }
 }
