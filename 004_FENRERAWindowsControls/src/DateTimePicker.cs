@@ -39,7 +39,23 @@ namespace FENRERA.Windows.Controls
         public int MinuteIncrement
         {
             get { return _minuteIncrement; }
-            set { _minuteIncrement = value; }
+            set
+            {
+                _minuteIncrement = value;
+                if (value <= 0)
+                {
+                    return;
+                }
+                string text = timeCombo.Text;
+                timeCombo.Items.Clear();
+                DateTime time = DateTime.Today;
+                while (time < DateTime.Today.AddDays(1))
+                {
+                    timeCombo.Items.Add(time.ToShortTimeString());
+                    time = time.AddMinutes(_minuteIncrement);
+                }
+                timeCombo.Text = text;
+            }
         }
 
         public System.DateTime Value
