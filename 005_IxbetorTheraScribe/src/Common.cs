@@ -100,7 +100,7 @@ namespace Ixbetor.TheraScribe {
                 }
             }
             catch (Exception e) {
-                LogError(e);
+                LogMessage(e.Message + "\r\n" + e.StackTrace);
             }
 
             return ret;
