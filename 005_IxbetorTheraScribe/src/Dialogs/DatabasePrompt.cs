@@ -64,6 +64,7 @@ namespace Ixbetor.TheraScribe.Dialogs
                 {
                     if (File.Exists(fd.FileName) && (MessageBox.Show("Are you sure you want to overwrite an existing database file?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) != DialogResult.Yes))
                     {
+                        base.DialogResult = DialogResult.None;
                         return;
                     }
                     if (!Ixbetor.TheraScribe.BLL.DatabaseConnect.CreateNewFile(fd.FileName, out message))
