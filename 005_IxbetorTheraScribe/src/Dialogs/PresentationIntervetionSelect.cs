@@ -380,6 +380,13 @@ namespace Ixbetor.TheraScribe.Dialogs
 
         private void _okButton_Click(object sender, EventArgs e)
         {
+            // This runs before the loop below. If the user picks Cancel in the save prompt, the
+            // dialog stays open and nothing has been added to the session.
+            if (!SaveChangesToLibrary())
+            {
+                return;
+            }
+
             foreach (TreeNode problemNode in selectionTree.Nodes)
             {
                 int sessionProblemID = (int)problemNode.Tag;
@@ -426,13 +433,9 @@ namespace Ixbetor.TheraScribe.Dialogs
                     }
                 }
             }
-
-            // This runs after the loop above. If the user picks Cancel in the save prompt, the
-            // dialog stays open, but the checked items have already been added to the session.
-            SaveChangesToLibrary();
         }
 
-        private void SaveChangesToLibrary()
+        private bool SaveChangesToLibrary()
         {
             if (_editedPresentationList.Count != 0 || _editedInterventationList.Count != 0)
             {
@@ -441,7 +444,7 @@ namespace Ixbetor.TheraScribe.Dialogs
                 {
                     // None keeps the OK button from closing the dialog.
                     DialogResult = DialogResult.None;
-                    return;
+                    return false;
                 }
                 if (result == DialogResult.Yes)
                 {
@@ -457,6 +460,7 @@ namespace Ixbetor.TheraScribe.Dialogs
                     }
                 }
             }
+            return true;
         }
 
         private enum NoteDestination
@@ -810,7 +814,7 @@ namespace Ixbetor.TheraScribe.Dialogs
             {
                 type = "I";
                 var intervention = (InterventionRow)node.Tag;
-                displayName = (String)intervention.ShortDescription ?? intervention.Description;
+                displayName = !intervention.IsShortDescriptionNull() ? intervention.ShortDescription : intervention.Description;
             }
 
             if (type != null)
@@ -1074,10 +1078,13 @@ namespace Ixbetor.TheraScribe.Dialogs
             else if (node.Level == 4 || node.Level == 5)        //sub item or grand sub item
             {
                 //these items need custom code
-                var subItem = (InterventionSubItem)node.Tag;
-                subItem.Parent = null;
-                subItem.Delete();
-                subItem.Save();
+                var subItem = node.Tag as InterventionSubItem;
+                if (subItem != null)
+                {
+                    subItem.Parent = null;
+                    subItem.Delete();
+                    subItem.Save();
+                }
                 node.Tag = null;
             }
         }
@@ -1107,10 +1114,13 @@ namespace Ixbetor.TheraScribe.Dialogs
             else if (node.Level == 4 || node.Level == 5)        //sub item or grand sub item
             {
                 //need custom code for these
-                var subItem = (PresentationSubItem)node.Tag;
-                subItem.Parent = null;
-                subItem.Delete();
-                subItem.Save();
+                var subItem = node.Tag as PresentationSubItem;
+                if (subItem != null)
+                {
+                    subItem.Parent = null;
+                    subItem.Delete();
+                    subItem.Save();
+                }
                 node.Tag = null;
             }
         }
