@@ -176,7 +176,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 							report.LoadLayout(_dialog.FileName);
 							System.IO.MemoryStream stream = new System.IO.MemoryStream();
 							report.SaveLayout(stream);
-							_report.ReportObject = stream.GetBuffer();
+							_report.ReportObject = stream.ToArray();
 						}
 					}
 					catch (Exception ex)
@@ -391,7 +391,7 @@ namespace Ixbetor.TheraScribe.Dialogs
                 // save the report back into the database
                 MemoryStream ms = new MemoryStream();
                 report.SaveLayout(ms);
-                reportRecord.ReportObject = ms.GetBuffer();
+                reportRecord.ReportObject = ms.ToArray();
                 ms.Close();
                 reportRecord.Save();
                 return true;
@@ -414,7 +414,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			{
 				// For documents, the text box shows the selected source's SQL. Edits go back to
 				// the tag in dataSourceText_Validated.
-				dataSourceText.Text = ((SourceTag)dataCombo.EditValue).SQL;
+				dataSourceText.Text = dataCombo.EditValue == null ? "" : ((SourceTag)dataCombo.EditValue).SQL;
 			}
 		}
 
@@ -437,7 +437,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 
 		private void dataSourceText_Validated(object sender, EventArgs e)
 		{
-			if (_report.ReportType != ReportType.SqlDataReport)
+			if (_report.ReportType != ReportType.SqlDataReport && dataCombo.EditValue != null)
 			{
 				// Marks the sources as changed so SaveData rebuilds the DataSource string.
 				_sourceChanged = true;
