@@ -712,7 +712,7 @@ namespace Ixbetor.TheraScribe.Panes
 
                 MemoryStream stream = new MemoryStream();
                 _layoutControl.SaveLayoutToStream(stream);
-                _screenLayout.Layout = stream.GetBuffer();
+                _screenLayout.Layout = stream.ToArray();
                 stream.Close();
                 _screenLayout.Save();
 
