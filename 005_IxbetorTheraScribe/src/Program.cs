@@ -206,6 +206,7 @@ namespace Ixbetor.TheraScribe
                 string newName;
                 try
                 {
+                    Directory.CreateDirectory(aDataNew);
                     oldName = cDataOld + "TheraScribe 5.xml";
                     newName = aDataNew + "TheraScribe 5.xml";
                     // Same rule as for the licence: never overwrite, and move only if the old file
