@@ -237,6 +237,10 @@ namespace Ixbetor.TheraScribe.BLL
       {
         syncedEpisodes = GetSyncedEpisodes();
       }
+      if (syncedEpisodes == null)
+      {
+        return;
+      }
       EventCollection.TS5Application.Log.WriteEntry("Got contacts: " + syncedEpisodes.Count.ToString());
       foreach (EpisodeInfo episode in syncedEpisodes)
       {
