@@ -28,6 +28,11 @@ namespace Ixbetor.TheraScribe.BLL
         void EpisodeItemCollection_AddingNew(object sender, AddingNewEventArgs e)
         {
             var retval = (EpisodeItem) e.NewObject;
+            if (retval == null)
+            {
+                retval = new EpisodeItem();
+                e.NewObject = retval;
+            }
             if (retval.PickList == null)
             {
                 retval.PickList = PickList.GetPickList(_pickListType);

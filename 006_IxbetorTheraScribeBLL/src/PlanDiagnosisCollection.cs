@@ -29,6 +29,11 @@ namespace Ixbetor.TheraScribe.BLL
 		private void EpisodeItemCollection_AddingNew(object sender, System.ComponentModel.AddingNewEventArgs e)
 		{
 			PlanDiagnosis item = (PlanDiagnosis)e.NewObject;
+			if (item == null)
+			{
+				item = new PlanDiagnosis();
+				e.NewObject = item;
+			}
 			item.DiagnosisType = _diagnosisType;
 		}
 	}
