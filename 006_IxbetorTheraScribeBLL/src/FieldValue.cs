@@ -77,8 +77,8 @@ namespace Ixbetor.TheraScribe.BLL
     {
       get
       {
-        // Only a stored 1 reads as true. Any other number, or null, reads as false.
-        return _valueNumber == 1;
+        // Any non-zero number reads as true. Zero, or null, reads as false.
+        return _valueNumber != null && _valueNumber != 0;
       }
       set
       {
@@ -311,12 +311,12 @@ namespace Ixbetor.TheraScribe.BLL
         if (value != null && Math.Abs(Convert.ToDecimal(value)) >= 1000000000)
           throw new ApplicationException("Number value cannot exceed 1 billion.");
 
-        _valueNumber = Convert.ToDecimal(value);
+        _valueNumber = value == null ? (Decimal?)null : Convert.ToDecimal(value);
         PropertyHasChanged("ValueNumber");
       }
       else if (_field.FieldType == FieldType.Date || _field.FieldType == FieldType.DateTime || _field.FieldType == FieldType.Time)
       {
-        _valueDate = Convert.ToDateTime(value);
+        _valueDate = value == null ? (DateTime?)null : Convert.ToDateTime(value);
         PropertyHasChanged("ValueDate");
       }
       else if (_field.FieldType == FieldType.RichText || _field.FieldType == FieldType.LongText)
