@@ -298,7 +298,7 @@ namespace Ixbetor.TheraScribe.BLL
 
         /// <summary>
         /// Reads a file written by ExportData. Records that already exist, matched by GUID, are
-        /// reused instead of duplicated. The reader and stream are left open if an exception is
+        /// reused instead of duplicated. The reader and stream are closed even if an exception is
         /// thrown.
         /// </summary>
         public void ImportData(string fileName)
@@ -307,6 +307,8 @@ namespace Ixbetor.TheraScribe.BLL
             // then rejects it.
             FileStream stream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Read, FileShare.Read);
             XmlReader myReader = XmlReader.Create(stream);
+            try
+            {
             
             myReader.Read();
             if (!myReader.IsStartElement("Root"))
@@ -397,7 +399,12 @@ namespace Ixbetor.TheraScribe.BLL
                             {
                                 // An existing team keeps its current members, and the listed
                                 // providers are skipped.
-                                myReader.Skip();
+                                if (!myReader.IsEmptyElement)
+                                {
+                                    while ((myReader.Read()) && (myReader.Name == "Provider"))
+                                    {
+                                    }
+                                }
                             }
                             _teams.Add(newTeam);
                         }
@@ -519,7 +526,12 @@ namespace Ixbetor.TheraScribe.BLL
                     }
                 }
             }
-            myReader.Close();
+            }
+            finally
+            {
+                myReader.Close();
+                stream.Close();
+            }
         }
 
         /// <summary>
