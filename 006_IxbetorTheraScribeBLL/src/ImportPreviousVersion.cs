@@ -146,7 +146,7 @@ namespace Ixbetor.TheraScribe.BLL
                     // whatever the SecurityLevel.
                     if (string.IsNullOrEmpty(password) && reader.IsDBNull(1))
                         _loggedIn = true;
-                    else
+                    else if (!reader.IsDBNull(1))
                     {
                         BlowFishHelperClass blowfish = new BlowFishHelperClass();
                         string providerPwd = blowfish.get_DecryptString(reader.GetString(1), TS4Key);
@@ -264,6 +264,7 @@ namespace Ixbetor.TheraScribe.BLL
                                 newProvider.Password = newProvider.UserID;
 
                             newProvider.Save();
+                            providers.Add(newProvider);
                         }
                     }
                     // Every source provider, whether matched or newly created, is added to
