@@ -350,8 +350,8 @@ namespace Ixbetor.TheraScribe.BLL
       // A missing episode still yields a row with only the name filled in.
       if (reader.Read())
       {
-        row[1] = reader.GetInt32(0);
-        row[2] = reader.GetInt32(1);
+        row[1] = reader.IsDBNull(0) ? (object)DBNull.Value : reader.GetInt32(0);
+        row[2] = reader.IsDBNull(1) ? (object)DBNull.Value : reader.GetInt32(1);
       }
       result.Rows.Add(row);
       reader.Close();
