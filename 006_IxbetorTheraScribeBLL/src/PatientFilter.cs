@@ -298,11 +298,10 @@ namespace Ixbetor.TheraScribe.BLL
 			"FROM PatientFilter " +
 			"WHERE PatientFilterID = " + filterID.ToString());
 			string name = null;
-			// No matching row gives null. A Description that is a database null would make
-			// GetString throw.
+			// No matching row, or a Description that is a database null, gives null.
 			if (r.Read())
 			{
-				name = r.GetString(0);
+				name = r.IsDBNull(0) ? null : r.GetString(0);
 			}
 			// The reader is not closed if GetString throws.
 			r.Close();
