@@ -179,7 +179,7 @@ namespace Ixbetor.TheraScribe.BLL
         }
 
         /// <summary>
-        /// Matching is by PlanInterventionID. Only the first objective holding a match is changed,
+        /// Matching is by instance, or by PlanInterventionID once saved. Only the first objective holding a match is changed,
         /// and nothing happens when there is no match.
         /// </summary>
         public void DeleteIntervention(PlanIntervention intervention)
@@ -188,7 +188,8 @@ namespace Ixbetor.TheraScribe.BLL
             {
                 foreach (PlanIntervention interv in obj.Interventions)
                 {
-                    if (interv.PlanInterventionID == intervention.PlanInterventionID)
+                    if (object.ReferenceEquals(interv, intervention) ||
+                        (interv.PlanInterventionID != 0 && interv.PlanInterventionID == intervention.PlanInterventionID))
                     {
                         obj.Interventions.Remove(intervention, true);
                         // Returning at once matters because the collection being enumerated has
