@@ -425,16 +425,19 @@ namespace Ixbetor.TheraScribe.BLL
 				{
 					result = doc.StartSearch("<:section", SearchOptions.None, SearchDirection.Forward, doc.CreateRange(0, 100000));
 					result.FindNext();
-					// The block ends one character before "<:section", which must occur within the
-					// first 100000 characters.
-					int methodEnd = result.CurrentResult.Start.ToInt() - 1;
-					// The second argument of CreateRange is a length, not an end position.
-					DocumentRange methodRange = doc.CreateRange(methodStart, methodEnd - methodStart);
-					this.DataSource = doc.GetText(methodRange);
-					// The SQL block is cut out so that the stored template holds only document
-					// content.
-					doc.Delete(methodRange);
-					retVal = true;
+					if (result.CurrentResult != null)
+					{
+						// The block ends one character before "<:section", which must occur within the
+						// first 100000 characters.
+						int methodEnd = result.CurrentResult.Start.ToInt() - 1;
+						// The second argument of CreateRange is a length, not an end position.
+						DocumentRange methodRange = doc.CreateRange(methodStart, methodEnd - methodStart);
+						this.DataSource = doc.GetText(methodRange);
+						// The SQL block is cut out so that the stored template holds only document
+						// content.
+						doc.Delete(methodRange);
+						retVal = true;
+					}
 				}
 			}
 			// The result is always stored as DOCX, whether or not a data block was found.
