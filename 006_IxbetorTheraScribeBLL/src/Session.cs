@@ -418,8 +418,8 @@ namespace Ixbetor.TheraScribe.BLL
     {
       SetGroupSessionID();
 
-      // Uses the field directly, so it depends on GroupMembers having been read before this call.
-      if (!_groupMembers.Any(g => g.EpisodeID == episode.EpisodeID))
+      // Reads through GroupMembers, so the member list is loaded here if needed.
+      if (!GroupMembers.Any(g => g.EpisodeID == episode.EpisodeID))
       {
         _groupMembers.Add(episode);
 
@@ -957,7 +957,7 @@ namespace Ixbetor.TheraScribe.BLL
       }
 
       // Outlook Export
-      if (Common.AutoExportEvents && this.Provider != null && this.Provider.ProviderID == Common.CurrentProvider.ProviderID)
+      if (Common.AutoExportEvents && this.Provider != null && Common.CurrentProvider != null && this.Provider.ProviderID == Common.CurrentProvider.ProviderID)
         OutlookExport(this, false);
 
       base.Update(parentObject, propertyMap);
