@@ -131,8 +131,9 @@ namespace Ixbetor.TheraScribe.BLL.TheraSync
 				if (this._length != null)
 				{
 					//reset length to be recalcualted.
+					int? length = this._length;
 					this._length = null;
-					this.Length = this._length;
+					this.Length = length;
 				}
 			}
 		}
