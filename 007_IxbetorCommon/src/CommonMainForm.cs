@@ -933,7 +933,7 @@ namespace Ixbetor.Common
 
             foreach (UltraExplorerBarGroup group in _mainExplorerBar.Groups)
             {
-                if (group.Tag != null && ((NavigationItem)group.Tag) == navigationItem)
+                if (group.Tag is NavigationItem && ((NavigationItem)group.Tag) == navigationItem)
                 {
                     group.Selected = true;
                     return true;
@@ -1056,7 +1056,7 @@ namespace Ixbetor.Common
         /// </summary>
         private void _mainExplorerBar_GroupClick(object sender, GroupEventArgs e)
         {
-            if (e.Group.Tag != null)
+            if (e.Group.Tag is NavigationItem)
             {
                 OpenForm((NavigationItem)e.Group.Tag);
             }
@@ -1070,9 +1070,9 @@ namespace Ixbetor.Common
 
         private void _mainExplorerBar_GroupExpanded(object sender, GroupEventArgs e)
         {
-            if (e.Group.Tag != null)
+            if (e.Group.Tag is CancelEventHandler)
             {
-                ((EventHandler)(e.Group.Tag))(sender, EventArgs.Empty);
+                ((CancelEventHandler)(e.Group.Tag))(sender, new CancelEventArgs());
             }
         }
 
