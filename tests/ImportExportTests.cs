@@ -75,6 +75,33 @@ namespace Tests
         }
 
         [Fact]
+        public void ATeamAfterOneTheDatabaseHoldsIsImported()
+        {
+            string later = Path.GetTempFileName();
+            try
+            {
+                using (TrialDatabase source = new TrialDatabase())
+                {
+                    AddClient("Lee", 0);
+                    new Team { Description = "Day" }.Save();
+                    new FileImportExport().ExportData(EpisodeInfo.GetAll(false, false, null), _exportFile);
+                    new Team { Description = "Night" }.Save();
+                    new FileImportExport().ExportData(EpisodeInfo.GetAll(false, false, null), later);
+                }
+                using (TrialDatabase target = new TrialDatabase())
+                {
+                    new FileImportExport().ImportData(_exportFile);
+                    new FileImportExport().ImportData(later);
+                    Assert.Equal(new[] { "Day", "Night" }, Team.GetAll().Cast<Team>().Select(t => t.Description).OrderBy(d => d));
+                }
+            }
+            finally
+            {
+                File.Delete(later);
+            }
+        }
+
+        [Fact]
         public void ImportRefusesAFileThatIsNoExportAndChangesNothing()
         {
             File.WriteAllText(_exportFile, "<Clients><Patient PatientGUID=\"" + Guid.NewGuid() + "\" /></Clients>");
