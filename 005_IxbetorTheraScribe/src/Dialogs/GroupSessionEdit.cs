@@ -83,7 +83,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			EpisodeInfo client = PickClient();
 			if (client != null && !_memberList.Items.Cast<EpisodeInfo>().Any(m => m.EpisodeID == client.EpisodeID))
 			{
-				AddToGroup(FirstSession(), client);
+				FirstSession().AddGroupSession(client);
 				_memberList.Items.Add(client);
 			}
 		}

@@ -131,7 +131,7 @@ namespace Ixbetor.TheraScribe.Dialogs
 			{
 				_session.Save();
 				SaveModalities();
-				AddToGroup(Ixbetor.TheraScribe.BLL.Session.GetByID(_session.EventID), client);
+				Ixbetor.TheraScribe.BLL.Session.GetByID(_session.EventID).AddGroupSession(client);
 				DialogResult = DialogResult.OK;
 			}
 		}

@@ -110,20 +110,6 @@ namespace Ixbetor.TheraScribe.Dialogs
 			}
 		}
 
-		/// <summary>
-		/// Gives the client a session of their own in the saved session's group, as AddGroupSession
-		/// does. A session with no group yet heads one under its own ID, as SetGroupSessionID makes it;
-		/// AddGroupSession checks the member list that only reading GroupMembers loads.
-		/// </summary>
-		protected static void AddToGroup(Session session, EpisodeInfo client)
-		{
-			session.GroupSessionID = session.GroupSessionID ?? session.SessionID;
-			if (session.GroupMembers != null)
-			{
-				session.AddGroupSession(client);
-			}
-		}
-
 		protected static Label Caption(string text, int top)
 		{
 			return new Label { Text = text, Bounds = new Rectangle(12, top + 3, 85, 20) };
