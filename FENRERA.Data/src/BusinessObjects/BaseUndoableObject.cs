@@ -59,15 +59,13 @@ namespace FENRERA.Data.BusinessObjects
                         object val = field.GetValue(this);
                         // Collections and child objects are not stored here. Each pushes its own
                         // snapshot, so their edit levels rise in step with this one.
-                        if ((field.FieldType.GetInterface("IBusinessCollection") != null) ||
-                             ((val != null) && (val.GetType().GetInterface("IBusinessCollection") != null)))
+                        if (IsBusinessCollection(field, val))
                         {
                             if (val != null)
                                 ((IBusinessCollection)val).CopyState();
                         }
                         // handle child objects
-                        else if ((field.FieldType.IsSubclassOf(typeof(BaseBusinessObject))) ||
-                            ((val != null) && (val.GetType().IsSubclassOf(typeof(BaseBusinessObject)))))
+                        else if (IsBusinessObject(field, val))
                         {
                             if (val != null)
                                 ((BaseBusinessObject)val).CopyState();
@@ -118,6 +116,20 @@ namespace FENRERA.Data.BusinessObjects
             return Attribute.IsDefined(field, typeof(NotUndoableAttribute));
         }
 
+        /// <summary>A child collection: the field's declared type or the value it holds is one.</summary>
+        private static bool IsBusinessCollection(FieldInfo field, object val)
+        {
+            return (field.FieldType.GetInterface("IBusinessCollection") != null) ||
+                ((val != null) && (val.GetType().GetInterface("IBusinessCollection") != null));
+        }
+
+        /// <summary>A child object: the field's declared type or the value it holds is a business object.</summary>
+        private static bool IsBusinessObject(FieldInfo field, object val)
+        {
+            return (field.FieldType.IsSubclassOf(typeof(BaseBusinessObject))) ||
+                ((val != null) && (val.GetType().IsSubclassOf(typeof(BaseBusinessObject))));
+        }
+
         /// <summary>
         /// Accepts changes to the object by removing state stack data from last edit
         /// </summary>
@@ -145,15 +157,13 @@ namespace FENRERA.Data.BusinessObjects
                             object val = field.GetValue(this);
                             // Children accept their own latest snapshot; plain fields need no work
                             // because their current values simply stay.
-                            if ((field.FieldType.GetInterface("IBusinessCollection") != null) ||
-                                 ((val != null) && (val.GetType().GetInterface("IBusinessCollection") != null)))
+                            if (IsBusinessCollection(field, val))
                             {
                                 if (val != null)
                                     ((IBusinessCollection)val).AcceptChanges();
                             }
                             // handle child objects
-                            else if ((field.FieldType.IsSubclassOf(typeof(BaseBusinessObject))) ||
-                                ((val != null) && (val.GetType().IsSubclassOf(typeof(BaseBusinessObject)))))
+                            else if (IsBusinessObject(field, val))
                             {
                                 if (val != null)
                                 ((BaseBusinessObject)val).AcceptChanges();
@@ -198,16 +208,14 @@ namespace FENRERA.Data.BusinessObjects
                             {
                                 // handle collections
                                 object val = field.GetValue(this);
-                                if ((field.FieldType.GetInterface("IBusinessCollection") != null) ||
-                                     ((val != null) && (val.GetType().GetInterface("IBusinessCollection") != null)))
+                                if (IsBusinessCollection(field, val))
                                 {
                                     if (val != null)
                                     ((IBusinessCollection)val).UndoChanges();
                                 }
                                 else
                                     // handle child objects
-                                    if ((field.FieldType.IsSubclassOf(typeof(BaseBusinessObject))) ||
-                                        ((val != null) && (val.GetType().IsSubclassOf(typeof(BaseBusinessObject)))))
+                                    if (IsBusinessObject(field, val))
                                     {
                                         if (val != null)
                                         ((BaseBusinessObject)val).UndoChanges();
