@@ -25,6 +25,11 @@ namespace FENRERA.Windows.Controls
             //
             // Populate times
             //
+            PopulateTimes();
+        }
+
+        private void PopulateTimes()
+        {
             DateTime time = DateTime.Today;
             // The loop stops before the next midnight. With 15-minute steps this gives 96 entries,
             // from 12:00 AM through 11:45 PM.
@@ -48,12 +53,7 @@ namespace FENRERA.Windows.Controls
                 }
                 string text = timeCombo.Text;
                 timeCombo.Items.Clear();
-                DateTime time = DateTime.Today;
-                while (time < DateTime.Today.AddDays(1))
-                {
-                    timeCombo.Items.Add(time.ToShortTimeString());
-                    time = time.AddMinutes(_minuteIncrement);
-                }
+                PopulateTimes();
                 timeCombo.Text = text;
             }
         }
