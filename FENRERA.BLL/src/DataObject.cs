@@ -1,5 +1,6 @@
 using FENRERA.Data;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.ComponentModel;
 using FENRERA.Data.BusinessObjects;
@@ -125,6 +126,7 @@ namespace FENRERA.BLL
       string setStatement = "";
       SqlCommand updateCommand = new SqlCommand();
       int parameterIndex = 0;
+      List<DataObjectField> written = new List<DataObjectField>();
       
       //UpdateFields
       foreach (DataObjectField dataObjectField in Fields)
@@ -136,6 +138,7 @@ namespace FENRERA.BLL
           // Null is sent as DBNull so the column becomes NULL instead of the parameter being left
           // unset.
           updateCommand.Parameters.AddWithValue(parameterName, dataObjectField.Value ?? DBNull.Value);
+          written.Add(dataObjectField);
         }
 
       if (!string.IsNullOrEmpty(setStatement))
@@ -145,9 +148,8 @@ namespace FENRERA.BLL
         DataProvider.CurrentDataProvider.ExecuteCommand(updateCommand);
 
         // Marked clean only after the command has run, so a failed update keeps these values dirty.
-        foreach (DataObjectField dataObjectField in Fields)
-          if (dataObjectField.Field.IsCustom && dataObjectField.Field.Table.Name == typeof(T).Name && dataObjectField.IsDirty)
-            dataObjectField.MarkClean();
+        foreach (DataObjectField dataObjectField in written)
+          dataObjectField.MarkClean();
       }
     }
 
