@@ -135,5 +135,12 @@ namespace Tests
             Assert.Equal(Database, ConfigurationManager.LocalSettingsProfile.GetValue("Database", "DatabaseName", ""));
             Assert.Equal(1, Common.CurrentDataProvider.ExecuteScalar("SELECT COUNT(*) FROM Episode"));
         }
+
+        [Fact]
+        public void ADatabaseNameWithABracketIsCreatedUnderThatName()
+        {
+            _tools.CreateDatabase("North]Practice");
+            Assert.True(_tools.DatabaseExists("North]Practice"));
+        }
     }
 }
