@@ -133,5 +133,26 @@ namespace Tests
             session.EndDateTime = new DateTime(2026, 3, 4, 11, 0, 0);
             form.Close();
         }
+
+        [Fact]
+        public void ExportOfADesignerReportWithNoLayoutYetWritesTheBlankReport()
+        {
+            string file = Path.ChangeExtension(_docx, ".repx");
+            Report report = Report.CreateNew();
+            report.ReportType = ReportType.SqlDataReport;
+            using (ReportProperties dialog = new ReportProperties())
+            {
+                dialog.Report = report;
+                dialog.Show();
+                Ui.WithDialog(() => Ui.Press(dialog, "Export"), save =>
+                {
+                    Ui.AllControls(save).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                    Ui.Press(save, "Save");
+                });
+                Assert.Equal(Cursors.Default, dialog.Cursor);
+            }
+            Assert.True(File.Exists(file));
+            File.Delete(file);
+        }
     }
 }

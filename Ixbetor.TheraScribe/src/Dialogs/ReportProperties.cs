@@ -202,9 +202,10 @@ namespace Ixbetor.TheraScribe.Dialogs
 					XtraReport report = new XtraReport();
 					// Round trip through XtraReport to write the stored layout out as a layout
 					// file. A built-in report stores only its name, so the layout comes through
-					// AdminReportStream, as the designer takes it.
-					System.IO.MemoryStream stream = _report.AdminReportStream;
-					report.LoadLayout(stream);
+					// AdminReportStream, as the designer takes it. A template still empty is
+					// written out as the blank report.
+					if (_report.ReportObject.Length != 0)
+						report.LoadLayout(_report.AdminReportStream);
 					report.SaveLayout(_dialog.FileName);
 					this.Cursor = Cursors.Default;
 				}
