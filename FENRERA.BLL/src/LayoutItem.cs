@@ -282,8 +282,8 @@ namespace FENRERA.BLL
 
 		public bool AnchorLeft
 		{
-			// While Anchor is null, the lifted nullable operators keep it null, so the setters
-			// below change nothing until Anchor holds a value.
+			// While Anchor is null no flag is set. Setting a flag starts from 0, and clearing
+			// one leaves a null Anchor null.
 			get { return Anchor != null ? (Anchor & 4) == 4 : false; }
 			set
 			{
@@ -295,7 +295,7 @@ namespace FENRERA.BLL
 				}
 				else
 				{
-					Anchor |= 4;
+					Anchor = (Anchor ?? 0) | 4;
 				}
 			}
 		}
@@ -311,7 +311,7 @@ namespace FENRERA.BLL
 				}
 				else
 				{
-					Anchor |= 1;
+					Anchor = (Anchor ?? 0) | 1;
 				}
 			}
 		}
@@ -327,7 +327,7 @@ namespace FENRERA.BLL
 				}
 				else
 				{
-					Anchor |= 8;
+					Anchor = (Anchor ?? 0) | 8;
 				}
 			}
 		}
@@ -343,7 +343,7 @@ namespace FENRERA.BLL
 				}
 				else
 				{
-					Anchor |= 2;
+					Anchor = (Anchor ?? 0) | 2;
 				}
 			}
 		}
