@@ -93,6 +93,7 @@ namespace Ixbetor.TheraScribe.Panes
             {
                 scheduler.Visible = false;
                 MessageBox.Show("You must enter at least one provider before you can use the Scheduler.", Application.ProductName);
+                scheduler.EndUpdate();
                 return;
             }
             else
