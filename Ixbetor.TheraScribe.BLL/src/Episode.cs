@@ -1347,7 +1347,9 @@ namespace Ixbetor.TheraScribe.BLL
         DbParameter[] parameters = new DbParameter[1];
         parameters[0] = Common.CurrentDataProvider.CreateParameter("@date", DateTime.Today);
         DbDataReader reader = Common.CurrentDataProvider.ExecuteReader(System.Data.CommandType.Text, commandText, parameters);
-        return (reader.Read() && reader.GetInt32(0) == 0);
+        bool result = (reader.Read() && reader.GetInt32(0) == 0);
+        reader.Close();
+        return result;
       }
     }
 
