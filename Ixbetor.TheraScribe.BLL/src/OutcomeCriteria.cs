@@ -435,9 +435,9 @@ namespace Ixbetor.TheraScribe.BLL
         {
             if (!reader.IsDBNull(0) && !reader.IsDBNull(1))
             {
-                // Two results sharing the same DateTested make Dictionary.Add throw; rows missing
+                // Of two results sharing the same DateTested the later row is kept; rows missing
                 // a date or score are skipped.
-                tests.Add(reader.GetDateTime(0), reader.GetDecimal(1));
+                tests[reader.GetDateTime(0)] = reader.GetDecimal(1);
             }
         }
         reader.Close();
@@ -446,9 +446,10 @@ namespace Ixbetor.TheraScribe.BLL
         result.Columns.Add("Name", typeof(string));
         foreach (KeyValuePair<DateTime, decimal> kvp in tests)
         {
-            // Column names come from the short date, so two distinct times on the same day would
-            // clash when the column is added.
-            result.Columns.Add(kvp.Key.ToShortDateString(), typeof(decimal));
+            // Column names come from the short date, so two distinct times on the same day share
+            // one column, which holds the later result.
+            if (!result.Columns.Contains(kvp.Key.ToShortDateString()))
+                result.Columns.Add(kvp.Key.ToShortDateString(), typeof(decimal));
         }
 
         DataRow row = result.NewRow();
