@@ -139,7 +139,7 @@ namespace Ixbetor.Common.MailMerge
         protected bool HasAttribute(string name)
         {
             string nameFind = " " + name.ToLower();
-            return TagValue.Contains(nameFind);
+            return TagValue.ToLower().Contains(nameFind);
         }
 
         /// <summary>
