@@ -113,7 +113,7 @@ namespace Ixbetor.TheraScribe.BLL {
 
         public void CreateDatabase(string databaseName) {
             string script = Properties.Resource.DBCreate;
-            script = script.Replace("#DBName#", databaseName.Replace("]", "]]"));
+            script = script.Replace("[#DBName#]", QuoteIdentifier(databaseName));
             string[] commands = script.Split(new string[] { "\r\nGO\r\n" }, StringSplitOptions.RemoveEmptyEntries);
             if (InitializeMeter != null)
                 InitializeMeter(this, commands.Length, "Creating database structure");
